@@ -1,0 +1,18 @@
+using System.Threading.Tasks;
+using PRITEVIK.Mobile.Data;
+using DocumentApp.Core.Repositories.Contracts;
+using Plugin.Settings.Abstractions;
+using PRITEVIK.Mobile.Sync.Handlers;
+using PRITEVIK.Mobile.Sync;
+using DocumentApp.Core.Models;
+
+namespace DocumentApp.Core.Services
+{
+    /// <summary>
+    /// Wipes local data back to an empty state.
+    /// </summary>
+    public interface IResetService
+    {
+        Task ResetAll ();
+    }
+}

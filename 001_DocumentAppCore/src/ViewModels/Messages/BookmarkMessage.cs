@@ -1,0 +1,18 @@
+using MvvmCross.Plugins.Messenger;
+
+namespace DocumentApp.Core.ViewModels.Messages
+{
+	/// <summary>
+	/// IsAdd says whether a bookmark is being added or removed on Page.
+	/// </summary>
+	public class BookmarkMessage : MvxMessage
+	{
+		public bool IsAdd { get; set; }
+		public uint Page { get; set; }
+		public bool BookmarkExists { get; set; }
+		public BookmarkMessage(object sender, bool isAdd) : base(sender)
+		{
+			IsAdd = isAdd;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PRITEVIK.Mobile.Attributes
+{
+    [AttributeUsage( AttributeTargets.Class, AllowMultiple = false )]
+    public class AutoRegisterAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace PRITEVIK.Mobile.Attributes
+{
+    public enum FormFactorType
+    {
+        Phone,
+        Tablet
+    }
+}

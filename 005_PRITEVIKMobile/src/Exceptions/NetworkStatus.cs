@@ -1,0 +1,9 @@
+namespace PRITEVIK.Mobile.Exceptions
+{
+    public enum NetworkStatus
+    {
+        NotReachable,
+        ReachableViaCarrierDataNetwork,
+        ReachableViaWiFiNetwork
+    }
+}

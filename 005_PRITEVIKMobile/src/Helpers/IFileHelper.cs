@@ -1,0 +1,9 @@
+using System;
+
+namespace PRITEVIK.Mobile.Helpers
+{
+    public interface IFileHelper
+    {
+        DateTime GetFileDate(string filePath);
+    }
+}

@@ -1,0 +1,8 @@
+namespace PRITEVIK.Mobile.Helpers
+{
+    public enum ImageFormat
+    {
+        Png,
+        Jpg
+    }
+}

@@ -1,0 +1,7 @@
+namespace PRITEVIK.Mobile.Infrastructure.Contracts
+{
+	public interface IDebugService
+	{
+		string StackTrace{ get; }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PRITEVIK.Mobile.Infrastructure
+{
+    public enum OperatingSystem
+    {
+        Unknown,
+        iOS,
+        Android
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace PRITEVIK.Mobile.L10n.Contracts
+{
+    public interface IAppResources
+    {
+		IEnumerable<TypeInfo> GetResourcesTypeInfos();
+    }
+}

@@ -1,0 +1,8 @@
+namespace PRITEVIK.Mobile.Plugins
+{
+	public enum RequiredFormat
+	{
+		None,
+		Pdf
+	}
+}

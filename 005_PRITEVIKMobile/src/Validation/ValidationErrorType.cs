@@ -1,0 +1,9 @@
+namespace PRITEVIK.Mobile.Validation
+{
+    public enum ValidationErrorType
+    {
+        EmptyOrMissing,
+        InvalidFormat,
+        Custom
+    }
+}

@@ -1,0 +1,11 @@
+namespace PRITEVIK.Mobile.ViewModels.Parameters
+{
+	public enum TransitionStyle
+	{
+		Default,
+		SlideUp,
+		SlideLeft,
+		SlideDown,
+		SlideRight
+	}
+}
