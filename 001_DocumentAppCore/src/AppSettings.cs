@@ -122,7 +122,7 @@ namespace DocumentApp.Core
 	    public bool CanChangeCountry
 	    {
 	        get {
-                return AppVersion == Enums.AppVersion.DocApp || AppVersion == Enums.AppVersion.References;
+                return AppVersion == Enums.AppVersion.MediathekGroup || AppVersion == Enums.AppVersion.References;
             }
 	    }
 
@@ -145,7 +145,7 @@ namespace DocumentApp.Core
 	    {
 	        get
 	        {
-	            return AppVersion == Enums.AppVersion.DocApp || AppVersion == Enums.AppVersion.References;
+	            return AppVersion == Enums.AppVersion.MediathekGroup || AppVersion == Enums.AppVersion.References;
 	        }
 	    }
 

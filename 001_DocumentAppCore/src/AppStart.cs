@@ -64,7 +64,7 @@ namespace DocumentApp.Core
 				// MediathekGermany never shows the picker; DocApp shows it only for several group
 				// countries; References only when no country is set.
 				var showSelectionScreen = Settings.AppVersion != AppVersion.MediathekGermany &&
-                                          (Settings.AppVersion != AppVersion.DocApp || countryRules.ShouldShowCountrySelectionScreen) &&
+                                          (Settings.AppVersion != AppVersion.MediathekGroup || countryRules.ShouldShowCountrySelectionScreen) &&
                                           (Settings.AppVersion != AppVersion.References || referencesNeedsCountrySelection);
 
 				if(!showSelectionScreen)

@@ -1,5 +1,4 @@
 using DocumentApp.Core.CountrySettings;
-using DocumentApp.Core.CountrySettings.Template;
 using DocumentApp.Core.Enums;
 using Newtonsoft.Json;
 

@@ -6,11 +6,9 @@ using System.Reflection;
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.Enums;
 using PRITEVIK.Mobile.Attributes;
-using PRITEVIK.Mobile.Data.Entities;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.L10n;
-using PRITEVIK.Mobile.Wrappers.Data;
 using Newtonsoft.Json;
 using SQLite.Net.Interop;
 

@@ -117,7 +117,7 @@ namespace DocumentApp.Core.Helpers
             if (deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.SurfaceProTablet ||
                 deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.Win10Tablet ||
                 deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.Tablet2 ||
-                deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.AndroidTablet)
+                deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.DroidPad)
             {
                 if (_appSettings.DelayInSecondsForSplashScreen > 0 && _appSettings.InitialSynchronizationDone)
                 {

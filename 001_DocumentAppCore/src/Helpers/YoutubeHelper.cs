@@ -1,7 +1,6 @@
 namespace DocumentApp.Core.Helpers
 {
     using System.Diagnostics.CodeAnalysis;
-    using PRITEVIK.Mobile.CrossPlatform;
     using PRITEVIK.Mobile.Extensions;
 
     /// <summary>

@@ -2,7 +2,6 @@ using SQLite.Net.Attributes;
 
 namespace DocumentApp.Core.Models
 {
-    using PRITEVIK.Mobile.Enums;
 
     /// <summary>
     /// A bookmark on one page of a document, stored in one folder.

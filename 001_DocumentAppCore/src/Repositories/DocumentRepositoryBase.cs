@@ -82,7 +82,7 @@ namespace DocumentApp.Core.Repositories
 			return await this.Helper.Connection.ExecuteAsync("update Document set LocalPdfHash = ? where Id = ?", localHash, id).ConfigureAwait(false);
 		}
 
-		public async Task<int> SetDownloadedAsync(int id, bool downloaded, string localHash)
+		public async Task<int> SetDownloadedAsync(int id, bool downloaded, string localHash = null)
 		{
 			// DownloadedPdfUpdatedOn is copied from the row's own PdfUpdatedOn in the same
 			// statement, recording which PDF version is local.

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DocumentApp.Core.Enums;
-using PRITEVIK.Mobile.Errors;
 using DocumentApp.Core.Services.Contracts;
 using DocumentApp.Core.L10n.Resx;
 using PRITEVIK.Mobile.Extensions;
@@ -19,7 +18,6 @@ using MvvmCross.Plugins.Messenger;
 using DocumentApp.Core.ViewModels.Messages;
 using DocumentApp.Core.Messages;
 using System.Threading;
-using PRITEVIK.Mobile.Sleep;
 
 namespace DocumentApp.Core.Services
 {

@@ -1,5 +1,4 @@
 using System.Net.Http;
-using PRITEVIK.Mobile.Data.Json;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using DocumentApp.Core.Enums;
 

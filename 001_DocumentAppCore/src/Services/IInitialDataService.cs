@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Threading;
 using DocumentApp.Core.Models;
-using PRITEVIK.Mobile.Sync;
 using DocumentApp.Core.Services.Contracts;
 
 namespace DocumentApp.Core.Services

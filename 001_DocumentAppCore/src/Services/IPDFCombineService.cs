@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using PRITEVIK.Mobile.Zip;
 using PRITEVIK.Mobile;
 using Newtonsoft.Json;
-using PRITEVIK.Mobile.Infrastructure.Messaging;
 using DocumentApp.Core.Models;
 using DocumentApp.Core.Repositories.Contracts;
 using Plugin.Settings.Abstractions;

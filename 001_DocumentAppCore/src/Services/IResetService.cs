@@ -2,8 +2,6 @@ using System.Threading.Tasks;
 using PRITEVIK.Mobile.Data;
 using DocumentApp.Core.Repositories.Contracts;
 using Plugin.Settings.Abstractions;
-using PRITEVIK.Mobile.Sync.Handlers;
-using PRITEVIK.Mobile.Sync;
 using DocumentApp.Core.Models;
 
 namespace DocumentApp.Core.Services

@@ -1,13 +1,9 @@
 using System.Threading.Tasks;
-using PRITEVIK.Mobile.Infrastructure.Tasks;
 using DocumentApp.Core.Models;
 using DocumentApp.Core.Enums;
-using PRITEVIK.Mobile.Services.Contracts;
-using DocumentApp.Core.Services.Tasks;
 using PRITEVIK.Mobile.Data;
 using Newtonsoft.Json;
 using DocumentApp.Core.Services.Contracts;
-using PRITEVIK.Mobile.Data.Json;
 using PRITEVIK.Mobile.Graphics;
 
 namespace DocumentApp.Core.Services

@@ -123,7 +123,7 @@ namespace DocumentApp.Core.Services
         {
             // In these app versions the content depends on the country, so a sync cannot run until
             // a country has been chosen.
-            if ((_appSettings.AppVersion == AppVersion.None || _appSettings.AppVersion == AppVersion.References) && _appSettings.Country == Enums.Country.None)
+            if ((_appSettings.AppVersion == AppVersion.MediathekGroup || _appSettings.AppVersion == AppVersion.References) && _appSettings.Country == Enums.Country.NotDefined)
             {
                 this.Warning("Group Version error: Unable to make a sync if we have not chosed the country!");
                 return;

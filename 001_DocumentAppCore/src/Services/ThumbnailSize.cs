@@ -46,9 +46,9 @@ namespace DocumentApp.Core.Services
 
         public ThumbnailSize(IDeviceInfo deviceInfo)
         {
-            IsPhone = deviceInfo.HardwareType == DeviceHardware.Iphone
+            IsPhone = deviceInfo.HardwareType == DeviceHardware.iPhone
                       || deviceInfo.HardwareType == DeviceHardware.AppleWatch
-                      || deviceInfo.HardwareType == DeviceHardware.Android
+                      || deviceInfo.HardwareType == DeviceHardware.DroidPhone
                       || deviceInfo.HardwareType == DeviceHardware.AndroidWear;
         }
 

@@ -10,12 +10,9 @@ using DocumentApp.Core.ViewModels.Pdf;
 using PRITEVIK.Mobile.Data.Contracts;
 using PRITEVIK.Mobile.Exceptions;
 using PRITEVIK.Mobile.Infrastructure;
-using PRITEVIK.Mobile.Models.Repositories.Contracts;
 using PRITEVIK.Mobile.ViewModels;
 using PRITEVIK.Mobile.ViewModels.Parameters;
-using PRITEVIK.Mobile.ViewModels.Translatable;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Platform.PlatformExtension;
 
 namespace DocumentApp.Core.ViewModels
 {

@@ -73,7 +73,7 @@ namespace DocumentApp.Core.ViewModels
 
             // Group and References builds share the same behaviour, exposed through
             // IsGroupVersion.
-            _isGroupVersion = appSettings.AppVersion == AppVersion.Group || appSettings.AppVersion == AppVersion.References;
+            _isGroupVersion = appSettings.AppVersion == AppVersion.MediathekGroup || appSettings.AppVersion == AppVersion.References;
 
 
             SubscribeMessage<ToggleDeleteModeMessage>(ToggleDeleteMode);
@@ -376,12 +376,12 @@ namespace DocumentApp.Core.ViewModels
         }
 
         /// <summary>
-        /// Filter switches the shown folder. A move is ignored when the target is the folder
+        /// Selecting a folder switches the shown folder. A move is ignored when the target is the folder
         /// already shown, since moving there changes nothing.
         /// </summary>
         private async void OnSelectedBookmarkFolderChanged(SelectedBookmarkFolderMessage selectedBookmarkFolderMessage)
         {
-            if (selectedBookmarkFolderMessage.BookmarkFolderSelectionType == BookmarkFolderSelectionType.Filter)
+            if (selectedBookmarkFolderMessage.BookmarkFolderSelectionType == BookmarkFolderSelectionType.SelectBookmarkFolder)
             {
                 SelectedFolderId = selectedBookmarkFolderMessage.BookmarkFolderId;
                 await LoadOrReload();

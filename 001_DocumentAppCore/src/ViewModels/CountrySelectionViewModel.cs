@@ -14,7 +14,6 @@ using DocumentApp.Core.ViewModels.Messages;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Helpers;
 using PRITEVIK.Mobile.Inversion;
-using PRITEVIK.Mobile.Mvvmcross.CustomBindings;
 using PRITEVIK.Mobile.ViewModels;
 using MvvmCross.Core.ViewModels;
 

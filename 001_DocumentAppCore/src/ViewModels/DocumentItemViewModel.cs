@@ -90,8 +90,8 @@ namespace DocumentApp.Core.ViewModels
             _bookmarkService = Mvx.Resolve<IBookmarkService>();
             _binaryDocumentComparer = Mvx.Resolve<IBinaryDocumentComparer>();
             var deviceInfo = Mvx.Resolve<IDeviceInfo>();
-            var isTablet = deviceInfo.HardwareType == DeviceHardware.IPAD ||
-                           deviceInfo.HardwareType == DeviceHardware.ANDROID_TABLET ||
+            var isTablet = deviceInfo.HardwareType == DeviceHardware.iPad ||
+                           deviceInfo.HardwareType == DeviceHardware.DroidPad ||
                            deviceInfo.HardwareType == DeviceHardware.ANDROID_BIG_TABLET ||
                            deviceInfo.HardwareType == DeviceHardware.ANDROID_MASSIVE_TABLET;
 

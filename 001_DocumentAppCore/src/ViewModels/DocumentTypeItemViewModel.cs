@@ -144,7 +144,7 @@ namespace DocumentApp.Core.ViewModels
                     continue;
                 }
 
-                tasks.Add(doc.DownloadAsync());
+                tasks.Add(doc.ToggleDownloadAsync());
             }
 
             // With an empty list or every item skipped, WhenAll completes at once.

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Input;
-using DocumentApp.Core.Accessories;
 using DocumentApp.Core.Contracts;
-using DocumentApp.Core.Directory;
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.Helpers;
 using DocumentApp.Core.Models;
@@ -19,7 +17,6 @@ using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.Inversion;
 using PRITEVIK.Mobile.L10n.Resx;
-using PRITEVIK.Mobile.Module.File;
 using PRITEVIK.Mobile.ViewModels.Parameters;
 using MvvmCross.Core.ViewModels;
 using Document = DocumentApp.Core.Models.Document;
@@ -191,12 +188,12 @@ namespace DocumentApp.Core.ViewModels
             else
             if (item.Downloading || item.Queued)
             {
-                await item.DownloadAsync();
+                await item.ToggleDownloadAsync();
             }
             else
             {
                 // The true argument is used for items neither downloaded nor in progress;
-                // in-progress items call the plain overload.
+                // in-progress items toggle, which cancels them.
                 await item.DownloadAsync(true);
             }
         }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.Enums;
-using DocumentApp.Core.Exceptions;
-using DocumentApp.Core.Exceptions.Extensions;
 using DocumentApp.Core.L10n.Resx;
 using DocumentApp.Core.Messages;
 using DocumentApp.Core.Models;

@@ -9,11 +9,8 @@ using DocumentApp.Core.Services.Contracts;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.L10n;
 using PRITEVIK.Mobile.L10n.Resx;
-using PRITEVIK.Mobile.Tracking;
 using MvvmCross.Core.ViewModels;
-using DocumentApp.Core.Models.Extensions;
 using System.Net.Http;
-using DocumentApp.Core.HttpSender.RequestManager;
 using DocumentApp.Core.Parameters;
 using DocumentApp.Core.ViewModels.Messages;
 using DocumentApp.Core.Models;
@@ -27,12 +24,9 @@ using PRITEVIK.Mobile.Infrastructure;
 using PRITEVIK.Mobile.ViewModels;
 using PRITEVIK.Mobile.Zip;
 using PRITEVIK.Mobile.Data.Contracts;
-using DocumentApp.Core.Parameters.Contracts;
 using Newtonsoft.Json;
 using PRITEVIK.Mobile.ViewModels.Parameters;
-using PRITEVIK.Mobile.ViewModels.Translatable;
 using PRITEVIK.Mobile.Attributes;
-using PRITEVIK.Mobile.ViewModels.Parameters.Contracts;
 
 namespace DocumentApp.Core.ViewModels
 {

@@ -38,7 +38,7 @@ namespace DocumentApp.Core.ViewModels
 
 			// Only the two listed app variants get a suffix; every other variant shows the plain
 			// version.
-			if (_appSettings.AppVersion == DocumentApp.Core.Enums.AppVersion.GroupOpinions)
+			if (_appSettings.AppVersion == DocumentApp.Core.Enums.AppVersion.MediathekGroup)
 			{
 				verionPostfix = " Group";
 			}

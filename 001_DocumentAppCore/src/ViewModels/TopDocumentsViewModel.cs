@@ -101,7 +101,7 @@ namespace DocumentApp.Core.ViewModels
             ShowViewModel<DocumentsGridViewModel>(new NavigationParams
             {
                 ReplaceLastItemOfStack = true,
-                Transition = TransitionStyle.Right
+                Transition = TransitionStyle.SlideRight
             });
         }
 

@@ -55,5 +55,19 @@ namespace PRITEVIK.Mobile.Extensions
                 return false;
             }
         }
+
+        /// <summary>
+        /// Disposes the object when it is disposable; a null or non-disposable object is left as
+        /// it is.
+        /// </summary>
+        /// <param name="instance">Object to dispose.</param>
+        public static void DisposeIfDisposable(this object instance)
+        {
+            var disposable = instance as IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
     }
 }

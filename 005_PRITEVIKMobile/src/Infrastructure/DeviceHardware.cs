@@ -12,6 +12,15 @@ namespace PRITEVIK.Mobile.Infrastructure
         DroidPhoneSimulator,
         DroidPadSimulator,
         DroidPhone,
-        DroidPad
+        DroidPad,
+        // Kinds of device the core's checks name beyond the ones above; the Android device info
+        // returns none of them.
+        AppleWatch,
+        AndroidWear,
+        ANDROID_BIG_TABLET,
+        ANDROID_MASSIVE_TABLET,
+        SurfaceProTablet,
+        Win10Tablet,
+        Tablet2
     }
 }

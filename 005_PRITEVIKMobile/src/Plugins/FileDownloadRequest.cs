@@ -106,7 +106,7 @@ namespace PRITEVIK.Mobile.Plugins
 					BrarorenNetworkStatus networkStatus = await _connectivityService.NetworkCheckAsync(this._cancelationTokenSource.Token
 						                                                          , false).ConfigureAwait(false);
 
-					if (networkStatus.NetworkStatus == BrarorenNetworkStatus.BrarorenNetworkStatusCode.NetworkNotReachable)
+					if (networkStatus.NetworkStatus == NetworkStatus.NotReachable)
 					{
 						if (willRetry) 
 						{
@@ -138,7 +138,7 @@ namespace PRITEVIK.Mobile.Plugins
 				{
 					// With retry enabled, an unreachable network or a captive network loops again
 					// after the delay; anything else fails.
-					if (willRetry && (e.Status.NetworkStatus == BrarorenNetworkStatus.BrarorenNetworkStatusCode.NetworkNotReachable
+					if (willRetry && (e.Status.NetworkStatus == NetworkStatus.NotReachable
 						|| e.Status.IsOnCaptiveNetwork)) 
 					{
 						// Always false here because willRetry is true in this branch.

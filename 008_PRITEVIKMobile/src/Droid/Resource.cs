@@ -198,11 +198,20 @@ namespace PRITEVIK.Mobile.Droid {
 			// aapt resource value: 0x7f04000f
 			public static int left = 2130968591;
 			
+			// aapt resource value: 0x7f040019
+			public static int loadingIndicator = 2130968601;
+			
 			// aapt resource value: 0x7f040017
 			public static int noResultsLayout = 2130968599;
 			
 			// aapt resource value: 0x7f040004
 			public static int normal = 2130968580;
+			
+			// aapt resource value: 0x7f04001a
+			public static int pageLabel = 2130968602;
+			
+			// aapt resource value: 0x7f04001b
+			public static int pdfView = 2130968603;
 			
 			// aapt resource value: 0x7f040010
 			public static int right = 2130968592;
@@ -215,6 +224,12 @@ namespace PRITEVIK.Mobile.Droid {
 			
 			// aapt resource value: 0x7f040011
 			public static int start = 2130968593;
+			
+			// aapt resource value: 0x7f04001c
+			public static int statusBar = 2130968604;
+			
+			// aapt resource value: 0x7f04001d
+			public static int thumbnailGallery = 2130968605;
 			
 			// aapt resource value: 0x7f040012
 			public static int top = 2130968594;

@@ -17,7 +17,7 @@ namespace Mediathek.Core.Services
         {
             // Opens the filter screen from the documents grid with a slide transition and Stack
             // set.
-            ViewModelManager.Show<FilterNavigationViewModel>(new NavigationParams { Transition = TransitionStyle.Slide, Stack = true });
+            ViewModelManager.Show<FilterNavigationViewModel>(new NavigationParams { Transition = TransitionStyle.SlideLeft, Stack = true });
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using Com.PDFTron.PDF;
 
 
 namespace ixratra.PDF

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Lang;
 using Android.Content;
 using Android.Graphics;
-using Android.Icu.Util;
 
 namespace ixratra.PDF
 {

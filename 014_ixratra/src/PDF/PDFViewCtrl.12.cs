@@ -28,7 +28,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_setZoomLimits_IDD, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "setZoomLimits", "(IDD)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setZoomLimits", "(IDD)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -77,7 +77,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_setupThumbnails_ZZZIJD, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "setupThumbnails", "(ZZZIJD)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setupThumbnails", "(ZZZIJD)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -109,7 +109,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_showAnnotation_Lcom_pdftron_pdf_Annot_, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "showAnnotation", "(Lcom/pdftron/pdf/Annot;)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "showAnnotation", "(Lcom/pdftron/pdf/Annot;)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -147,7 +147,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			__rm = JNIEnv.CallBooleanMethod(((Java.Lang.Object)this).Handle, id_showRect_ILcom_pdftron_pdf_Rect_, __args);
 		else
-			__rm = JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "showRect", "(ILcom/pdftron/pdf/Rect;)Z"), __args);
+			__rm = JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "showRect", "(ILcom/pdftron/pdf/Rect;)Z"), __args);
 		return __rm;
 	}
 
@@ -182,7 +182,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			return JNIEnv.CallBooleanMethod(((Java.Lang.Object)this).Handle, id_smartZoom_II, __args);
 		else
-			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "smartZoom", "(II)Z"), __args);
+			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "smartZoom", "(II)Z"), __args);
 	}
 
 #pragma warning disable 0169
@@ -213,7 +213,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			return JNIEnv.CallBooleanMethod(((Java.Lang.Object)this).Handle, id_smartZoom_IIZ, __args);
 		else
-			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "smartZoom", "(IIZ)Z"), __args);
+			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "smartZoom", "(IIZ)Z"), __args);
 	}
 
 #pragma warning disable 0169
@@ -249,7 +249,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 			if (((object)this).GetType() == ThresholdType)
 				JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_takeUndoSnapshot_Ljava_lang_String_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "takeUndoSnapshot", "(Ljava/lang/String;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "takeUndoSnapshot", "(Ljava/lang/String;)V"), __args);
 		} finally {
 			// The delete sits in finally so the local reference is released even when the Java
 			// call throws. Local reference slots are limited, and many leaked references in one
@@ -285,7 +285,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			return JNIEnv.CallBooleanMethod(((Java.Lang.Object)this).Handle, id_turnPageInNonContinuousMode_IZ, __args);
 		else
-			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "turnPageInNonContinuousMode", "(IZ)Z"), __args);
+			return JNIEnv.CallNonvirtualBooleanMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "turnPageInNonContinuousMode", "(IZ)Z"), __args);
 	}
 
 #pragma warning disable 0169
@@ -321,7 +321,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			return JNIEnv.GetString(JNIEnv.CallObjectMethod(((Java.Lang.Object)this).Handle, id_undo), JniHandleOwnership.TransferLocalRef);
 		else
-			return JNIEnv.GetString(JNIEnv.CallNonvirtualObjectMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "undo", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+			return JNIEnv.GetString(JNIEnv.CallNonvirtualObjectMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "undo", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 	}
 
 #pragma warning disable 0169
@@ -351,7 +351,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_update);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "update", "()V"));
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "update", "()V"));
 	}
 
 #pragma warning disable 0169
@@ -382,7 +382,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_update_Z, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "update", "(Z)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "update", "(Z)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -415,7 +415,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_update_Lcom_pdftron_pdf_Annot_I, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "update", "(Lcom/pdftron/pdf/Annot;I)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "update", "(Lcom/pdftron/pdf/Annot;I)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -445,7 +445,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_update_Lcom_pdftron_pdf_Rect_, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "update", "(Lcom/pdftron/pdf/Rect;)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "update", "(Lcom/pdftron/pdf/Rect;)V"), __args);
 	}
 
 #pragma warning disable 0169
@@ -474,7 +474,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_updateOCGContext);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "updateOCGContext", "()V"));
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "updateOCGContext", "()V"));
 	}
 
 #pragma warning disable 0169
@@ -501,7 +501,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_updatePageLayout);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "updatePageLayout", "()V"));
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "updatePageLayout", "()V"));
 	}
 
 #pragma warning disable 0169
@@ -530,7 +530,7 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_waitForRendering);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "waitForRendering", "()V"));
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "waitForRendering", "()V"));
 	}
 
 #pragma warning disable 0169
@@ -561,6 +561,6 @@ public partial class PDFViewCtrl : Android.Views.ViewGroup
 		if (((object)this).GetType() == ThresholdType)
 			JNIEnv.CallVoidMethod(((Java.Lang.Object)this).Handle, id_waitForRendering_I, __args);
 		else
-			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ((Java.Lang.Object)this).ThresholdClass, JNIEnv.GetMethodID(((Java.Lang.Object)this).ThresholdClass, "waitForRendering", "(I)V"), __args);
+			JNIEnv.CallNonvirtualVoidMethod(((Java.Lang.Object)this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "waitForRendering", "(I)V"), __args);
 	}
 }

@@ -8,7 +8,6 @@ using Android.OS;
 
 namespace ixratra.PDF
 {
-    [global::Android.Runtime.Register("com/pdftron/pdf/PDFViewCtrl", DoNotGenerateAcw=true)]
     public partial class PDFViewCtrl : global::Android.Views.ViewGroup
     {
         internal partial class IToolManagerInvoker : global::Java.Lang.Object, global::ixratra.PDF.PDFViewCtrl.IToolManager {

@@ -4,7 +4,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/PDFViewCtrl", DoNotGenerateAcw=true)]
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 		[Register ("DEFAULT_BG_COLOR")]
 		public static int DefaultBgColor {

@@ -5,7 +5,6 @@ namespace ixratra.PDF
 {
 
 	///com.pdftron.pdf.PDFViewCtrl
-	[global::Android.Runtime.RegisterAttribute("com/pdftron/pdf/PDFViewCtrl", DoNotGenerateAcw=true)]
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup
 	{
 

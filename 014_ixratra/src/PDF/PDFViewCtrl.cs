@@ -156,37 +156,21 @@ namespace ixratra.PDF
 		/// method. Each id_ field caches the JNI method ID after its first lookup. Both are static,
 		/// so they are shared by all instances and filled lazily.
 		/// </summary>
-		private static Delegate cb_getCanvasHeight;
 		private static IntPtr id_getCanvasHeight;
-		private static Delegate cb_getCanvasWidth;
 		private static IntPtr id_getCanvasWidth;
-		private static Delegate cb_getClientBackgroundColor;
 		private static IntPtr id_getClientBackgroundColor;
-		private static Delegate cb_getColorPostProcessMode;
-		private static Delegate cb_setColorPostProcessMode_I;
 		private static IntPtr id_getColorPostProcessMode;
 		private static IntPtr id_setColorPostProcessMode_I;
-		private static Delegate cb_getCurCanvasId;
 		private static IntPtr id_getCurCanvasId;
-		private static Delegate cb_getCurrentPage;
 		private static IntPtr id_getCurrentPage;
-		private static Delegate cb_getDirectionalLockEnabled;
-		private static Delegate cb_setDirectionalLockEnabled_Z;
 		private static IntPtr id_getDirectionalLockEnabled;
 		private static IntPtr id_setDirectionalLockEnabled_Z;
-		private static Delegate cb_getDoc;
-		private static Delegate cb_setDoc_Lcom_pdftron_pdf_PDFDoc_;
 		private static IntPtr id_getDoc;
 		private static IntPtr id_setDoc_Lcom_pdftron_pdf_PDFDoc_;
-		private static Delegate cb_getHScrollPos;
-		private static Delegate cb_setHScrollPos_I;
 		private static IntPtr id_getHScrollPos;
 		private static IntPtr id_setHScrollPos_I;
-		private static Delegate cb_hasSelection;
 		private static IntPtr id_hasSelection;
-		private static Delegate cb_isFinishedRendering;
 		private static IntPtr id_isFinishedRendering;
-		private static Delegate cb_isSlidingWhileZoomed;
 		private static IntPtr id_isSlidingWhileZoomed;
 		private static Delegate cb_isUndoRedoEnabled;
 		private static IntPtr id_isUndoRedoEnabled;
@@ -623,19 +607,5 @@ namespace ixratra.PDF
 		private static IntPtr id_waitForRendering;
 		private static Delegate cb_waitForRendering_I;
 		private static IntPtr id_waitForRendering_I;
-		/// <summary>
-		/// Listener implementors are held through weak references, so the control does not keep a
-		/// listener object alive. Once the listener is collected, the reference target reads as
-		/// null and the wiring must be re-established before use.
-		/// </summary>
-		private WeakReference weak_implementor_SetDocumentDownloadListener;
-		private WeakReference weak_implementor_SetDocumentLoadListener;
-		private WeakReference weak_implementor_SetErrorReportListener;
-		private WeakReference weak_implementor_SetPageChangeListener;
-		private WeakReference weak_implementor_SetRenderingListener;
-		private WeakReference weak_implementor_SetTextSearchListener;
-		private WeakReference weak_implementor_SetThumbAsyncListener;
-		private WeakReference weak_implementor_SetUniversalDocumentConversionListener;
-		private WeakReference weak_implementor_SetUniversalDocumentProgressIndicatorListener;
 	}
 }

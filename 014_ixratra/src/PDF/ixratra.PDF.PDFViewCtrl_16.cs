@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 
 namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/PDFViewCtrl", DoNotGenerateAcw=true)]
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
 

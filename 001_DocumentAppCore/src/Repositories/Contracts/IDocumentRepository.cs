@@ -39,7 +39,7 @@ namespace DocumentApp.Core.Repositories.Contracts
         /// <param name="downloaded">if set to <c>true</c> [downloaded].</param>
         /// <param name="localHash">The local hash.</param>
         /// <returns></returns>
-        Task<int> SetDownloadedAsync(int id, bool downloaded, string localHash);
+        Task<int> SetDownloadedAsync(int id, bool downloaded, string localHash = null);
 
         /// <summary>
         /// Marks all documents as not downloaded.

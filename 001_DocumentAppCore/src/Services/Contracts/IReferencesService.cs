@@ -2,7 +2,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using DocumentApp.Core.Models;
 using Newtonsoft.Json;
-using PRITEVIK.Mobile.Infrastructure.Messaging;
 using PRITEVIK.Mobile.Infrastructure;
 using Plugin.Settings.Abstractions;
 using DocumentApp.Core.Services.Results;

@@ -1,7 +1,5 @@
 using System;
-using PRITEVIK.Mobile.Sync.Handlers;
 using System.Threading.Tasks;
-using PRITEVIK.Mobile.Sync.Data;
 using System.Collections.Generic;
 using DocumentApp.Core.Models;
 using PRITEVIK.Mobile.Zip;

@@ -10,7 +10,7 @@ namespace DocumentApp.Core.ViewModels.Messages
 		public bool IsAdd { get; set; }
 		public uint Page { get; set; }
 		public bool BookmarkExists { get; set; }
-		public BookmarkMessage(object sender, bool isAdd) : base(sender)
+		public BookmarkMessage(object sender, bool isAdd = false) : base(sender)
 		{
 			IsAdd = isAdd;
 		}

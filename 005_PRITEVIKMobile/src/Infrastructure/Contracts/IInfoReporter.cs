@@ -4,7 +4,7 @@ namespace PRITEVIK.Mobile.Infrastructure.Contracts
 {
     public interface IInfoReporter
     {
-        string GetErrorMessage(Exception ex, bool fatal);
+        string GetErrorMessage(Exception ex, bool fatal = false);
 
         /// <summary>
         /// The message is shown for two seconds unless another timeout is given.

@@ -13,7 +13,7 @@ namespace Mediathek.Droid {
 		{
 			static Id()
 			{
-				Android.Runtime.ResourceIdManager.UpdateIdValues();
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 
 			private Id()
@@ -48,7 +48,7 @@ namespace Mediathek.Droid {
 			
 			static Integer()
 			{
-				Android.Runtime.ResourceIdManager.UpdateIdValues();
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 
 			private Integer()
@@ -853,7 +853,7 @@ namespace Mediathek.Droid {
 			
 			static Layout()
 			{
-				Android.Runtime.ResourceIdManager.UpdateIdValues();
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 
 			private Layout()
@@ -878,7 +878,7 @@ namespace Mediathek.Droid {
 			
 			static Menu()
 			{
-				Android.Runtime.ResourceIdManager.UpdateIdValues();
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 
 			private Menu()
@@ -908,7 +908,7 @@ namespace Mediathek.Droid {
 			
 			static Raw()
 			{
-				Android.Runtime.ResourceIdManager.UpdateIdValues();
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 
 			private Raw()

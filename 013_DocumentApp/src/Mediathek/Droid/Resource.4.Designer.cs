@@ -788,7 +788,7 @@ public partial class Resource {
         public const int user_crop_selection_remove_crop = 2131099996;
 
         static String() {
-            Android.Runtime.ResourceIdManager.UpdateIdValues();
+            global::Android.Runtime.ResourceIdManager.UpdateIdValues();
         }
 
         private String() {

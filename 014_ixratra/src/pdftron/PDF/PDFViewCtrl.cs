@@ -6,7 +6,6 @@ using Android.Views;
 
 using pdftron.Common;
 using pdftron.Filters;
-using pdftron.PDF.Model;
 using pdftron.SDF;
 
 namespace pdftron.PDF

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.App;
 using Android.Widget;
 using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Views;
 using IT.Norlarix.Sandroid.Library.Util.V11;

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace IT.Norlarix.Sandroid.Library.Widget {
-	public abstract partial class AbsHListView : global::IT.Norlarix.Sandroid.Library.Widget.AdapterView, global::Android.Views.ViewTreeObserver.IOnGlobalLayoutListener, global::Android.Views.ViewTreeObserver.IOnTouchModeChangeListener {
+	public abstract partial class AbsHListView : global::Android.Widget.AdapterView, global::Android.Views.ViewTreeObserver.IOnGlobalLayoutListener, global::Android.Views.ViewTreeObserver.IOnTouchModeChangeListener {
 		// Metadata.xml XPath method reference: path="/api/package[@name='it.norlarix.sandroid.library.widget']/class[@name='AbsHListView']/method[@name='setSelector' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("setSelector", "(I)V", "GetSetSelector_IHandler")]
 		public virtual unsafe void SetSelector (int p0)
@@ -432,7 +432,7 @@ namespace IT.Norlarix.Sandroid.Library.Widget {
 						ref weak_implementor_SetOnScrollListener,
 						__CreateIOnScrollListenerImplementor,
 						SetOnScrollListener,
-						(v) => v.Handler += __h);
+						(v) => v.OnScrollHandler += __h);
 			}
 			remove {
 				EventHandler<ScrollEventArgs> __h = new EventHandler<ScrollEventArgs> (value);
@@ -442,13 +442,13 @@ namespace IT.Norlarix.Sandroid.Library.Widget {
 						ref weak_implementor_SetOnScrollListener,
 						global::IT.Norlarix.Sandroid.Library.Widget.AbsHListView.IOnScrollListenerImplementor.__IsEmpty,
 						(l) => SetOnScrollListener (null),
-						(v) => v.Handler -= __h);
+						(v) => v.OnScrollHandler -= __h);
 			}
 		}
 
 		/// <summary>
 		/// Uses the same listener slot and implementor as Scroll; only the handler list it touches,
-		/// StateChangedHandler, differs.
+		/// OnScrollStateChangedHandler, differs.
 		/// </summary>
 		[global::System.ComponentModel.Browsable (true)]
 		public new event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged {
@@ -458,7 +458,7 @@ namespace IT.Norlarix.Sandroid.Library.Widget {
 						ref weak_implementor_SetOnScrollListener,
 						__CreateIOnScrollListenerImplementor,
 						SetOnScrollListener,
-						(v) => v.StateChangedHandler += __h);
+						(v) => v.OnScrollStateChangedHandler += __h);
 			}
 			remove {
 				EventHandler<ScrollStateChangedEventArgs> __h = new EventHandler<ScrollStateChangedEventArgs> (value);
@@ -468,7 +468,7 @@ namespace IT.Norlarix.Sandroid.Library.Widget {
 						ref weak_implementor_SetOnScrollListener,
 						global::IT.Norlarix.Sandroid.Library.Widget.AbsHListView.IOnScrollListenerImplementor.__IsEmpty,
 						(l) => SetOnScrollListener (null),
-						(v) => v.StateChangedHandler -= __h);
+						(v) => v.OnScrollStateChangedHandler -= __h);
 			}
 		}
 
@@ -517,7 +517,7 @@ namespace IT.Norlarix.Sandroid.Library.Widget {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='it.norlarix.sandroid.library.widget']/class[@name='AbsHListView.AdapterDataSetObserver']"
 		[global::Android.Runtime.Register ("it/norlarix/sandroid/library/widget/AbsHListView$AdapterDataSetObserver", DoNotGenerateAcw = true)]
-		public partial class AdapterDataSetObserver : global::IT.Norlarix.Sandroid.Library.Widget.AdapterView.AdapterDataSetObserver {
+		public partial class AdapterDataSetObserver : global::Android.Database.DataSetObserver {
 
 			/// <summary>
 			/// Declared new to hide the base observer's class handle of the same name, so this

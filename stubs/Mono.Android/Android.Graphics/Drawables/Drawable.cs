@@ -1,0 +1,27 @@
+// Stands in for Android.Graphics.Drawables.Drawable of Mono.Android: something that can be drawn (a selector,
+// a background). Nothing is drawn on this device.
+using System;
+using Android.Runtime;
+
+namespace Android.Graphics.Drawables
+{
+	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
+	public abstract partial class Drawable : Java.Lang.Object
+	{
+		protected Drawable ()
+		{
+		}
+
+		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+
+	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
+	internal partial class DrawableInvoker : Drawable
+	{
+		public DrawableInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+	}
+}

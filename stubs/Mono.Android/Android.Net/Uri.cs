@@ -1,0 +1,199 @@
+// Stands in for Android.Net.Uri of Mono.Android: an immutable URI reference (RFC 2396 style) as Android parses
+// it: scheme, scheme-specific part, authority, host, port, path and its segments, query and its parameters,
+// fragment. Parse never fails: text without a scheme is a relative reference.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Runtime;
+
+namespace Android.Net
+{
+	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
+	public abstract partial class Uri : Java.Lang.Object
+	{
+		readonly string text;
+
+		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		private protected Uri (string text)
+		{
+			this.text = text ?? "";
+			int colon = SchemeEnd (this.text);
+			if (colon > 0) {
+				Scheme = this.text.Substring (0, colon);
+				SchemeSpecificPart = this.text.Substring (colon + 1);
+			} else {
+				SchemeSpecificPart = this.text;
+			}
+			string rest = SchemeSpecificPart;
+			int hash = text.IndexOf ('#');
+			if (hash >= 0) {
+				Fragment = Decode (text.Substring (hash + 1));
+				if (colon > 0 && hash > colon) {
+					SchemeSpecificPart = text.Substring (colon + 1, hash - colon - 1);
+				} else if (colon <= 0) {
+					SchemeSpecificPart = text.Substring (0, hash);
+				}
+				rest = SchemeSpecificPart;
+			}
+			// Hierarchical when there is no scheme, or the part after it starts with '/'.
+			IsHierarchical = colon <= 0 || rest.StartsWith ("/");
+			if (!IsHierarchical)
+				return;
+			int q = rest.IndexOf ('?');
+			if (q >= 0) {
+				EncodedQuery = rest.Substring (q + 1);
+				rest = rest.Substring (0, q);
+			}
+			if (rest.StartsWith ("//")) {
+				int slash = rest.IndexOf ('/', 2);
+				EncodedAuthority = slash < 0 ? rest.Substring (2) : rest.Substring (2, slash - 2);
+				rest = slash < 0 ? "" : rest.Substring (slash);
+			}
+			EncodedPath = rest;
+		}
+
+		static int SchemeEnd (string s)
+		{
+			for (int i = 0; i < s.Length; i++) {
+				char c = s [i];
+				if (c == ':')
+					return i;
+				if (c == '/' || c == '?' || c == '#')
+					return -1;
+			}
+			return -1;
+		}
+
+		static string Decode (string s) => s == null ? null : System.Uri.UnescapeDataString (s.Replace ('+', ' '));
+
+		public static Uri Parse (string uriString)
+		{
+			if (uriString == null)
+				throw new ArgumentNullException (nameof (uriString));
+			return new StringUri (uriString);
+		}
+
+		public static Uri FromFile (Java.IO.File file)
+		{
+			return new StringUri ("file://" + file.AbsolutePath);
+		}
+
+		public string Scheme { get; }
+
+		public string SchemeSpecificPart { get; }
+
+		public bool IsHierarchical { get; }
+
+		public bool IsRelative => Scheme == null;
+
+		public bool IsAbsolute => Scheme != null;
+
+		public bool IsOpaque => !IsHierarchical;
+
+		public string EncodedAuthority { get; }
+
+		public string Authority => Decode (EncodedAuthority);
+
+		public string UserInfo {
+			get {
+				var a = Authority;
+				int at = a?.LastIndexOf ('@') ?? -1;
+				return at < 0 ? null : a.Substring (0, at);
+			}
+		}
+
+		/// <summary>The host, without user info and port; null when there is no authority.</summary>
+		public string Host {
+			get {
+				var a = EncodedAuthority;
+				if (a == null)
+					return null;
+				int at = a.LastIndexOf ('@');
+				if (at >= 0)
+					a = a.Substring (at + 1);
+				if (a.StartsWith ("[")) {
+					int close = a.IndexOf (']');
+					return close < 0 ? a : a.Substring (0, close + 1);
+				}
+				int colon = a.LastIndexOf (':');
+				if (colon >= 0)
+					a = a.Substring (0, colon);
+				return Decode (a);
+			}
+		}
+
+		public int Port {
+			get {
+				var a = EncodedAuthority;
+				if (a == null)
+					return -1;
+				int at = a.LastIndexOf ('@');
+				if (at >= 0)
+					a = a.Substring (at + 1);
+				int colon = a.LastIndexOf (':');
+				if (colon < 0 || a.IndexOf (']') > colon)
+					return -1;
+				return int.TryParse (a.Substring (colon + 1), out var port) ? port : -1;
+			}
+		}
+
+		public string EncodedPath { get; }
+
+		public string Path => Decode (EncodedPath);
+
+		public IList<string> PathSegments =>
+			EncodedPath == null ? new List<string> () : EncodedPath.Split ('/').Where (s => s.Length > 0).Select (Decode).ToList ();
+
+		public string LastPathSegment => PathSegments.LastOrDefault ();
+
+		public string EncodedQuery { get; }
+
+		public string Query => Decode (EncodedQuery);
+
+		public string Fragment { get; }
+
+		IEnumerable<KeyValuePair<string, string>> QueryPairs ()
+		{
+			if (string.IsNullOrEmpty (EncodedQuery))
+				yield break;
+			foreach (var part in EncodedQuery.Split ('&')) {
+				int eq = part.IndexOf ('=');
+				yield return eq < 0
+					? new KeyValuePair<string, string> (Decode (part), "")
+					: new KeyValuePair<string, string> (Decode (part.Substring (0, eq)), Decode (part.Substring (eq + 1)));
+			}
+		}
+
+		public string GetQueryParameter (string key)
+		{
+			if (IsOpaque)
+				throw new NotSupportedException ("This isn't a hierarchical URI.");
+			foreach (var pair in QueryPairs ())
+				if (pair.Key == key)
+					return pair.Value;
+			return null;
+		}
+
+		public IList<string> GetQueryParameters (string key) => QueryPairs ().Where (p => p.Key == key).Select (p => p.Value).ToList ();
+
+		public ICollection<string> QueryParameterNames => QueryPairs ().Select (p => p.Key).Distinct ().ToList ();
+
+		public static string Encode (string s) => s == null ? null : System.Uri.EscapeDataString (s);
+
+		public override string ToString () => text;
+
+		public override bool Equals (object obj) => obj is Uri other && other.text == text;
+
+		public override int GetHashCode () => text.GetHashCode ();
+
+		sealed class StringUri : Uri
+		{
+			public StringUri (string text) : base (text)
+			{
+			}
+		}
+	}
+}

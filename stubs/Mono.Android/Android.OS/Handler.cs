@@ -1,0 +1,72 @@
+// Stands in for Android.OS.Handler of Mono.Android: posts work to a looper's queue (by default the calling
+// thread's looper; as on the device, a thread without a looper cannot make one this way).
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
+	public partial class Handler : Java.Lang.Object
+	{
+		public Handler () : this (Looper.MyLooper () ?? throw new Java.Lang.RuntimeException ("Can't create handler inside thread that has not called Looper.prepare()"))
+		{
+		}
+
+		public Handler (Looper looper)
+		{
+			Looper = looper ?? throw new ArgumentNullException (nameof (looper));
+		}
+
+		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public Looper Looper { get; private set; }
+
+		public bool Post (Action action)
+		{
+			return PostDelayed (action, 0);
+		}
+
+		public bool Post (Java.Lang.IRunnable r)
+		{
+			return PostDelayed (r, 0);
+		}
+
+		public bool PostDelayed (Action action, long delayMillis)
+		{
+			if (action == null)
+				throw new ArgumentNullException (nameof (action));
+			if (Looper.Queue.IsQuitting)
+				return false;
+			Looper.Queue.Enqueue (action, delayMillis, this);
+			return true;
+		}
+
+		public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis)
+		{
+			if (r == null)
+				throw new ArgumentNullException (nameof (r));
+			if (Looper.Queue.IsQuitting)
+				return false;
+			Looper.Queue.Enqueue (r.Run, delayMillis, r);
+			return true;
+		}
+
+		public void RemoveCallbacks (Java.Lang.IRunnable r)
+		{
+			Looper.Queue.Remove (m => ReferenceEquals (m.Token, r));
+		}
+
+		public void RemoveCallbacks (Action action)
+		{
+			Looper.Queue.Remove (m => m.Callback == action);
+		}
+
+		/// <summary>Removes every message this handler posted (the token is not told apart: null removes all).</summary>
+		public void RemoveCallbacksAndMessages (Java.Lang.Object token)
+		{
+			Looper.Queue.Remove (m => ReferenceEquals (m.Token, this) || (token != null && ReferenceEquals (m.Token, token)));
+		}
+	}
+}

@@ -1,0 +1,44 @@
+// Stands in for Android.Runtime.JValue of Mono.Android: one JNI argument (jvalue), a union of the Java
+// primitive types and an object handle. Kept blittable so bindings can stackalloc it.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Android.Runtime
+{
+	[StructLayout (LayoutKind.Explicit)]
+	public partial struct JValue
+	{
+		public static JValue Zero = new JValue (IntPtr.Zero);
+
+		[FieldOffset (0)] bool z;
+		[FieldOffset (0)] sbyte b;
+		[FieldOffset (0)] char c;
+		[FieldOffset (0)] short s;
+		[FieldOffset (0)] int i;
+		[FieldOffset (0)] long j;
+		[FieldOffset (0)] float f;
+		[FieldOffset (0)] double d;
+		[FieldOffset (0)] IntPtr l;
+
+		public JValue (bool value) : this () { z = value; }
+		public JValue (sbyte value) : this () { b = value; }
+		public JValue (char value) : this () { c = value; }
+		public JValue (short value) : this () { s = value; }
+		public JValue (int value) : this () { i = value; }
+		public JValue (long value) : this () { j = value; }
+		public JValue (float value) : this () { f = value; }
+		public JValue (double value) : this () { d = value; }
+		public JValue (IntPtr value) : this () { l = value; }
+		public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
+
+		public bool Z => z;
+		public sbyte B => b;
+		public char C => c;
+		public short S => s;
+		public int I => i;
+		public long J => j;
+		public float F => f;
+		public double D => d;
+		public IntPtr L => l;
+	}
+}

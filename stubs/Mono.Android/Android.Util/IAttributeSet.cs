@@ -1,0 +1,10 @@
+// Stands in for Android.Util.IAttributeSet of Mono.Android: the XML attributes a view is inflated with.
+using Android.Runtime;
+
+namespace Android.Util
+{
+	[Register ("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]
+	public partial interface IAttributeSet : IJavaObject
+	{
+	}
+}

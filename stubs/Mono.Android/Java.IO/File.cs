@@ -1,0 +1,63 @@
+// Stands in for Java.IO.File of Mono.Android: a path in the device's file system (FilesDir, CacheDir ...), which
+// here is a folder under the device's data root.
+using System;
+using Android.Runtime;
+
+namespace Java.IO
+{
+	[Register ("java/io/File", DoNotGenerateAcw = true)]
+	public partial class File : Java.Lang.Object
+	{
+		public File (string pathname)
+		{
+			Path = pathname ?? throw new ArgumentNullException (nameof (pathname));
+		}
+
+		public File (File parent, string child) : this (System.IO.Path.Combine (parent?.Path ?? "", child))
+		{
+		}
+
+		public File (string parent, string child) : this (System.IO.Path.Combine (parent ?? "", child))
+		{
+		}
+
+		public string Path { get; }
+
+		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
+
+		public string Name => System.IO.Path.GetFileName (Path);
+
+		public string Parent => System.IO.Path.GetDirectoryName (Path);
+
+		public bool Exists () => System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path);
+
+		public bool IsDirectory => System.IO.Directory.Exists (Path);
+
+		public bool IsFile => System.IO.File.Exists (Path);
+
+		public long Length () => System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0;
+
+		public bool Mkdirs ()
+		{
+			if (System.IO.Directory.Exists (Path))
+				return false;
+			System.IO.Directory.CreateDirectory (Path);
+			return true;
+		}
+
+		public bool Delete ()
+		{
+			if (System.IO.File.Exists (Path)) {
+				System.IO.File.Delete (Path);
+				return true;
+			}
+			if (System.IO.Directory.Exists (Path) && System.IO.Directory.GetFileSystemEntries (Path).Length == 0) {
+				System.IO.Directory.Delete (Path);
+				return true;
+			}
+			return false;
+		}
+
+		public override string ToString () => Path;
+	}
+}

@@ -1,0 +1,33 @@
+// Stands in for Java.Lang.Runtime and JavaSystem of Mono.Android: facts about the running machine.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Runtime", DoNotGenerateAcw = true)]
+	public partial class Runtime : Object
+	{
+		static readonly Runtime runtime = new Runtime ();
+
+		Runtime ()
+		{
+		}
+
+		public static Runtime GetRuntime () => runtime;
+
+		public int AvailableProcessors () => Environment.ProcessorCount;
+
+		public long MaxMemory () => GC.GetGCMemoryInfo ().TotalAvailableMemoryBytes;
+
+		public long TotalMemory () => GC.GetTotalMemory (false);
+
+		public long FreeMemory () => Math.Max (0, MaxMemory () - TotalMemory ());
+	}
+
+	public static partial class JavaSystem
+	{
+		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
+
+		public static void Gc () => GC.Collect ();
+	}
+}

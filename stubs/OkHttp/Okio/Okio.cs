@@ -1,0 +1,44 @@
+// Stands in for Okio's Okio class (OkHttp.Okio.Okio): puts a buffer in front of a source or a sink, and makes a
+// source or a sink of a .NET stream.
+using System;
+using System.IO;
+
+namespace OkHttp.Okio
+{
+	public static class Okio
+	{
+		public static IBufferedSource Buffer(ISource source)
+		{
+			if (source == null)
+				throw new ArgumentNullException(nameof(source));
+			return new RealBufferedSource(source);
+		}
+
+		public static IBufferedSink Buffer(ISink sink)
+		{
+			if (sink == null)
+				throw new ArgumentNullException(nameof(sink));
+			return new RealBufferedSink(sink);
+		}
+
+		/// <summary>
+		/// A source reading the stream; closing it closes the stream.
+		/// </summary>
+		public static ISource Source(Stream stream)
+		{
+			if (stream == null)
+				throw new ArgumentNullException(nameof(stream));
+			return new StreamSource(stream);
+		}
+
+		/// <summary>
+		/// A sink writing to the stream; closing it closes the stream.
+		/// </summary>
+		public static ISink Sink(Stream stream)
+		{
+			if (stream == null)
+				throw new ArgumentNullException(nameof(stream));
+			return new StreamSink(stream);
+		}
+	}
+}
