@@ -11,15 +11,13 @@ using PRITEVIK.Mobile.Data.Contracts;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.Inversion;
-using SQLite.Net.Interop;
-using SQLite.Net.Platform.XamarinAndroid;
 
 namespace DocumentApp.Tests
 {
     /// <summary>
     /// Joins the app's own classes the way its Setup does: IoC through MvvmCross, every
     /// [AutoRegister] class registered under its interfaces, then Setup's own registrations. Only
-    /// the platform pieces (the SQLite platform and the data folder) are test doubles.
+    /// the data folder is a test double.
     /// </summary>
     internal static class TestApp
     {
@@ -48,8 +46,7 @@ namespace DocumentApp.Tests
                 MvxSimpleIoCContainer.Initialize();
                 IoC.Setup(new MvxDependencyResolver());
 
-                var typesRegistered = new List<Type> { typeof(IDbService), typeof(ISpecialFolderService) };
-                Mvx.RegisterSingleton<IDbService>(new TestDbService());
+                var typesRegistered = new List<Type> { typeof(ISpecialFolderService) };
                 Mvx.RegisterSingleton<ISpecialFolderService>(new TestSpecialFolders(DataFolder));
 
                 typeof(DocumentApp.Core.App).Assembly.CreatableTypes()
@@ -62,18 +59,6 @@ namespace DocumentApp.Tests
                 Mvx.RegisterType<IRepositoryInitialization, RepositoryInitialization>();
 
                 _started = true;
-            }
-        }
-
-        private class TestDbService : IDbService
-        {
-            public ISQLitePlatform GetSQLitePlatform()
-            {
-                return new SQLitePlatformAndroidN();
-            }
-
-            public void SkipDatabaseFromBackup(string databasePath)
-            {
             }
         }
 
