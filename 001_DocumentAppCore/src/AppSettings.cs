@@ -21,7 +21,11 @@ namespace DocumentApp.Core
 
         public bool IsTestVersion { get; set; }
 
-        public string ApiUrl => API_GROUP_URL;
+        /// <summary>
+        /// The server address: the "ApiUrl" setting when a host or test stored one, else the group
+        /// server.
+        /// </summary>
+        public string ApiUrl => SettingsCache.GetValueOrDefault(nameof(ApiUrl), API_GROUP_URL);
 
         /// <summary>
         /// Stored in the settings cache under the property name, so renaming the property loses the

@@ -44,6 +44,7 @@ namespace DocumentApp.Tests
             await IoC.Resolve<IRepositoryInitialization>().Initialize();
             var repository = IoC.Resolve<IDocumentRepository>();
             await repository.DeleteAllAsync();
+            await repository.RemoveAllDependenciesAsync();
 
             await repository.UpdateOrInsertAsync(new List<Document> { Doc(1, "One", 10), Doc(2, "Two", 10), Doc(3, "Three", 11) });
             await repository.SetDownloadedAsync(2, true, "local-hash");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Http;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -35,12 +36,29 @@ namespace PRITEVIK.Mobile.Infrastructure
 		/// timeoutForHeaders, in seconds, limits the wait for the response headers; null leaves the
 		/// client's own timeout. progress receives the download progress of the body.
 		/// </summary>
-		protected async Task<T> GetAsync<T>(string url, CancellationToken cancellationToken = default(CancellationToken),
+		protected Task<T> GetAsync<T>(string url, CancellationToken cancellationToken = default(CancellationToken),
 			int? timeoutForHeaders = null, IServiceProgress progress = null)
+		{
+			return SendAsync<T>(url, null, cancellationToken, timeoutForHeaders, progress);
+		}
+
+		/// <summary>
+		/// POSTs data as JSON; the answer is read and the failures are reported as for GetAsync.
+		/// </summary>
+		protected Task<T> PostAsync<T>(string url, object data, CancellationToken cancellationToken = default(CancellationToken),
+			int? timeoutForHeaders = null)
+		{
+			var content = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
+			return SendAsync<T>(url, content, cancellationToken, timeoutForHeaders, null);
+		}
+
+		private async Task<T> SendAsync<T>(string url, HttpContent requestContent, CancellationToken cancellationToken,
+			int? timeoutForHeaders, IServiceProgress progress)
 		{
 			await EnsureNetworkAsync(cancellationToken).ConfigureAwait(false);
 
-			using (var response = await SendAsync(BuildUri(url), cancellationToken, timeoutForHeaders).ConfigureAwait(false))
+			using (requestContent)
+			using (var response = await SendAsync(BuildUri(url), requestContent, cancellationToken, timeoutForHeaders).ConfigureAwait(false))
 			{
 				if (!response.IsSuccessStatusCode)
 				{
@@ -92,7 +110,7 @@ namespace PRITEVIK.Mobile.Infrastructure
 			}
 		}
 
-		private async Task<HttpResponseMessage> SendAsync(Uri uri, CancellationToken cancellationToken, int? timeoutForHeaders)
+		private async Task<HttpResponseMessage> SendAsync(Uri uri, HttpContent content, CancellationToken cancellationToken, int? timeoutForHeaders)
 		{
 			using (var headersTimeout = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken))
 			{
@@ -103,8 +121,10 @@ namespace PRITEVIK.Mobile.Infrastructure
 
 				try
 				{
+					// Without content it is a GET, with content a POST.
+					var request = new HttpRequestMessage(content == null ? HttpMethod.Get : HttpMethod.Post, uri) { Content = content };
 					return await _client.CustomizedHttpClient
-						.GetAsync(uri, HttpCompletionOption.ResponseHeadersRead, headersTimeout.Token)
+						.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, headersTimeout.Token)
 						.ConfigureAwait(false);
 				}
 				catch (OperationCanceledException) when (!cancellationToken.IsCancellationRequested)
