@@ -1,8 +1,8 @@
-// Stands in for FFImageLoading.Helpers.MainThreadDispatcher and IMainThreadDispatcher: runs work on the UI thread.
-// The dispatcher belongs to the thread that made it (a view asking for an image, on the UI thread): work is posted
-// to that thread's synchronization context, or run at once when it has none or is already on that thread.
+// Stands in for FFImageLoading.Helpers.MainThreadDispatcher and IMainThreadDispatcher: runs work on the UI thread,
+// by posting it to the main looper's queue. Work asked for on the UI thread itself runs at once, and so does work
+// when no main looper runs (no device started).
 using System;
-using System.Threading;
+using Android.OS;
 
 namespace FFImageLoading.Helpers
 {
@@ -13,19 +13,13 @@ namespace FFImageLoading.Helpers
 
 	public class MainThreadDispatcher : IMainThreadDispatcher
 	{
-		readonly SynchronizationContext _context;
-
-		public MainThreadDispatcher()
-		{
-			_context = SynchronizationContext.Current;
-		}
-
 		public void Post(Action action)
 		{
-			if (_context == null || SynchronizationContext.Current == _context)
+			var mainLooper = Looper.MainLooper;
+			if (mainLooper == null || mainLooper.IsCurrentThread)
 				action();
 			else
-				_context.Post(_ => action(), null);
+				new Handler(mainLooper).Post(action);
 		}
 	}
 }

@@ -1,6 +1,14 @@
 // Stands in for Android.Content.Context of Mono.Android: the interface to the app's environment (resources,
-// services, activities). Abstract as on the device; the device's concrete contexts derive from it.
+// services, files, activities). Abstract as on the device. The device's own root context (the base context of the
+// application and of every activity) is a plain subclass; the members here are that root's work, done against
+// Android.App.Device.Current: files live under the device's data root, StartActivity goes to the device's
+// activity manager, GetSystemService hands out the device's services. ContextWrapper hands GetSystemService on to
+// its base context, so a wrapper (MvvmCross wraps an activity's base context) can hand out its own inflater.
 using System;
+using System.IO;
+using Android.App;
+using Android.Content.PM;
+using Android.Content.Res;
 using Android.Runtime;
 
 namespace Android.Content
@@ -8,6 +16,22 @@ namespace Android.Content
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract partial class Context : Java.Lang.Object
 	{
+		public const string ActivityService = "activity";
+		public const string AlarmService = "alarm";
+		public const string AudioService = "audio";
+		public const string ClipboardService = "clipboard";
+		public const string ConnectivityService = "connectivity";
+		public const string InputMethodService = "input_method";
+		public const string LayoutInflaterService = "layout_inflater";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
+		public const string WifiService = "wifi";
+		public const string WindowService = "window";
+
+		Android.Views.LayoutInflater rootInflater;
+
 		protected Context ()
 		{
 		}
@@ -15,5 +39,132 @@ namespace Android.Content
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		internal static Device Device => Device.Current ?? throw new InvalidOperationException ("No device is running: call Android.App.Device.Start first.");
+
+		public virtual Context ApplicationContext => Device.Application;
+
+		public virtual Resources Resources => Device.Resources;
+
+		public virtual AssetManager Assets => Device.Resources.Assets;
+
+		public virtual Resources.Theme Theme => Device.Resources.DefaultTheme;
+
+		public virtual string PackageName => Device.PackageName;
+
+		public virtual PackageManager PackageManager => Device.PackageManager;
+
+		public virtual ContentResolver ContentResolver => Device.ContentResolver;
+
+		public virtual Android.OS.Looper MainLooper => Device.MainLooper;
+
+		public virtual Java.IO.File FilesDir => Device.Folder ("files");
+
+		public virtual Java.IO.File CacheDir => Device.Folder ("cache");
+
+		public virtual Java.IO.File NoBackupFilesDir => Device.Folder ("no_backup");
+
+		public virtual Java.IO.File ExternalCacheDir => Device.Folder ("external/cache");
+
+		public virtual Java.IO.File GetExternalFilesDir (string type)
+		{
+			return Device.Folder (type == null ? "external/files" : "external/files/" + type);
+		}
+
+		public virtual Java.IO.File GetDir (string name, FileCreationMode mode)
+		{
+			return Device.Folder ("app_" + name);
+		}
+
+		public virtual Java.IO.File GetDatabasePath (string name)
+		{
+			return new Java.IO.File (Device.Folder ("databases"), name);
+		}
+
+		public virtual Stream OpenFileInput (string name)
+		{
+			return File.OpenRead (Path.Combine (FilesDir.Path, name));
+		}
+
+		public virtual Stream OpenFileOutput (string name, FileCreationMode mode)
+		{
+			var path = Path.Combine (FilesDir.Path, name);
+			return mode == FileCreationMode.Append ? new FileStream (path, FileMode.Append) : File.Create (path);
+		}
+
+		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
+		{
+			return Device.SharedPreferences (name);
+		}
+
+		/// <summary>The device's service of that name (an inflater for this context, the input method manager ...).</summary>
+		public virtual Java.Lang.Object GetSystemService (string name)
+		{
+			switch (name) {
+			case LayoutInflaterService:
+				return rootInflater ??= new Android.Views.LayoutInflater (this);
+			default:
+				return Device.GetSystemService (name);
+			}
+		}
+
+		public virtual void StartActivity (Intent intent)
+		{
+			Device.StartActivity (intent, this as Activity, -1, null);
+		}
+
+		public virtual void StartActivity (Intent intent, Android.OS.Bundle options)
+		{
+			StartActivity (intent);
+		}
+
+		public void StartActivity (Type type)
+		{
+			StartActivity (new Intent (this, type));
+		}
+
+		public string GetString (int resId)
+		{
+			return Resources.GetString (resId);
+		}
+
+		public string GetString (int resId, params Java.Lang.Object[] formatArgs)
+		{
+			return Resources.GetString (resId, formatArgs);
+		}
+
+		public Java.Lang.ICharSequence GetText (int resId)
+		{
+			return Resources.GetText (resId);
+		}
+
+		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs)
+		{
+			return Theme.ObtainStyledAttributes (set, attrs, 0, 0);
+		}
+
+		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
+		{
+			return Theme.ObtainStyledAttributes (set, attrs, defStyleAttr, defStyleRes);
+		}
+
+		public virtual void SendBroadcast (Intent intent)
+		{
+			Device.SendBroadcast (intent);
+		}
+	}
+
+	/// <summary>The device's root context: the base context of the application and of each activity.</summary>
+	internal sealed class DeviceContext : Context
+	{
+	}
+
+	public enum FileCreationMode
+	{
+		Private = 0,
+		WorldReadable = 1,
+		WorldWriteable = 2,
+		Append = 32768,
+		MultiProcess = 4,
 	}
 }

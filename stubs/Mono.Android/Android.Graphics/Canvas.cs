@@ -1,5 +1,5 @@
 // Stands in for Android.Graphics.Canvas and Matrix of Mono.Android. Nothing is drawn on this device; they are the
-// types drawing code is handed.
+// types drawing code is handed, and a canvas knows the bitmap it draws into.
 using System;
 using Android.Runtime;
 
@@ -9,6 +9,45 @@ namespace Android.Graphics
 	public partial class Canvas : Java.Lang.Object
 	{
 		public Canvas ()
+		{
+		}
+
+		/// <summary>A canvas drawing into a bitmap (which keeps its size; nothing is drawn).</summary>
+		public Canvas (Bitmap bitmap)
+		{
+			Bitmap = bitmap;
+		}
+
+		/// <summary>The stand-in's own: the bitmap drawn into, or null.</summary>
+		public Bitmap Bitmap { get; }
+
+		public int Width => Bitmap?.Width ?? 0;
+
+		public int Height => Bitmap?.Height ?? 0;
+
+		public void DrawColor (Color color)
+		{
+		}
+
+		public void DrawColor (Color color, PorterDuff.Mode mode)
+		{
+		}
+
+		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint)
+		{
+		}
+
+		public void DrawBitmap (Bitmap bitmap, Rect src, Rect dst, Paint paint)
+		{
+		}
+
+		public void DrawBitmap (Bitmap bitmap, Matrix matrix, Paint paint)
+		{
+		}
+
+		public int Save () => 1;
+
+		public void Restore ()
 		{
 		}
 

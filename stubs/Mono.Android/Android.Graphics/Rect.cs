@@ -31,6 +31,26 @@ namespace Android.Graphics
 
 		public int Bottom { get; set; }
 
+		public bool Contains (int x, int y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
+
+		public bool Contains (Rect r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
+
+		public bool IsEmpty => Left >= Right || Top >= Bottom;
+
+		public void Set (int left, int top, int right, int bottom)
+		{
+			Left = left;
+			Top = top;
+			Right = right;
+			Bottom = bottom;
+		}
+
+		public int CenterX () => (Left + Right) / 2;
+
+		public int CenterY () => (Top + Bottom) / 2;
+
+		public override string ToString () => "Rect(" + Left + ", " + Top + " - " + Right + ", " + Bottom + ")";
+
 		public int Width ()
 		{
 			return Right - Left;

@@ -1,6 +1,7 @@
 // Stands in for Android.Views.View of Mono.Android: a view of the device's screen. Nothing is drawn; the view keeps
 // its state (id, visibility, enabled, focus, padding, tag, size and position, scroll, click listeners) so what the
-// app set can be read back, and runs Android's measure and layout protocol.
+// app set can be read back, and runs Android's measure and layout protocol. View.State.cs holds the rest of it
+// (background, animation, focus, touch, posting to the UI thread, finding views, attaching to a window).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -22,9 +23,15 @@ namespace Android.Views
 
 		public View (Context context, Android.Util.IAttributeSet attrs) : this (context)
 		{
+			if (attrs is Android.Util.XmlAttributeSet xml)
+				ReadViewAttributes (xml);
 		}
 
-		public View (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context)
+		public View (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context, attrs)
+		{
+		}
+
+		public View (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs)
 		{
 		}
 
@@ -36,7 +43,17 @@ namespace Android.Views
 
 		public virtual int Id { get; set; } = -1;
 
-		public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
+		public virtual ViewStates Visibility {
+			get => visibility;
+			set {
+				if (visibility == value)
+					return;
+				visibility = value;
+				DispatchVisibilityChanged (this, value);
+				RequestLayout ();
+			}
+		}
+		ViewStates visibility = ViewStates.Visible;
 
 		public virtual bool Enabled { get; set; } = true;
 
@@ -168,24 +185,34 @@ namespace Android.Views
 
 		// Clicks
 
-		public event EventHandler Click;
+		public event EventHandler Click {
+			add { click += value; Clickable = true; }
+			remove { click -= value; }
+		}
+		EventHandler click;
 
-		public event EventHandler<LongClickEventArgs> LongClick;
+		public event EventHandler<LongClickEventArgs> LongClick {
+			add { longClick += value; LongClickable = true; }
+			remove { longClick -= value; }
+		}
+		EventHandler<LongClickEventArgs> longClick;
 
-		public bool HasOnClickListeners => Click != null;
+		public bool HasOnClickListeners => click != null || clickListener != null;
 
 		public virtual bool PerformClick ()
 		{
-			var handler = Click;
-			if (handler == null)
+			var handler = click;
+			var listener = clickListener;
+			if (handler == null && listener == null)
 				return false;
-			handler (this, EventArgs.Empty);
+			handler?.Invoke (this, EventArgs.Empty);
+			listener?.OnClick (this);
 			return true;
 		}
 
 		public virtual bool PerformLongClick ()
 		{
-			var handler = LongClick;
+			var handler = longClick;
 			if (handler == null)
 				return false;
 			var args = new LongClickEventArgs (true);

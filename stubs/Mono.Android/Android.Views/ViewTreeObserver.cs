@@ -1,5 +1,7 @@
 // Stands in for Android.Views.ViewTreeObserver of Mono.Android: the listeners told about changes of a view tree.
+// The device tells GlobalLayout listeners after each layout pass of the tree.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Views
@@ -7,8 +9,35 @@ namespace Android.Views
 	[Register ("android/view/ViewTreeObserver", DoNotGenerateAcw = true)]
 	public sealed partial class ViewTreeObserver : Java.Lang.Object
 	{
+		readonly List<IOnGlobalLayoutListener> globalLayoutListeners = new List<IOnGlobalLayoutListener> ();
+		EventHandler globalLayout;
+
+		internal ViewTreeObserver ()
+		{
+		}
+
 		internal ViewTreeObserver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
+		}
+
+		public bool IsAlive => true;
+
+		public event EventHandler GlobalLayout {
+			add => globalLayout += value;
+			remove => globalLayout -= value;
+		}
+
+		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) => globalLayoutListeners.Add (listener);
+
+		public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener victim) => globalLayoutListeners.Remove (victim);
+
+		public void RemoveGlobalOnLayoutListener (IOnGlobalLayoutListener victim) => globalLayoutListeners.Remove (victim);
+
+		public void DispatchOnGlobalLayout ()
+		{
+			foreach (var l in globalLayoutListeners.ToArray ())
+				l.OnGlobalLayout ();
+			globalLayout?.Invoke (this, EventArgs.Empty);
 		}
 
 		[Register ("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "Android.Views.ViewTreeObserver+IOnGlobalLayoutListenerInvoker")]
@@ -22,5 +51,38 @@ namespace Android.Views
 		{
 			void OnTouchModeChanged (bool isInTouchMode);
 		}
+	}
+
+	/// <summary>Stands in for Android.Views.ViewPropertyAnimator: property animations, which end at once here.</summary>
+	[Register ("android/view/ViewPropertyAnimator", DoNotGenerateAcw = true)]
+	public partial class ViewPropertyAnimator : Java.Lang.Object
+	{
+		readonly View view;
+		Action endAction;
+
+		internal ViewPropertyAnimator (View view)
+		{
+			this.view = view;
+		}
+
+		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
+		public ViewPropertyAnimator TranslationX (float value) { view.TranslationX = value; return this; }
+		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
+		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
+		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
+		public ViewPropertyAnimator Rotation (float value) { view.Rotation = value; return this; }
+		public ViewPropertyAnimator SetDuration (long duration) => this;
+		public ViewPropertyAnimator SetStartDelay (long delay) => this;
+		public ViewPropertyAnimator WithEndAction (Action runnable) { endAction = runnable; return this; }
+
+		public void Start ()
+		{
+			var end = endAction;
+			endAction = null;
+			if (end != null)
+				view.Post (end);
+		}
+
+		public void Cancel () => endAction = null;
 	}
 }

@@ -61,3 +61,22 @@ namespace Java.IO
 		public override string ToString () => Path;
 	}
 }
+
+namespace Java.IO
+{
+	[Register ("java/io/IOException", DoNotGenerateAcw = true)]
+	public partial class IOException : Java.Lang.Exception
+	{
+		public IOException (string message) : base (message)
+		{
+		}
+	}
+
+	[Register ("java/io/FileNotFoundException", DoNotGenerateAcw = true)]
+	public partial class FileNotFoundException : IOException
+	{
+		public FileNotFoundException (string message) : base (message)
+		{
+		}
+	}
+}

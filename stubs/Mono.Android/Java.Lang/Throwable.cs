@@ -37,6 +37,10 @@ namespace Java.Lang
 		public Exception (string message) : base (message)
 		{
 		}
+
+		public Exception (string message, System.Exception innerException) : base (message, innerException)
+		{
+		}
 	}
 
 	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
@@ -47,6 +51,10 @@ namespace Java.Lang
 		}
 
 		public RuntimeException (string message) : base (message)
+		{
+		}
+
+		public RuntimeException (string message, System.Exception innerException) : base (message, innerException)
 		{
 		}
 	}

@@ -15,6 +15,17 @@ namespace Android.Graphics.Drawables
 		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		/// <summary>The stand-in's own: the colour filter set (colour and mode), or null.</summary>
+		public (Color Color, PorterDuff.Mode Mode)? ColorFilter { get; private set; }
+
+		public void SetColorFilter (Color color, PorterDuff.Mode mode) => ColorFilter = (color, mode);
+
+		public void ClearColorFilter () => ColorFilter = null;
+
+		public virtual int Alpha { get; set; } = 255;
+
+		public virtual void SetAlpha (int alpha) => Alpha = alpha;
 	}
 
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]

@@ -1,0 +1,372 @@
+// Stands in for Android.App.Dialog, AlertDialog (with its Builder), IDialogInterface and DialogClickEventArgs of
+// Mono.Android. A dialog has its own window; Show puts it on the device's screen in front
+// (Device.ShowingDialogs), Dismiss takes it away, Cancel (the back key on a cancelable dialog) tells the cancel
+// listeners first. An AlertDialog's window holds real views a person can read and tap: the title
+// (android:id/title), the message (android:id/message), the item list (android:id/list, a ListView; tapping an
+// item calls the items listener and dismisses) and the buttons (android:id/button1 positive, button2 negative,
+// button3 neutral; tapping one calls its listener and dismisses).
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+	[Register ("android/content/DialogInterface", "", "Android.Content.IDialogInterfaceInvoker")]
+	public partial interface IDialogInterface : IJavaObject
+	{
+		void Cancel ();
+
+		void Dismiss ();
+	}
+
+	public partial class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs (int which)
+		{
+			Which = which;
+		}
+
+		public int Which { get; }
+	}
+
+	public enum DialogButtonType
+	{
+		Positive = -1,
+		Negative = -2,
+		Neutral = -3,
+	}
+
+	[Register ("android/app/Dialog", DoNotGenerateAcw = true)]
+	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	{
+		Window window;
+
+		public Dialog (Context context) : this (context, 0)
+		{
+		}
+
+		public Dialog (Context context, int themeResId)
+		{
+			Context = context ?? throw new ArgumentNullException (nameof (context));
+			ThemeResId = themeResId;
+		}
+
+		protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public Context Context { get; }
+
+		public int ThemeResId { get; }
+
+		public Window Window => window ??= new Window (Context);
+
+		public LayoutInflater LayoutInflater => LayoutInflater.From (Context);
+
+		public bool IsShowing { get; private set; }
+
+		public bool Cancelable { get; private set; } = true;
+
+		public bool CanceledOnTouchOutside { get; private set; } = true;
+
+		public Activity OwnerActivity => Context as Activity;
+
+		public string Title { get; private set; }
+
+		public event EventHandler DismissEvent;
+
+		public event EventHandler CancelEvent;
+
+		public event EventHandler ShowEvent;
+
+		bool created;
+
+		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState)
+		{
+		}
+
+		protected virtual void OnStart ()
+		{
+		}
+
+		protected virtual void OnStop ()
+		{
+		}
+
+		public virtual void SetTitle (int titleId) => Title = Context.Resources.GetString (titleId);
+
+		public virtual void SetTitle (Java.Lang.ICharSequence title) => Title = title?.ToString ();
+
+		public void SetTitle (string title) => Title = title;
+
+		public void SetCancelable (bool flag) => Cancelable = flag;
+
+		public void SetCanceledOnTouchOutside (bool cancel) => CanceledOnTouchOutside = cancel;
+
+		public void SetContentView (int layoutResID) => Window.SetContentView (layoutResID);
+
+		public void SetContentView (View view) => Window.SetContentView (view);
+
+		public View FindViewById (int id) => Window.FindViewById (id);
+
+		public T FindViewById<T> (int id) where T : View => (T) Window.FindViewById (id);
+
+		public void Create ()
+		{
+			if (created)
+				return;
+			created = true;
+			OnCreate (null);
+		}
+
+		public virtual void Show ()
+		{
+			if (IsShowing)
+				return;
+			Create ();
+			OnStart ();
+			IsShowing = true;
+			Device.Current?.AddLayer (this);
+			Window.Attached ();
+			ShowEvent?.Invoke (this, EventArgs.Empty);
+		}
+
+		public virtual void Hide ()
+		{
+			Device.Current?.RemoveLayer (this);
+		}
+
+		public virtual void Dismiss ()
+		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			Device.Current?.RemoveLayer (this);
+			Window.Detached ();
+			OnStop ();
+			DismissEvent?.Invoke (this, EventArgs.Empty);
+		}
+
+		public virtual void Cancel ()
+		{
+			if (IsShowing)
+				CancelEvent?.Invoke (this, EventArgs.Empty);
+			Dismiss ();
+		}
+
+		public override string ToString () => GetType ().Name + (Title != null ? " \"" + Title + "\"" : "");
+	}
+
+	[Register ("android/app/AlertDialog", DoNotGenerateAcw = true)]
+	public partial class AlertDialog : Dialog
+	{
+		readonly Button[] buttons = new Button [3];
+		readonly EventHandler<DialogClickEventArgs>[] buttonHandlers = new EventHandler<DialogClickEventArgs> [3];
+		readonly string[] buttonTexts = new string [3];
+		string[] items;
+		EventHandler<DialogClickEventArgs> itemsHandler;
+		TextView titleView, messageView;
+		ListView listView;
+
+		protected internal AlertDialog (Context context) : base (context)
+		{
+		}
+
+		protected internal AlertDialog (Context context, int themeResId) : base (context, themeResId)
+		{
+		}
+
+		protected AlertDialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public string Message { get; private set; }
+
+		/// <summary>The stand-in's own: the items of a list dialog, or null.</summary>
+		public string[] Items => items;
+
+		public void SetMessage (string message)
+		{
+			Message = message;
+			if (messageView != null)
+				messageView.Text = message;
+		}
+
+		public void SetMessage (Java.Lang.ICharSequence message) => SetMessage (message?.ToString ());
+
+		public override void SetTitle (Java.Lang.ICharSequence title)
+		{
+			base.SetTitle (title);
+			if (titleView != null)
+				titleView.Text = title?.ToString ();
+		}
+
+		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			int i = -whichButton - 1;
+			buttonTexts [i] = text;
+			buttonHandlers [i] = handler;
+		}
+
+		internal void SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
+		{
+			this.items = items;
+			itemsHandler = handler;
+		}
+
+		/// <summary>The button for DialogButtonType Positive (-1), Negative (-2) or Neutral (-3), once shown; or null.</summary>
+		public Button GetButton (int whichButton) => whichButton >= -3 && whichButton <= -1 ? buttons [-whichButton - 1] : null;
+
+		public ListView ListView => listView;
+
+		protected override void OnCreate (Android.OS.Bundle savedInstanceState)
+		{
+			var root = new LinearLayout (Context) { Orientation = Orientation.Vertical };
+			if (Title != null) {
+				titleView = new TextView (Context) { Id = Android.Resource.Id.Title, Text = Title };
+				root.AddView (titleView);
+			}
+			if (Message != null) {
+				messageView = new TextView (Context) { Id = Android.Resource.Id.Message, Text = Message };
+				root.AddView (messageView);
+			}
+			if (items != null) {
+				listView = new ListView (Context) { Id = Android.Resource.Id.List };
+				listView.Adapter = new ArrayAdapter<string> (Context, Android.Resource.Layout.SelectDialogItem, items);
+				listView.ItemClick += (s, e) => {
+					itemsHandler?.Invoke (this, new DialogClickEventArgs (e.Position));
+					Dismiss ();
+				};
+				root.AddView (listView);
+			}
+			var bar = new LinearLayout (Context) { Orientation = Orientation.Horizontal };
+			int[] ids = { Android.Resource.Id.Button1, Android.Resource.Id.Button2, Android.Resource.Id.Button3 };
+			for (int i = 0; i < 3; i++) {
+				if (buttonTexts [i] == null)
+					continue;
+				int which = -i - 1;
+				var handler = buttonHandlers [i];
+				var button = new Button (Context) { Id = ids [i], Text = buttonTexts [i] };
+				button.Click += (s, e) => {
+					handler?.Invoke (this, new DialogClickEventArgs (which));
+					Dismiss ();
+				};
+				buttons [i] = button;
+				bar.AddView (button);
+			}
+			if (bar.ChildCount > 0)
+				root.AddView (bar);
+			SetContentView (root);
+		}
+
+		[Register ("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
+		public partial class Builder : Java.Lang.Object
+		{
+			string title, message;
+			bool cancelable = true;
+			string[] items;
+			EventHandler<DialogClickEventArgs> itemsHandler;
+			readonly string[] buttonTexts = new string [3];
+			readonly EventHandler<DialogClickEventArgs>[] buttonHandlers = new EventHandler<DialogClickEventArgs> [3];
+			EventHandler cancelHandler, dismissHandler;
+			View view;
+
+			public Builder (Context context) : this (context, 0)
+			{
+			}
+
+			public Builder (Context context, int themeResId)
+			{
+				Context = context ?? throw new ArgumentNullException (nameof (context));
+				ThemeResId = themeResId;
+			}
+
+			public Context Context { get; }
+
+			public int ThemeResId { get; }
+
+			public Builder SetTitle (string title) { this.title = title; return this; }
+			public Builder SetTitle (Java.Lang.ICharSequence title) { this.title = title?.ToString (); return this; }
+			public Builder SetTitle (int titleId) { title = Context.Resources.GetString (titleId); return this; }
+			public Builder SetMessage (string message) { this.message = message; return this; }
+			public Builder SetMessage (Java.Lang.ICharSequence message) { this.message = message?.ToString (); return this; }
+			public Builder SetMessage (int messageId) { message = Context.Resources.GetString (messageId); return this; }
+			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
+			public Builder SetView (View view) { this.view = view; return this; }
+			public Builder SetView (int layoutResId) { view = LayoutInflater.From (Context).Inflate (layoutResId, null); return this; }
+
+			Builder Button (int index, string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				buttonTexts [index] = text;
+				buttonHandlers [index] = handler;
+				return this;
+			}
+
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (0, text, handler);
+			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (0, Context.Resources.GetString (textId), handler);
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (1, text, handler);
+			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (1, Context.Resources.GetString (textId), handler);
+			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (2, text, handler);
+			public Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (2, Context.Resources.GetString (textId), handler);
+
+			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
+			{
+				this.items = items;
+				itemsHandler = handler;
+				return this;
+			}
+
+			public Builder SetItems (Java.Lang.ICharSequence[] items, EventHandler<DialogClickEventArgs> handler) =>
+				SetItems (Array.ConvertAll (items, i => i?.ToString ()), handler);
+
+			public Builder SetItems (int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems (Context.Resources.GetStringArray (itemsId), handler);
+
+			public Builder SetOnCancelListener (EventHandler handler) { cancelHandler = handler; return this; }
+
+			public Builder SetOnDismissListener (EventHandler handler) { dismissHandler = handler; return this; }
+
+			public AlertDialog Create ()
+			{
+				var dialog = new AlertDialog (Context, ThemeResId);
+				if (title != null)
+					dialog.SetTitle (title);
+				dialog.Message = message;
+				dialog.SetCancelable (cancelable);
+				for (int i = 0; i < 3; i++)
+					if (buttonTexts [i] != null)
+						dialog.SetButton (-i - 1, buttonTexts [i], buttonHandlers [i]);
+				if (items != null)
+					dialog.SetItems (items, itemsHandler);
+				if (cancelHandler != null)
+					dialog.CancelEvent += cancelHandler;
+				if (dismissHandler != null)
+					dialog.DismissEvent += dismissHandler;
+				if (view != null)
+					dialog.customView = view;
+				return dialog;
+			}
+
+			public AlertDialog Show ()
+			{
+				var dialog = Create ();
+				dialog.Show ();
+				return dialog;
+			}
+		}
+
+		View customView;
+
+		public void SetView (View view) => customView = view;
+
+		public override void Show ()
+		{
+			base.Show ();
+			if (customView != null && customView.Parent == null) {
+				var root = (ViewGroup) Window.ContentView;
+				root.AddView (customView, root.ChildCount - (buttons [0] != null || buttons [1] != null || buttons [2] != null ? 1 : 0));
+			}
+		}
+	}
+}

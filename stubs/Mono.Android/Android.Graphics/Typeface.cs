@@ -1,0 +1,204 @@
+// Stands in for Android.Graphics.Typeface, TypefaceStyle, Point, PointF, Paint and PorterDuff of Mono.Android: a
+// font (its family name or the asset file it came from, and its style), and the small graphics value types.
+using System;
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+	[Register ("android/graphics/Typeface", DoNotGenerateAcw = true)]
+	public partial class Typeface : Java.Lang.Object
+	{
+		Typeface (string family, TypefaceStyle style)
+		{
+			Family = family;
+			Style = style;
+		}
+
+		/// <summary>The stand-in's own: the family name or the asset path of the font.</summary>
+		public string Family { get; }
+
+		public TypefaceStyle Style { get; }
+
+		public bool IsBold => Style.HasFlag (TypefaceStyle.Bold);
+
+		public bool IsItalic => Style.HasFlag (TypefaceStyle.Italic);
+
+		public static Typeface Default { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
+		public static Typeface DefaultBold { get; } = new Typeface ("sans-serif", TypefaceStyle.Bold);
+		public static Typeface SansSerif { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
+		public static Typeface Serif { get; } = new Typeface ("serif", TypefaceStyle.Normal);
+		public static Typeface Monospace { get; } = new Typeface ("monospace", TypefaceStyle.Normal);
+
+		public static Typeface Create (string familyName, [GeneratedEnum] TypefaceStyle style) => new Typeface (familyName ?? "sans-serif", style);
+
+		public static Typeface Create (Typeface family, [GeneratedEnum] TypefaceStyle style) => new Typeface (family?.Family ?? "sans-serif", style);
+
+		public static Typeface DefaultFromStyle ([GeneratedEnum] TypefaceStyle style) => new Typeface ("sans-serif", style);
+
+		/// <summary>A font from the app's assets (the file must be there, as on the device).</summary>
+		public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path)
+		{
+			using (mgr.Open (path)) {
+			}
+			return new Typeface (path, TypefaceStyle.Normal);
+		}
+
+		public static Typeface CreateFromFile (string path)
+		{
+			if (!System.IO.File.Exists (path))
+				throw new Java.Lang.RuntimeException ("Font asset not found " + path);
+			return new Typeface (path, TypefaceStyle.Normal);
+		}
+
+		public override string ToString () => Family + (Style != TypefaceStyle.Normal ? " " + Style : "");
+	}
+
+	[Flags]
+	public enum TypefaceStyle
+	{
+		Normal = 0,
+		Bold = 1,
+		Italic = 2,
+		BoldItalic = 3,
+	}
+
+	[Register ("android/graphics/Point", DoNotGenerateAcw = true)]
+	public partial class Point : Java.Lang.Object
+	{
+		public Point ()
+		{
+		}
+
+		public Point (int x, int y)
+		{
+			X = x;
+			Y = y;
+		}
+
+		public int X { get; set; }
+
+		public int Y { get; set; }
+
+		public void Set (int x, int y)
+		{
+			X = x;
+			Y = y;
+		}
+
+		public override string ToString () => "Point(" + X + ", " + Y + ")";
+	}
+
+	[Register ("android/graphics/PointF", DoNotGenerateAcw = true)]
+	public partial class PointF : Java.Lang.Object
+	{
+		public PointF ()
+		{
+		}
+
+		public PointF (float x, float y)
+		{
+			X = x;
+			Y = y;
+		}
+
+		public float X { get; set; }
+
+		public float Y { get; set; }
+	}
+
+	[Register ("android/graphics/Paint", DoNotGenerateAcw = true)]
+	public partial class Paint : Java.Lang.Object
+	{
+		public Paint ()
+		{
+		}
+
+		public Paint ([GeneratedEnum] PaintFlags flags)
+		{
+			Flags = flags;
+		}
+
+		public PaintFlags Flags { get; set; }
+
+		public Color Color { get; set; } = Color.Black;
+
+		public int Alpha { get; set; } = 255;
+
+		public float TextSize { get; set; } = 12f;
+
+		public float StrokeWidth { get; set; }
+
+		public bool AntiAlias { get; set; }
+
+		public Typeface Typeface { get; private set; }
+
+		public Typeface SetTypeface (Typeface typeface)
+		{
+			Typeface = typeface;
+			return typeface;
+		}
+
+		public void SetStyle (Style style) => PaintStyle = style;
+
+		/// <summary>The style set with SetStyle.</summary>
+		public Style PaintStyle { get; private set; }
+
+		public PorterDuffXfermode SetXfermode (PorterDuffXfermode xfermode) => xfermode;
+
+		[Register ("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
+		public sealed partial class Style : Java.Lang.Object
+		{
+			Style ()
+			{
+			}
+
+			public static Style Fill { get; } = new Style ();
+			public static Style Stroke { get; } = new Style ();
+			public static Style FillAndStroke { get; } = new Style ();
+		}
+	}
+
+	[Flags]
+	public enum PaintFlags
+	{
+		AntiAlias = 1,
+		FilterBitmap = 2,
+		Dither = 4,
+	}
+
+	[Register ("android/graphics/PorterDuff", DoNotGenerateAcw = true)]
+	public partial class PorterDuff : Java.Lang.Object
+	{
+		[Register ("android/graphics/PorterDuff$Mode", DoNotGenerateAcw = true)]
+		public sealed partial class Mode : Java.Lang.Object
+		{
+			readonly string name;
+
+			Mode (string name)
+			{
+				this.name = name;
+			}
+
+			public static Mode Clear { get; } = new Mode ("CLEAR");
+			public static Mode Src { get; } = new Mode ("SRC");
+			public static Mode SrcOver { get; } = new Mode ("SRC_OVER");
+			public static Mode SrcIn { get; } = new Mode ("SRC_IN");
+			public static Mode SrcAtop { get; } = new Mode ("SRC_ATOP");
+			public static Mode Multiply { get; } = new Mode ("MULTIPLY");
+			public static Mode Screen { get; } = new Mode ("SCREEN");
+
+			public override string ToString () => name;
+		}
+	}
+
+	[Register ("android/graphics/PorterDuffXfermode", DoNotGenerateAcw = true)]
+	public partial class PorterDuffXfermode : Java.Lang.Object
+	{
+		public PorterDuffXfermode (PorterDuff.Mode mode)
+		{
+			Mode = mode;
+		}
+
+		public PorterDuff.Mode Mode { get; }
+	}
+}

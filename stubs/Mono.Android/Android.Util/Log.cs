@@ -1,0 +1,42 @@
+// Stands in for Android.Util.Log of Mono.Android: the device log (logcat). Lines go to standard error when the
+// environment variable ANDROID_LOG is set, and are kept (the last 1000) for a host or test to read.
+using System;
+using System.Collections.Generic;
+
+namespace Android.Util
+{
+	public static partial class Log
+	{
+		static readonly Queue<string> lines = new Queue<string> ();
+		static readonly bool echo = Environment.GetEnvironmentVariable ("ANDROID_LOG") != null;
+
+		/// <summary>The stand-in's own: the last lines logged.</summary>
+		public static IReadOnlyList<string> Lines {
+			get { lock (lines) return lines.ToArray (); }
+		}
+
+		static int Write (char level, string tag, string msg)
+		{
+			var line = level + "/" + tag + ": " + msg;
+			lock (lines) {
+				lines.Enqueue (line);
+				while (lines.Count > 1000)
+					lines.Dequeue ();
+			}
+			if (echo)
+				Console.Error.WriteLine (line);
+			return line.Length;
+		}
+
+		public static int Verbose (string tag, string msg) => Write ('V', tag, msg);
+		public static int Debug (string tag, string msg) => Write ('D', tag, msg);
+		public static int Info (string tag, string msg) => Write ('I', tag, msg);
+		public static int Warn (string tag, string msg) => Write ('W', tag, msg);
+		public static int Error (string tag, string msg) => Write ('E', tag, msg);
+		public static int Wtf (string tag, string msg) => Write ('A', tag, msg);
+		public static int Debug (string tag, string format, params object[] args) => Write ('D', tag, string.Format (format, args));
+		public static int Info (string tag, string format, params object[] args) => Write ('I', tag, string.Format (format, args));
+		public static int Warn (string tag, string format, params object[] args) => Write ('W', tag, string.Format (format, args));
+		public static int Error (string tag, string format, params object[] args) => Write ('E', tag, string.Format (format, args));
+	}
+}
