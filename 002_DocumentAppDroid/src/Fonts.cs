@@ -81,6 +81,11 @@ namespace DocumentApp.Droid
         #region impressum
         public readonly Lazy<TypefaceWithSize> ImpressumText = LazyFromFontNameAndSizeTTF("roboto_light", 13);
         public readonly Lazy<TypefaceWithSize> ImpressumTitle = LazyFromFontNameAndSizeTTF("roboto_regular", 20);
+        /// <summary>
+        /// HTML text (the legal text) names its face by the system family of roboto_light, since
+        /// an HTML style cannot refer to the TTF asset.
+        /// </summary>
+        public readonly (string Family, int Size) NavigationTitle = ("sans-serif-light", 20);
         #endregion impressum
 
         #region anonymized controls

@@ -4,6 +4,7 @@ using Android.Util;
 using Android.Views;
 namespace PRITEVIK.Mobile.Droid.SleepMode
 {
+    [PRITEVIK.Mobile.Attributes.AutoRegister]
     public class SleepMode : global::PRITEVIK.Mobile.SleepMode.SleepModeBase
     {
         public SleepMode()

@@ -14,6 +14,7 @@ namespace DocumentApp.Core.Enums
         /// </summary>
         MediathekGroup,
         MediathekGermany,
-        References
+        References,
+        France
     }
 }

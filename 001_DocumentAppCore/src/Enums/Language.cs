@@ -18,6 +18,9 @@ namespace DocumentApp.Core.Enums
         TR = 7,
         AR = 8,
         NL = 9,
-        HE = 10
+        HE = 10,
+        IT = 11,
+        RU = 12,
+        PL = 13
     }
 }

@@ -43,8 +43,8 @@ namespace DocumentApp.Droid.Controls
 
         private bool IsPhone()
         {
-            return _deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.Phone ||
-                   _deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.PhonePlus;
+            return _deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.DroidPhone ||
+                   _deviceInfo.HardwareType == PRITEVIK.Mobile.Infrastructure.DeviceHardware.DroidPhoneSimulator;
         }
 
         public bool ItemDisabled

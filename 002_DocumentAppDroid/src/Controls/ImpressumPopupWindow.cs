@@ -5,7 +5,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
-using PRITEVIK.Mobile.Droid.BaseAppearances;
+using PRITEVIK.Mobile.Droid;
 using PRITEVIK.Mobile.Droid.Converters;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Views.PopupWindows;
@@ -139,8 +139,8 @@ namespace DocumentApp.Droid.Controls
             OutsideTouchable = true;
 
             _title = contentView.FindViewById<TextView>(Resource.Id.impressumTitle);
-            _title.SetFont(BaseAppearance<Fonts, Colors>.Fonts.ImpressumTitle.Value);
-            _title.SetTextColor(BaseAppearance<Fonts, Colors>.Colors.ImpressumText);
+            _title.SetFont(BaseAppearances<Fonts, Colors>.Fonts.ImpressumTitle.Value);
+            _title.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.ImpressumText);
             _title.Text = Localization.LegalTitle;
 
             var logoFile = contentView.FindViewById<ImageView>(Resource.Id.impressumLogo);
@@ -152,24 +152,24 @@ namespace DocumentApp.Droid.Controls
             _btnClose.Click += Close;
 
             _leftTextView = contentView.FindViewById<TextView>(Resource.Id.leftText);
-            _leftTextView.SetTextColor(BaseAppearance<Fonts, Colors>.Colors.ImpressumText);
-            _leftTextView.SetFont(BaseAppearance<Fonts, Colors>.Fonts.ImpressumText.Value);
+            _leftTextView.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.ImpressumText);
+            _leftTextView.SetFont(BaseAppearances<Fonts, Colors>.Fonts.ImpressumText.Value);
 
             _rightTextView = contentView.FindViewById<TextView>(Resource.Id.rightText);
-            _rightTextView.SetTextColor(BaseAppearance<Fonts, Colors>.Colors.ImpressumText);
-            _rightTextView.SetFont(BaseAppearance<Fonts, Colors>.Fonts.ImpressumText.Value);
+            _rightTextView.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.ImpressumText);
+            _rightTextView.SetFont(BaseAppearances<Fonts, Colors>.Fonts.ImpressumText.Value);
 
             _versionAndSync = contentView.FindViewById<TextView>(Resource.Id.syncDate);
-            _versionAndSync.SetTextColor(BaseAppearance<Fonts, Colors>.Colors.ImpressumText);
-            _versionAndSync.SetFont(BaseAppearance<Fonts, Colors>.Fonts.ImpressumText.Value);
+            _versionAndSync.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.ImpressumText);
+            _versionAndSync.SetFont(BaseAppearances<Fonts, Colors>.Fonts.ImpressumText.Value);
             // A long press on the version text starts a manual synchronization.
             _versionAndSync.LongClickable = true;
             _versionAndSync.LongClick += SynchronizationCheckAsync;
 
             _btnChangeCountry = contentView.FindViewById<Button>(Resource.Id.changeCountry);
             _btnChangeCountry.Text = Localization.ChangeCountry;
-            _btnChangeCountry.SetTextColor(BaseAppearance<Fonts, Colors>.Colors.ImpressumText);
-            _btnChangeCountry.SetFont(BaseAppearance<Fonts, Colors>.Fonts.ImpressumText.Value);
+            _btnChangeCountry.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.ImpressumText);
+            _btnChangeCountry.SetFont(BaseAppearances<Fonts, Colors>.Fonts.ImpressumText.Value);
             _btnChangeCountry.SetBackgroundColor(Color.White);
             _btnChangeCountry.Click += _changeCountry_Click;
         }

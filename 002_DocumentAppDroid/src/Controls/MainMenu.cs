@@ -44,7 +44,7 @@ namespace DocumentApp.Droid.Controls
         {
             get
             {
-                return _appSettings.AppVersion == AppVersion.Inspection || _appSettings.AppVersion == AppVersion.Kiosk;
+                return _appSettings.AppVersion == AppVersion.MediathekGroup || _appSettings.AppVersion == AppVersion.References;
             }
         }
 
@@ -145,7 +145,7 @@ namespace DocumentApp.Droid.Controls
 
         /// <summary>
         /// If country settings cannot be resolved yet, the country is set through the helper and
-        /// settings are resolved again. Pelriro always maps to its own country, and any other
+        /// settings are resolved again. The German Mediathek always maps to Germany, and any other
         /// version uses the configured country.
         /// </summary>
         private ICountrySettings GetCountrySettings()
@@ -158,11 +158,11 @@ namespace DocumentApp.Droid.Controls
             {
                 var helper = IoC.Resolve<ICountrySettingsHelper>();
 
-                var country = Country.de;
+                var country = Country.DE;
 
-                if (_appSettings.AppVersion == AppVersion.Pelriro)
+                if (_appSettings.AppVersion == AppVersion.MediathekGermany)
                 {
-                    country = Country.pelriro;
+                    country = Country.DE;
                 }
                 else
                 {

@@ -1,7 +1,7 @@
 using System;
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.Enums;
-using DocumentApp.Droid.Controls.MainMenu;
+using static DocumentApp.Droid.Controls.MainMenu;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
@@ -69,7 +69,7 @@ namespace DocumentApp.Droid.Controls
                 _centeredBookmarkingLayout = new RelativeLayout.LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
                 _centeredBookmarkingLayout.AddRule(LayoutRules.CenterHorizontal);
 
-                if (Resources.Configuration.Orientation == Orientation.Landscape)
+                if (Resources.Configuration.Orientation == Android.Content.Res.Orientation.Landscape)
                 {
                     AdjustBookmarkingPanel(false);
                 }
@@ -179,7 +179,7 @@ namespace DocumentApp.Droid.Controls
             // orientation centers it.
             if (HorizontalLandscapeIsLarge)
             {
-                var backToOriginal = newConfig.Orientation == Orientation.Portrait;
+                var backToOriginal = newConfig.Orientation == Android.Content.Res.Orientation.Portrait;
                 AdjustBookmarkingPanel(backToOriginal);
             }
 
@@ -257,10 +257,11 @@ namespace DocumentApp.Droid.Controls
             _showOutlineButton = FindViewById<ImageButton>(Resource.Id.show_outline);
             _separatorOutline = FindViewById<ImageView>(Resource.Id.separator_outline);
 
-            // Only the G and G2H versions keep mass bookmarking and the outline button. Other
-            // versions hide them here. _massBooking is looked up only for those other versions.
+            // Only the group versions (MediathekGroup, References) keep mass bookmarking and the
+            // outline button. Other versions hide them here. _massBooking is looked up only for
+            // those other versions.
             var version = Mvx.Resolve<IAppSettings>().AppVersion;
-            _isGroupVersion = version == AppVersion.G2H || version == AppVersion.G;
+            _isGroupVersion = version == AppVersion.MediathekGroup || version == AppVersion.References;
             if (!_isGroupVersion)
             {
                 _massBooking = FindViewById<LinearLayout>(Resource.Id.massBooking);

@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using PRITEVIK.Mobile.Commands;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Inversion;
 using pdftron.PDF;

@@ -192,7 +192,7 @@ namespace DocumentApp.Droid.Controls
             _btnSearch.Text = Localization.Search;
 
             _lblNoResults = ContentView.FindViewById<TextView>(Resource.Id.lblNoResults);
-            _lblNoResults.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchNoResults, TypefaceStyle.Normal);
+            _lblNoResults.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchNoResults.Value, TypefaceStyle.Normal);
             _lblNoResults.Text = Localization.SearchNoMatches;
 
             _searchResultsList = ContentView.FindViewById<PdfSearchResultsListView>(Resource.Id.searchResults);

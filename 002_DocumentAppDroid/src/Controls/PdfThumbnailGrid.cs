@@ -7,7 +7,6 @@ using Android.Widget;
 using DocumentApp.Core.L10n.Resx;
 using DocumentApp.Droid.Controls.ListViews.Adapters;
 using DocumentApp.Droid.Controls.ListViews.Cells;
-using DocumentApp.Droid.Services;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Views;
 using PRITEVIK.Mobile.Extensions;

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.Util;
 using DocumentApp.Droid.Adapters;
 using PRITEVIK.Mobile.Droid.Views;
-using HorizontalVariableListView.Droid;
 using MvvmCross.Binding.Droid.Views;
 using System;
 using System.Windows.Input;

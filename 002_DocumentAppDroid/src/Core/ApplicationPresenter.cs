@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using DocumentApp.Droid.BaseRessource.ResourceAppearances;
 using PRITEVIK.Mobile.Droid.Views;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Extensions.MvvmCross;
@@ -169,7 +168,7 @@ namespace DocumentApp.Droid.Core
             System.Type viewModelType = null)
         {
             var currentActivity = activity as BaseView;
-            if (transition == TransitionStyle.ModalTransition)
+            if (transition == TransitionStyle.SlideUp)
             {
                 if (viewModelType != typeof(DocumentApp.Core.ViewModels.DocumentsGridViewModel))
                 {
@@ -183,7 +182,7 @@ namespace DocumentApp.Droid.Core
                     activity.OverridePendingTransition(Resource.Animation.slideUp, Resource.Animation.slideDown);
                 }
             }
-            else if (transition == TransitionStyle.NavigationTransition)
+            else if (transition == TransitionStyle.SlideLeft)
             {
                 activity.OverridePendingTransition(Resource.Animation.slideLeft, Resource.Animation.slideRight);
             }

@@ -2,7 +2,6 @@ using System;
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.Services;
 using DocumentApp.Core.ViewModels;
-using PRITEVIK.Mobile.Core;
 using PRITEVIK.Mobile.ViewModels.Parameters;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;

@@ -93,10 +93,10 @@ namespace DocumentApp.Droid.Core
 
             switch (format)
             {
-                case DocumentApp.Core.Enums.DocumentTypeFormat.FilmFormat35MM:
+                case DocumentApp.Core.Enums.DocumentTypeFormat.Landscape:
                     result = 0.55f;
                     break;
-                case DocumentApp.Core.Enums.DocumentTypeFormat.FilmFormat6x6:
+                case DocumentApp.Core.Enums.DocumentTypeFormat.Square:
                     result = 0.8f;
                     break;
             }

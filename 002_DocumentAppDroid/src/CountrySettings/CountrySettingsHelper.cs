@@ -38,7 +38,7 @@ namespace DocumentApp.Droid.CountrySettings
         {
             switch (country)
             {
-                case Country.GERMANY:
+                case Country.DE:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo,
@@ -46,7 +46,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.AUSTRIA:
+                case Country.AT:
                     return new CountrySettings(country, 
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -54,7 +54,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.SWITZERLAND:
+                case Country.CH:
                     return new CountrySettings(country, 
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -62,7 +62,7 @@ namespace DocumentApp.Droid.CountrySettings
                         true, 
                         true);
 
-                case Country.SPAIN:
+                case Country.ES:
                     return new CountrySettings(country, 
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -70,7 +70,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.PORTUGAL:
+                case Country.PT:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -78,7 +78,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.FRANCE:
+                case Country.FR:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -86,7 +86,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.SWEDEN:
+                case Country.SE:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -94,7 +94,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.AUSTRALIA:
+                case Country.AU:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -102,7 +102,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.CHINA:
+                case Country.CN:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -110,7 +110,7 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.THE_NETHERLANDS:
+                case Country.NL:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
@@ -118,22 +118,15 @@ namespace DocumentApp.Droid.CountrySettings
                         false, 
                         false);
 
-                case Country.BELGIUM:
+                case Country.BE:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,
                         Resource.Drawable.splash_be,
                         true, 
                         true);
-                // All listed overseas countries share one splash image.
-                case Country.OVERSEAS_MOROCCO:
-                case Country.OVERSEAS_ALGERIA:
-                case Country.OVERSEAS_TUNISIA:
-                case Country.OVERSEAS_SENEGAL:
-                case Country.OVERSEAS_CAMEROON:
-                case Country.OVERSEAS_REUNION:
-                case Country.OVERSEAS_IVORY_COAST:
-                case Country.OVERSEAS_MADAGASCAR:
+                // The overseas countries (French-speaking Africa) share one splash image.
+                case Country.AFRIFR:
                     return new CountrySettings(country,
                         Resource.Drawable.logo_white_braroren,
                         Resource.Drawable.logo_braroren,

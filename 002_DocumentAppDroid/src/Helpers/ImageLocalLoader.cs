@@ -14,7 +14,6 @@ using PRITEVIK.Mobile.Attributes;
 using PRITEVIK.Mobile.Droid.Helpers;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.IO;
-using PRITEVIK.Mobile.IO.Abstractions;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Droid;
 

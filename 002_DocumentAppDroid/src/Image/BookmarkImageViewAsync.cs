@@ -3,7 +3,6 @@ using System.Drawing;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
-using DocumentApp.Droid.BaseRessource.ResourceAppearances;
 using DocumentApp.Droid.Controls;
 
 namespace DocumentApp.Droid.Image

@@ -9,7 +9,6 @@ using FFImageLoading.Drawables;
 using FFImageLoading.Helpers;
 using FFImageLoading.Work;
 using pdftron.PDF;
-using DocumentApp.Droid.BaseRessource.ResourceAppearances;
 using DocumentApp.Droid.Controls;
 using DocumentApp.Droid.Helpers;
 using PRITEVIK.Mobile.Droid.Extensions;

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Android.Text;
-using DocumentApp.Droid.BaseRessource.ResourceAppearances;
 using PRITEVIK.Mobile.Droid;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Extensions;
@@ -17,9 +16,9 @@ namespace DocumentApp.Droid.ValueConverters
             // The line height stays fixed at 11px whatever font size the appearance supplies, so
             // larger sizes can crowd the lines.
             var stylePrefix = "font-family:{0};color:{1};font-size:{2}px;line-height:11px".FormatWith(
-                Appearances<Appearances.Fonts, Appearances.Colors>.Fonts.NavigationTitle.Family,
-                Appearances<Appearances.Fonts, Appearances.Colors>.Colors.ImpressumText.ToHtmlRGBColor(),
-                Appearances<Appearances.Fonts, Appearances.Colors>.Fonts.ImpressumText.Value.Size);
+                BaseAppearances<Fonts, Colors>.Fonts.NavigationTitle.Family,
+                BaseAppearances<Fonts, Colors>.Colors.ImpressumText.ToHtmlRGBColor(),
+                BaseAppearances<Fonts, Colors>.Fonts.ImpressumText.Value.Size);
 
             // The value is inserted into the HTML without escaping, so markup already in the text
             // is rendered as markup.

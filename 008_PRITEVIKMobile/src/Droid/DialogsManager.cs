@@ -75,13 +75,13 @@ namespace PRITEVIK.Mobile.Droid
             var tempMessage = "";
             foreach (var item in validation.ValidationErrors) {
                 switch(item.Type){
-                    case Validation.ValidationErrorType.EMPTY_OR_MISSING_EVALUATION:
+                    case Validation.ValidationErrorType.EmptyOrMissing:
                     tempMessage += string.Format(FrameworkLocalization.ValidationEmptyOrMissing, item.PropertyName) + System.Environment.NewLine;
                     break;
-                    case Validation.ValidationErrorType.INVALID_RESULT_OR_FORMAT:
+                    case Validation.ValidationErrorType.InvalidFormat:
                     tempMessage += string.Format(FrameworkLocalization.ValidationInvalidFormat, item.PropertyName) + System.Environment.NewLine;
                     break;
-                    case Validation.ValidationErrorType.CUSTOM_ERROR:
+                    case Validation.ValidationErrorType.Custom:
                     // Custom errors use their own message as the format string, with the property
                     // name as argument {0}; null parts become empty strings.
                     tempMessage += string.Format(item.ErrorMessage ?? "", item.PropertyName ?? "") + System.Environment.NewLine;

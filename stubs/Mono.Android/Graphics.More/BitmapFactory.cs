@@ -37,7 +37,7 @@ namespace Android.Graphics
 			} catch (UnauthorizedAccessException) {
 				return null;
 			}
-			var bitmap = Decode (data, 0, data.Length);
+			var bitmap = Decode (data, 0, data.Length, opts);
 			if (bitmap != null)
 				bitmap.SourcePath = Path.GetFullPath (pathName);
 			return bitmap;
@@ -49,7 +49,7 @@ namespace Android.Graphics
 				throw new ArgumentNullException (nameof (data));
 			if (offset < 0 || length < 0 || offset + length > data.Length)
 				throw new ArgumentOutOfRangeException (nameof (offset));
-			return Decode (data, offset, length);
+			return Decode (data, offset, length, opts);
 		}
 
 		public static Task<Bitmap> DecodeByteArrayAsync (byte[] data, int offset, int length, Options opts)
@@ -57,11 +57,18 @@ namespace Android.Graphics
 			return Task.Run (() => DecodeByteArray (data, offset, length, opts));
 		}
 
-		static Bitmap Decode (byte[] data, int offset, int length)
+		static Bitmap Decode (byte[] data, int offset, int length, Options opts)
 		{
 			int width, height;
 			if (!ImageHeader.TryReadSize (new ReadOnlySpan<byte> (data, offset, length), out width, out height))
 				return null;
+			if (opts != null) {
+				// As on the device: the options receive the size, and a bounds-only decode gives no bitmap.
+				opts.OutWidth = width;
+				opts.OutHeight = height;
+				if (opts.InJustDecodeBounds)
+					return null;
+			}
 			return Bitmap.CreateBitmap (width, height, Bitmap.Config.Argb8888);
 		}
 

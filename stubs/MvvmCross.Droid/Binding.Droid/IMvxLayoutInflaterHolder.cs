@@ -4,7 +4,7 @@ using Android.Views;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public interface IMvxLayoutInflaterHolder
+	public partial interface IMvxLayoutInflaterHolder
 	{
 		LayoutInflater LayoutInflater { get; }
 	}

@@ -18,31 +18,26 @@ using MvvmCross.Platform.Core;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public interface IMvxAdapter : IListAdapter, ISpinnerAdapter
+	public partial interface IMvxAdapter : IListAdapter, ISpinnerAdapter
 	{
 		int ItemTemplateId { get; set; }
-
-		int DropDownItemTemplateId { get; set; }
 
 		IEnumerable ItemsSource { get; set; }
 
 		object GetRawItem(int position);
 
 		int GetPosition(object value);
-
-		void NotifyDataSetChanged();
 	}
 
-	public interface IMvxAdapterWithChangedEvent : IMvxAdapter
+	public partial interface IMvxAdapterWithChangedEvent : IMvxAdapter
 	{
 		event EventHandler<NotifyCollectionChangedEventArgs> DataSetChanged;
 	}
 
-	public class MvxAdapter : BaseAdapter, IMvxAdapterWithChangedEvent
+	public partial class MvxAdapter : BaseAdapter, IMvxAdapterWithChangedEvent
 	{
 		private IEnumerable _itemsSource;
 		private int _itemTemplateId;
-		private int _dropDownItemTemplateId;
 
 		public MvxAdapter(Context context) : this(context, MvxAndroidBindingContextHelpers.Current())
 		{
@@ -115,24 +110,6 @@ namespace MvvmCross.Binding.Droid.Views
 			}
 		}
 
-		public int DropDownItemTemplateId
-		{
-			get { return _dropDownItemTemplateId; }
-			set
-			{
-				if (_dropDownItemTemplateId == value)
-				{
-					return;
-				}
-
-				_dropDownItemTemplateId = value;
-				if (_itemsSource != null)
-				{
-					NotifyDataSetChanged();
-				}
-			}
-		}
-
 		public override int Count
 		{
 			get { return _itemsSource == null ? 0 : _itemsSource.Cast<object>().Count(); }
@@ -188,11 +165,6 @@ namespace MvvmCross.Binding.Droid.Views
 		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
 			return GetView(position, convertView, parent, ItemTemplateId);
-		}
-
-		public override View GetDropDownView(int position, View convertView, ViewGroup parent)
-		{
-			return GetView(position, convertView, parent, DropDownItemTemplateId != 0 ? DropDownItemTemplateId : ItemTemplateId);
 		}
 
 		public override void NotifyDataSetChanged()
@@ -294,7 +266,7 @@ namespace MvvmCross.Binding.Droid.Views
 	/// <summary>
 	/// Stands in for MvvmCross 5's MvxJavaContainer: a managed object handed to Java as the adapter's item.
 	/// </summary>
-	public class MvxJavaContainer : Java.Lang.Object
+	public partial class MvxJavaContainer : Java.Lang.Object
 	{
 		public MvxJavaContainer(object obj)
 		{

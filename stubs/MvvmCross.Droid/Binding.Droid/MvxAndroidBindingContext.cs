@@ -9,7 +9,7 @@ using MvvmCross.Binding.Droid.Views;
 
 namespace MvvmCross.Binding.Droid.BindingContext
 {
-	public interface IMvxAndroidBindingContext : IMvxBindingContext, IMvxLayoutInflaterHolder
+	public partial interface IMvxAndroidBindingContext : IMvxBindingContext, IMvxLayoutInflaterHolder
 	{
 		IMvxLayoutInflaterHolder LayoutInflaterHolder { get; set; }
 
@@ -18,7 +18,7 @@ namespace MvvmCross.Binding.Droid.BindingContext
 		View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot);
 	}
 
-	public class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext
+	public partial class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext
 	{
 		private readonly Context _droidContext;
 
@@ -50,7 +50,7 @@ namespace MvvmCross.Binding.Droid.BindingContext
 		}
 	}
 
-	public static class MvxAndroidBindingContextHelpers
+	public static partial class MvxAndroidBindingContextHelpers
 	{
 		/// <summary>
 		/// The binding context a layout is being inflated for on this thread, or null.

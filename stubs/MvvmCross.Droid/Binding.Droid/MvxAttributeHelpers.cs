@@ -6,7 +6,7 @@ using Android.Util;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public static class MvxAttributeHelpers
+	public static partial class MvxAttributeHelpers
 	{
 		public const string AppNamespace = "http://schemas.android.com/apk/res-auto";
 

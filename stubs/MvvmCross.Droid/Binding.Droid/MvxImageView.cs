@@ -7,7 +7,7 @@ using Android.Widget;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public class MvxImageView : ImageView
+	public partial class MvxImageView : ImageView
 	{
 		public MvxImageView(Context context) : base(context)
 		{

@@ -20,7 +20,7 @@ using MvvmCross.Platform.IoC;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public class MvxLayoutInflaterFactory : Java.Lang.Object, LayoutInflater.IFactory2
+	public partial class MvxLayoutInflaterFactory : Java.Lang.Object, LayoutInflater.IFactory2
 	{
 		public static readonly MvxLayoutInflaterFactory Instance = new MvxLayoutInflaterFactory();
 

@@ -12,14 +12,14 @@ using MvvmCross.Platform.Core;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public interface IMvxListItemView : IMvxDataConsumer
+	public partial interface IMvxListItemView : IMvxDataConsumer
 	{
 		int TemplateId { get; }
 
 		View Content { get; }
 	}
 
-	public abstract class MvxBaseListItemView : Java.Lang.Object, IMvxBindingContextOwner, IMvxDataConsumer
+	public abstract partial class MvxBaseListItemView : Java.Lang.Object, IMvxBindingContextOwner, IMvxDataConsumer
 	{
 		private View _content;
 
@@ -69,7 +69,7 @@ namespace MvvmCross.Binding.Droid.Views
 		}
 	}
 
-	public class MvxListItemView : MvxBaseListItemView, IMvxListItemView
+	public partial class MvxListItemView : MvxBaseListItemView, IMvxListItemView
 	{
 		private readonly int _templateId;
 

@@ -1,6 +1,6 @@
 // Stands in for MvvmCross 5's MvxListView and MvxGridView (MvvmCross.Binding.Droid.Views): a ListView / GridView whose rows
 // come from an IMvxAdapter (by default an MvxAdapter made with the current binding context, its template taken from the
-// layout's MvxItemTemplate attribute). ItemsSource and ItemTemplateId are the adapter's; ItemClick is a
+// layout's MvxItemTemplate attribute). ItemsSource (and the list's ItemTemplateId) are the adapter's; ItemClick is a
 // command run with the clicked item when it can run.
 using System;
 using System.Collections;
@@ -13,7 +13,7 @@ using MvvmCross.Binding.Attributes;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public class MvxListView : ListView
+	public partial class MvxListView : ListView
 	{
 		public MvxListView(Context context, IAttributeSet attrs) : this(context, attrs, new MvxAdapter(context))
 		{
@@ -83,7 +83,7 @@ namespace MvvmCross.Binding.Droid.Views
 		}
 	}
 
-	public class MvxGridView : GridView
+	public partial class MvxGridView : GridView
 	{
 		public MvxGridView(Context context, IAttributeSet attrs) : this(context, attrs, new MvxAdapter(context))
 		{
@@ -133,12 +133,6 @@ namespace MvvmCross.Binding.Droid.Views
 			set { Adapter.ItemsSource = value; }
 		}
 
-		public int ItemTemplateId
-		{
-			get { return Adapter.ItemTemplateId; }
-			set { Adapter.ItemTemplateId = value; }
-		}
-
 		public new ICommand ItemClick { get; set; }
 
 		protected virtual void ExecuteCommandOnItem(ICommand command, int position)
@@ -147,7 +141,7 @@ namespace MvvmCross.Binding.Droid.Views
 		}
 	}
 
-	internal static class MvxItemCommands
+	internal static partial class MvxItemCommands
 	{
 		/// <summary>
 		/// Runs the command with the adapter's item at the position, unless there is no command or item or the command

@@ -9,7 +9,7 @@ using Android.Widget;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public class MvxRelativeLayout : RelativeLayout
+	public partial class MvxRelativeLayout : RelativeLayout
 	{
 		private readonly IMvxAdapterWithChangedEvent _adapter;
 

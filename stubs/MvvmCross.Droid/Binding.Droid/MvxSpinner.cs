@@ -11,16 +11,11 @@ using MvvmCross.Binding.Attributes;
 
 namespace MvvmCross.Binding.Droid.Views
 {
-	public class MvxSpinner : Spinner
+	public partial class MvxSpinner : Spinner
 	{
-		public MvxSpinner(Context context, IAttributeSet attrs) : this(context, attrs, new MvxAdapter(context))
+		public MvxSpinner(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
-		}
-
-		public MvxSpinner(Context context, IAttributeSet attrs, IMvxAdapter adapter) : base(context, attrs)
-		{
-			adapter.ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
-			Adapter = adapter;
+			Adapter = new MvxAdapter(context) { ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs) };
 		}
 
 		protected MvxSpinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)

@@ -9,25 +9,21 @@ using MvvmCross.Platform.Core;
 
 namespace MvvmCross.Binding.BindingContext
 {
-	public interface IMvxBindingContext : IMvxDataConsumer
+	public partial interface IMvxBindingContext : IMvxDataConsumer
 	{
-		event EventHandler DataContextChanged;
-
 		void RegisterBinding(object target, IMvxUpdateableBinding binding);
-
-		void RegisterBindingsWithClearKey(object clearKey, IEnumerable<KeyValuePair<object, IMvxUpdateableBinding>> bindings);
 
 		void ClearBindings(object clearKey);
 
 		void ClearAllBindings();
 	}
 
-	public interface IMvxBindingContextOwner
+	public partial interface IMvxBindingContextOwner
 	{
 		IMvxBindingContext BindingContext { get; set; }
 	}
 
-	public class MvxBindingContext : IMvxBindingContext
+	public partial class MvxBindingContext : IMvxBindingContext
 	{
 		private readonly List<KeyValuePair<object, IMvxUpdateableBinding>> _bindings = new List<KeyValuePair<object, IMvxUpdateableBinding>>();
 		private object _dataContext;
@@ -41,8 +37,6 @@ namespace MvvmCross.Binding.BindingContext
 			_dataContext = dataContext;
 		}
 
-		public event EventHandler DataContextChanged;
-
 		public object DataContext
 		{
 			get { return _dataContext; }
@@ -53,8 +47,6 @@ namespace MvvmCross.Binding.BindingContext
 				{
 					binding.Value.DataContext = value;
 				}
-
-				DataContextChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -69,14 +61,6 @@ namespace MvvmCross.Binding.BindingContext
 			}
 
 			binding.DataContext = _dataContext;
-		}
-
-		public void RegisterBindingsWithClearKey(object clearKey, IEnumerable<KeyValuePair<object, IMvxUpdateableBinding>> bindings)
-		{
-			foreach (var binding in bindings)
-			{
-				RegisterBinding(clearKey, binding.Value);
-			}
 		}
 
 		public void ClearBindings(object clearKey)

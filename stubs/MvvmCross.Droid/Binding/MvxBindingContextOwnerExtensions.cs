@@ -2,7 +2,7 @@
 // gives an owner a fresh binding context; CreateBindingSet starts a fluent binding set against the owner's context.
 namespace MvvmCross.Binding.BindingContext
 {
-	public static class MvxBindingContextOwnerExtensions
+	public static partial class MvxBindingContextOwnerExtensions
 	{
 		public static void CreateBindingContext(this IMvxBindingContextOwner view)
 		{

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace MvvmCross.Binding.BindingContext
 {
-	public sealed class MvxBindingContextStackRegistration<TBindingContext> : IDisposable
+	public sealed partial class MvxBindingContextStackRegistration<TBindingContext> : IDisposable
 		where TBindingContext : class
 	{
 		[ThreadStatic]

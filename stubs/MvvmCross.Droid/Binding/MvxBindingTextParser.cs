@@ -11,7 +11,7 @@ using System.Text;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public static class MvxBindingTextParser
+	public static partial class MvxBindingTextParser
 	{
 		public static IEnumerable<MvxBindingDescription> Parse(string text)
 		{

@@ -1,7 +1,8 @@
 // Stands in for MvvmCross 5's fluent bindings (MvvmCross.Binding.BindingContext): MvxFluentBindingDescriptionSet and
 // MvxFluentBindingDescription. Bind(target).For(target property).To(source path).WithConversion(..).OneWay()
-// describe a binding; Apply makes each described binding against the owner's binding context (its DataContext is the
-// source), registered under the target so that ClearBindings(target) ends it.
+// describe a binding (a description may go on with the next .Bind); Apply makes each described binding against the
+// owner's binding context (its DataContext is the source), registered under the target so that ClearBindings(target)
+// ends it.
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
@@ -10,13 +11,24 @@ using MvvmCross.Platform.Converters;
 
 namespace MvvmCross.Binding.BindingContext
 {
-	public class MvxFluentBindingDescriptionSet<TOwningTarget, TSource>
+	public partial class MvxFluentBindingDescriptionSet<TOwningTarget, TSource> : MvxFluentBindingDescriptionSetBase<TSource>
 		where TOwningTarget : class, IMvxBindingContextOwner
 	{
-		private readonly TOwningTarget _bindingContextOwner;
+		public MvxFluentBindingDescriptionSet(TOwningTarget bindingContextOwner) : base(bindingContextOwner)
+		{
+		}
+	}
+
+	/// <summary>
+	/// The described bindings of one owner; a description can go on to Bind the next target of its set, and Apply on
+	/// any of them applies the set.
+	/// </summary>
+	public abstract partial class MvxFluentBindingDescriptionSetBase<TSource>
+	{
+		private readonly IMvxBindingContextOwner _bindingContextOwner;
 		private readonly List<IMvxFluentBindingDescription> _descriptions = new List<IMvxFluentBindingDescription>();
 
-		public MvxFluentBindingDescriptionSet(TOwningTarget bindingContextOwner)
+		protected MvxFluentBindingDescriptionSetBase(IMvxBindingContextOwner bindingContextOwner)
 		{
 			_bindingContextOwner = bindingContextOwner;
 		}
@@ -24,7 +36,7 @@ namespace MvvmCross.Binding.BindingContext
 		public MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget)
 			where TChildTarget : class
 		{
-			var description = new MvxFluentBindingDescription<TChildTarget, TSource>(_bindingContextOwner, childTarget);
+			var description = new MvxFluentBindingDescription<TChildTarget, TSource>(this, _bindingContextOwner, childTarget);
 			_descriptions.Add(description);
 			return description;
 		}
@@ -34,31 +46,42 @@ namespace MvvmCross.Binding.BindingContext
 		/// </summary>
 		public void Apply()
 		{
-			foreach (var description in _descriptions)
-			{
-				description.Apply();
-			}
-
+			var descriptions = _descriptions.ToArray();
 			_descriptions.Clear();
+			foreach (var description in descriptions)
+			{
+				description.ApplyOne();
+			}
 		}
 	}
 
-	public interface IMvxFluentBindingDescription
+	public partial interface IMvxFluentBindingDescription
 	{
-		void Apply();
+		void ApplyOne();
 	}
 
-	public class MvxFluentBindingDescription<TTarget, TSource> : IMvxFluentBindingDescription
+	public partial class MvxFluentBindingDescription<TTarget, TSource> : IMvxFluentBindingDescription
 		where TTarget : class
 	{
+		private readonly MvxFluentBindingDescriptionSetBase<TSource> _set;
 		private readonly IMvxBindingContextOwner _bindingContextOwner;
 		private readonly TTarget _target;
 		private readonly MvxBindingDescription _description = new MvxBindingDescription();
 
-		public MvxFluentBindingDescription(IMvxBindingContextOwner bindingContextOwner, TTarget target)
+		public MvxFluentBindingDescription(MvxFluentBindingDescriptionSetBase<TSource> set, IMvxBindingContextOwner bindingContextOwner, TTarget target)
 		{
+			_set = set;
 			_bindingContextOwner = bindingContextOwner;
 			_target = target;
+		}
+
+		/// <summary>
+		/// Goes on to describe a binding of the next target in the same set.
+		/// </summary>
+		public MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget)
+			where TChildTarget : class
+		{
+			return _set.Bind(childTarget);
 		}
 
 		public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetPropertyPath)
@@ -91,7 +114,15 @@ namespace MvvmCross.Binding.BindingContext
 			return Mode(MvxBindingMode.OneWay);
 		}
 
+		/// <summary>
+		/// Applies the set this description belongs to.
+		/// </summary>
 		public void Apply()
+		{
+			_set.Apply();
+		}
+
+		void IMvxFluentBindingDescription.ApplyOne()
 		{
 			var context = _bindingContextOwner.BindingContext;
 			if (context == null)
@@ -106,7 +137,7 @@ namespace MvvmCross.Binding.BindingContext
 	/// <summary>
 	/// The dotted property path an expression reads: v => v.A.B gives "A.B", v => v gives ".".
 	/// </summary>
-	internal static class MvxPropertyPath
+	internal static partial class MvxPropertyPath
 	{
 		public static string Of(LambdaExpression expression)
 		{

@@ -11,7 +11,7 @@ using MvvmCross.Platform.Core;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public class MvxBindingDescription
+	public partial class MvxBindingDescription
 	{
 		public string TargetName { get; set; }
 
@@ -26,12 +26,12 @@ namespace MvvmCross.Binding.Bindings
 		public MvxBindingMode Mode { get; set; }
 	}
 
-	public interface IMvxUpdateableBinding : IDisposable
+	public partial interface IMvxUpdateableBinding : IDisposable
 	{
 		object DataContext { get; set; }
 	}
 
-	public class MvxFullBinding : IMvxUpdateableBinding
+	public partial class MvxFullBinding : IMvxUpdateableBinding
 	{
 		private readonly MvxBindingDescription _description;
 		private readonly MvxTargetBinding _target;

@@ -5,7 +5,7 @@ using System;
 namespace MvvmCross.Binding.Attributes
 {
 	[AttributeUsage(AttributeTargets.Property)]
-	public class MvxSetToNullAfterBindingAttribute : Attribute
+	public partial class MvxSetToNullAfterBindingAttribute : Attribute
 	{
 	}
 }

@@ -10,7 +10,7 @@ using System.Reflection;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public sealed class MvxSourcePathObserver : IDisposable
+	public sealed partial class MvxSourcePathObserver : IDisposable
 	{
 		private readonly object _root;
 		private readonly string[] _names;

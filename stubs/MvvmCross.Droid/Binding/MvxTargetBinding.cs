@@ -12,7 +12,7 @@ using MvvmCross.Binding.Droid.Target;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public abstract class MvxTargetBinding : IDisposable
+	public abstract partial class MvxTargetBinding : IDisposable
 	{
 		/// <summary>
 		/// Raised with the new value when the view changes it (for two-way bindings).
@@ -43,7 +43,7 @@ namespace MvvmCross.Binding.Bindings
 		}
 	}
 
-	public static class MvxTargetBindingFactory
+	public static partial class MvxTargetBindingFactory
 	{
 		public static MvxTargetBinding Create(object target, string targetName)
 		{
@@ -74,18 +74,21 @@ namespace MvvmCross.Binding.Bindings
 		}
 	}
 
-	public class MvxPropertyTargetBinding : MvxTargetBinding
+	public partial class MvxPropertyTargetBinding : MvxTargetBinding
 	{
 		private readonly object _target;
 		private readonly PropertyInfo _property;
 		private readonly EventInfo _changedEvent;
 		private readonly Delegate _changedHandler;
 
-		public MvxPropertyTargetBinding(object target, PropertyInfo property)
+		/// <summary>
+		/// listenToTarget false: one-way even when the view has a XxxChanged event.
+		/// </summary>
+		public MvxPropertyTargetBinding(object target, PropertyInfo property, bool listenToTarget = true)
 		{
 			_target = target;
 			_property = property;
-			_changedEvent = target.GetType().GetEvent(property.Name + "Changed", BindingFlags.Public | BindingFlags.Instance);
+			_changedEvent = listenToTarget ? target.GetType().GetEvent(property.Name + "Changed", BindingFlags.Public | BindingFlags.Instance) : null;
 			if (_changedEvent != null && property.CanRead)
 			{
 				_changedHandler = MvxEventHandlers.Create(_changedEvent.EventHandlerType, () => FireValueChanged(_property.GetValue(_target)));
@@ -134,7 +137,7 @@ namespace MvvmCross.Binding.Bindings
 	/// An event of the target bound to an ICommand: raising the event runs the command (with no parameter) when it
 	/// can run.
 	/// </summary>
-	public class MvxEventCommandTargetBinding : MvxTargetBinding
+	public partial class MvxEventCommandTargetBinding : MvxTargetBinding
 	{
 		private readonly object _target;
 		private readonly EventInfo _event;
@@ -180,7 +183,7 @@ namespace MvvmCross.Binding.Bindings
 		}
 	}
 
-	internal static class MvxEventHandlers
+	internal static partial class MvxEventHandlers
 	{
 		/// <summary>
 		/// A handler of the event's delegate type (EventHandler, EventHandler&lt;T&gt; or any (object, EventArgs)

@@ -9,7 +9,7 @@ using System.Reflection;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public static class MvxValueCoercion
+	public static partial class MvxValueCoercion
 	{
 		public static object To(object value, Type type)
 		{

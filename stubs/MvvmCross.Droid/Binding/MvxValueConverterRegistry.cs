@@ -11,7 +11,7 @@ using MvvmCross.Platform.IoC;
 
 namespace MvvmCross.Binding.Bindings
 {
-	public static class MvxValueConverterRegistry
+	public static partial class MvxValueConverterRegistry
 	{
 		private static readonly Dictionary<string, IMvxValueConverter> Converters = new Dictionary<string, IMvxValueConverter>();
 

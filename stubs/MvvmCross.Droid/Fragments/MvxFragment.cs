@@ -14,7 +14,7 @@ using MvvmCross.Core.Views;
 
 namespace MvvmCross.Droid.FullFragging.Fragments
 {
-	public class MvxFragment : Fragment, IMvxView, IMvxBindingContextOwner, IMvxLayoutInflaterHolder
+	public partial class MvxFragment : Fragment, IMvxView, IMvxBindingContextOwner, IMvxLayoutInflaterHolder
 	{
 		public MvxFragment()
 		{

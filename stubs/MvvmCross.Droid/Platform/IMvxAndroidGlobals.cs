@@ -4,7 +4,7 @@ using Android.Content;
 
 namespace MvvmCross.Platform.Droid
 {
-	public interface IMvxAndroidGlobals
+	public partial interface IMvxAndroidGlobals
 	{
 		Context ApplicationContext { get; }
 	}

@@ -7,21 +7,12 @@ using Android.App;
 
 namespace MvvmCross.Platform.Droid.Platform
 {
-	public interface IMvxAndroidCurrentTopActivity
+	public partial interface IMvxAndroidCurrentTopActivity
 	{
 		Activity Activity { get; }
 	}
 
-	public interface IMvxAndroidActivityLifetimeListener
-	{
-		void OnCreate(Activity activity);
-
-		void OnResume(Activity activity);
-
-		void OnDestroy(Activity activity);
-	}
-
-	public class MvxAndroidLifetimeMonitor : IMvxAndroidCurrentTopActivity, IMvxAndroidActivityLifetimeListener
+	public partial class MvxAndroidLifetimeMonitor : IMvxAndroidCurrentTopActivity
 	{
 		public static readonly MvxAndroidLifetimeMonitor Instance = new MvxAndroidLifetimeMonitor();
 

@@ -26,7 +26,7 @@ using MvvmCross.Platform.Plugins;
 
 namespace MvvmCross.Droid.Platform
 {
-	public abstract class MvxAndroidSetup : MvxSetup, IMvxAndroidGlobals
+	public abstract partial class MvxAndroidSetup : MvxSetup, IMvxAndroidGlobals
 	{
 		private readonly Context _applicationContext;
 
@@ -101,7 +101,6 @@ namespace MvvmCross.Droid.Platform
 			base.InitializeIoC();
 			Mvx.RegisterSingleton<IMvxAndroidGlobals>(this);
 			Mvx.RegisterSingleton<IMvxAndroidCurrentTopActivity>(MvxAndroidLifetimeMonitor.Instance);
-			Mvx.RegisterSingleton<IMvxAndroidActivityLifetimeListener>(MvxAndroidLifetimeMonitor.Instance);
 
 			var registry = new MvxLoaderPluginRegistry();
 			AddPluginsLoaders(registry);

@@ -15,7 +15,7 @@ using MvvmCross.Platform.IoC;
 
 namespace MvvmCross.Droid.Platform
 {
-	public class MvxAndroidSetupSingleton
+	public partial class MvxAndroidSetupSingleton
 	{
 		private static readonly object LockObject = new object();
 		private static MvxAndroidSetupSingleton _instance;

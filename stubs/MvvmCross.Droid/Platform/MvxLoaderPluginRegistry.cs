@@ -7,12 +7,12 @@ using System.Collections.Generic;
 
 namespace MvvmCross.Platform.Plugins
 {
-	public interface IMvxPlugin
+	public partial interface IMvxPlugin
 	{
 		void Load();
 	}
 
-	public class MvxLoaderPluginRegistry
+	public partial class MvxLoaderPluginRegistry
 	{
 		private readonly Dictionary<Type, Type> _platformPlugins = new Dictionary<Type, Type>();
 		private readonly Dictionary<Type, IMvxPlugin> _loaded = new Dictionary<Type, IMvxPlugin>();

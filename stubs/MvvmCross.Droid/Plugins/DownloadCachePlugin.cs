@@ -6,7 +6,7 @@ using MvvmCross.Platform.Plugins;
 
 namespace MvvmCross.Plugins.DownloadCache
 {
-	public class PluginLoader : IMvxPluginLoader
+	public partial class PluginLoader : IMvxPluginLoader
 	{
 		public static readonly PluginLoader Instance = new PluginLoader();
 
@@ -19,7 +19,7 @@ namespace MvvmCross.Plugins.DownloadCache
 
 namespace MvvmCross.Plugins.DownloadCache.Droid
 {
-	public class Plugin : IMvxPlugin
+	public partial class Plugin : IMvxPlugin
 	{
 		public void Load()
 		{

@@ -6,7 +6,7 @@ using MvvmCross.Platform.Plugins;
 
 namespace MvvmCross.Plugins.File
 {
-	public class PluginLoader : IMvxPluginLoader
+	public partial class PluginLoader : IMvxPluginLoader
 	{
 		public static readonly PluginLoader Instance = new PluginLoader();
 
@@ -19,7 +19,7 @@ namespace MvvmCross.Plugins.File
 
 namespace MvvmCross.Plugins.File.Droid
 {
-	public class Plugin : IMvxPlugin
+	public partial class Plugin : IMvxPlugin
 	{
 		public void Load()
 		{
@@ -32,7 +32,7 @@ namespace MvvmCross.Plugins
 	/// <summary>
 	/// Loads a loader's platform part through the registry the setup registered; warns when there is none.
 	/// </summary>
-	internal static class PluginLoading
+	internal static partial class PluginLoading
 	{
 		public static void EnsurePlatformPluginLoaded(System.Type loaderType)
 		{

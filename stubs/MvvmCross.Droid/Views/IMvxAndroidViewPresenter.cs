@@ -4,7 +4,7 @@ using MvvmCross.Core.Views;
 
 namespace MvvmCross.Droid.Views
 {
-	public interface IMvxAndroidViewPresenter : IMvxViewPresenter
+	public partial interface IMvxAndroidViewPresenter : IMvxViewPresenter
 	{
 	}
 }

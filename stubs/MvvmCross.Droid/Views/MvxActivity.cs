@@ -19,7 +19,7 @@ using MvvmCross.Platform.Droid.Platform;
 
 namespace MvvmCross.Droid.Views
 {
-	public abstract class MvxActivity : Activity, IMvxView, IMvxBindingContextOwner, IMvxLayoutInflaterHolder
+	public abstract partial class MvxActivity : Activity, IMvxView, IMvxBindingContextOwner, IMvxLayoutInflaterHolder
 	{
 		protected MvxActivity()
 		{
@@ -42,15 +42,7 @@ namespace MvvmCross.Droid.Views
 		public IMvxViewModel ViewModel
 		{
 			get { return DataContext as IMvxViewModel; }
-			set
-			{
-				DataContext = value;
-				OnViewModelSet();
-			}
-		}
-
-		protected virtual void OnViewModelSet()
-		{
+			set { DataContext = value; }
 		}
 
 		/// <summary>
@@ -113,7 +105,7 @@ namespace MvvmCross.Droid.FullFragging.Views
 	/// <summary>
 	/// MvvmCross' activity of the fragment package: the same view, its fragments taken from Android.App.
 	/// </summary>
-	public abstract class MvxActivity : MvvmCross.Droid.Views.MvxActivity
+	public abstract partial class MvxActivity : MvvmCross.Droid.Views.MvxActivity
 	{
 		protected MvxActivity()
 		{

@@ -10,7 +10,7 @@ using MvvmCross.Platform.Core;
 
 namespace MvvmCross.Droid.Views
 {
-	public class MvxAndroidMainThreadDispatcher : IMvxMainThreadDispatcher
+	public partial class MvxAndroidMainThreadDispatcher : IMvxMainThreadDispatcher
 	{
 		public bool RequestMainThreadAction(Action action, bool maskExceptions = true)
 		{
@@ -46,7 +46,7 @@ namespace MvvmCross.Droid.Views
 		}
 	}
 
-	public class MvxAndroidViewDispatcher : MvxAndroidMainThreadDispatcher, IMvxViewDispatcher
+	public partial class MvxAndroidViewDispatcher : MvxAndroidMainThreadDispatcher, IMvxViewDispatcher
 	{
 		private readonly IMvxAndroidViewPresenter _presenter;
 

@@ -3,7 +3,7 @@
 // activity for a view model type and turns a view model request into an Intent for it that carries the request; an
 // activity started by such an Intent gets its view model back from it.
 //
-// Finding views: the view assemblies are scanned for concrete IMvxView types whose conditional conventional attributes
+// Finding views: the view assemblies are scanned for concrete IMvxView activities whose conditional conventional attributes
 // (MvxConditionalConventionalAttribute, e.g. the app's FormFactor) are all satisfied. A view's view model type is the
 // type of its most derived property named ViewModel that is a concrete class, or else, by name, XView/XActivity ->
 // XViewModel among the view model assemblies' types.
@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.Json;
+using Android.App;
 using Android.Content;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Core.Views;
@@ -21,12 +22,12 @@ using MvvmCross.Platform.IoC;
 
 namespace MvvmCross.Droid.Views
 {
-	public interface IMvxAndroidViewModelRequestTranslator
+	public partial interface IMvxAndroidViewModelRequestTranslator
 	{
 		Intent GetIntentFor(MvxViewModelRequest request);
 	}
 
-	public interface IMvxAndroidViewModelLoader
+	public partial interface IMvxAndroidViewModelLoader
 	{
 		/// <summary>
 		/// The view model for an activity started by the intent: the one its request names, or, for an intent
@@ -35,7 +36,7 @@ namespace MvvmCross.Droid.Views
 		IMvxViewModel Load(Intent intent, IMvxBundle savedState, Type viewModelTypeHint);
 	}
 
-	public class MvxAndroidViewsContainer : IMvxAndroidViewModelRequestTranslator, IMvxAndroidViewModelLoader
+	public partial class MvxAndroidViewsContainer : IMvxAndroidViewModelRequestTranslator, IMvxAndroidViewModelLoader
 	{
 		public const string ExtrasKey = "MvxLaunchData";
 
@@ -63,7 +64,8 @@ namespace MvvmCross.Droid.Views
 			foreach (var viewType in viewAssemblies.Distinct().SelectMany(a => a.ExceptionSafeGetTypes()))
 			{
 				if (!viewType.IsClass || viewType.IsAbstract || viewType.IsGenericTypeDefinition
-					|| !typeof(IMvxView).IsAssignableFrom(viewType) || !IsConventional(viewType))
+					|| !typeof(IMvxView).IsAssignableFrom(viewType) || !typeof(Activity).IsAssignableFrom(viewType)
+					|| !IsConventional(viewType))
 				{
 					continue;
 				}

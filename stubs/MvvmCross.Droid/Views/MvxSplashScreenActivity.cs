@@ -8,7 +8,7 @@ using MvvmCross.Platform;
 
 namespace MvvmCross.Droid.Views
 {
-	public abstract class MvxSplashScreenActivity : MvxActivity
+	public abstract partial class MvxSplashScreenActivity : MvxActivity
 	{
 		private const int NoContent = 0;
 

@@ -1,6 +1,9 @@
 using System;
+using Android.Content;
 using Android.Runtime;
+using Android.Util;
 using PRITEVIK.Mobile.Droid.Views;
+using DocumentApp.Droid.Controls.ListViews.Adapters;
 
 namespace DocumentApp.Droid.Controls.ListViews
 {
@@ -9,6 +12,11 @@ namespace DocumentApp.Droid.Controls.ListViews
     /// </summary>
     public class BookmarkPhoneListView : MvxHorizontalListView
     {
+        public BookmarkPhoneListView(Context context, IAttributeSet attrs)
+            : base(context, attrs, new BookmarkPhoneAdapter(context))
+        {
+        }
+
         public BookmarkPhoneListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -1,8 +1,11 @@
 using System;
+using Android.Content;
 using Android.Runtime;
+using Android.Util;
 using PRITEVIK.Mobile.Droid.Views;
 using IT.Norlarix.Sandroid.Library.Widget;
 using MvvmCross.Binding.Droid.Views;
+using DocumentApp.Droid.Controls.ListViews.Adapters;
 
 
 namespace DocumentApp.Droid.Controls.ListViews
@@ -14,6 +17,11 @@ namespace DocumentApp.Droid.Controls.ListViews
     {
 
        
+
+        public BookmarksListView(Context context, IAttributeSet attrs)
+            : base(context, attrs, new BookmarksAdapter(context))
+        {
+        }
 
         public BookmarksListView(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

@@ -28,8 +28,8 @@ namespace DocumentApp.Droid.Controls.ListViews
         {
             var type = GetThumbnailType(context, attrs);
 
-            // Example: the SmallVertical fallback sizes every cell to that thumbnail height.
-            this.CellHeight = (int)Core.Services.ThumbnailSize.Instance.GetSize(type).Height;
+            // Example: the Small fallback sizes every cell to that thumbnail height.
+            this.CellHeight = (int)global::DocumentApp.Core.Services.ThumbnailSize.Instance.GetSize(type).Height;
         }
 
         public DocumentItemListView(Context context, IAttributeSet attrs ) :
@@ -88,13 +88,13 @@ namespace DocumentApp.Droid.Controls.ListViews
         {
             using (var typedArray = context.Theme.ObtainStyledAttributes(attrs, Resource.Styleable.DocumentCell, 0, 0))
             {
-                // -1 means the attribute is absent, and SmallVertical is used instead.
+                // -1 means the attribute is absent, and Small is used instead.
                 var thType = typedArray.GetInt(Resource.Styleable.DocumentCell_thumbnailType, -1);
 
                 if (thType != -1)
                     return (ThumbnailType)thType;
             }
-            return ThumbnailType.SmallVertical;
+            return ThumbnailType.Small;
         }
     }
 }

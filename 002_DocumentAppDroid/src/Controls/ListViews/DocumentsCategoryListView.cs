@@ -6,7 +6,6 @@ using Android.Util;
 using Android.Views;
 using DocumentApp.Core.Services;
 using DocumentApp.Core.Services.Contracts;
-using DocumentApp.Droid.Controls.Gestures;
 using DocumentApp.Droid.Controls.ListViews.Adapters;
 
 using PRITEVIK.Mobile.Attributes;

@@ -1,11 +1,9 @@
 using System.Collections.Concurrent;
 using Android.App;
-using PRITEVIK.Mobile.Analytics.Trackers;
 using PRITEVIK.Mobile.Attributes;
 using PRITEVIK.Mobile.Droid.Views;
 using IT.Norlarix.Sandroid.Library.Widget;
 
-using ITracker = PRITEVIK.Mobile.Analytics.ITracker;
 
 namespace DocumentApp.Droid.Controls.ListViews
 {

@@ -51,17 +51,17 @@ namespace PRITEVIK.Mobile.Droid.Helpers
 			// emulator.
 			if (Build.Hardware.ToLowerInvariant().Contains(HARDWARE_SIMULATOR))
 			{
-				return isSmallestDevice ? DeviceHardware.SimulatorSmall : DeviceHardware.SimulatorLarge;
+				return isSmallestDevice ? DeviceHardware.DroidPhoneSimulator : DeviceHardware.DroidPadSimulator;
 			}
 			if (Build.Hardware.ToLowerInvariant().Contains(HARDWARE_VIRTUAL_BOX))
 			{
-				return isSmallestDevice ? DeviceHardware.SimulatorSmall : DeviceHardware.SimulatorLarge;
+				return isSmallestDevice ? DeviceHardware.DroidPhoneSimulator : DeviceHardware.DroidPadSimulator;
 			}
 			if (Build.Manufacturer.ToLowerInvariant().Contains(MANUFACTURER_GENYMOTION))
 			{
-				return isSmallestDevice ? DeviceHardware.SimulatorSmall : DeviceHardware.SimulatorLarge;
+				return isSmallestDevice ? DeviceHardware.DroidPhoneSimulator : DeviceHardware.DroidPadSimulator;
 			}
-			return isSmallestDevice ? DeviceHardware.PhoneSmall : DeviceHardware.PhoneLarge;
+			return isSmallestDevice ? DeviceHardware.DroidPhone : DeviceHardware.DroidPad;
 		}
 	}
 }

@@ -68,7 +68,7 @@ namespace PRITEVIK.Mobile.Droid.Helpers
 			return pngFilename;
 		}
 
-		public byte[] ResizeImage(byte[] imageData, GraphicSize newSize, ImageFormat format = ImageFormat.Jpeg)
+		public byte[] ResizeImage(byte[] imageData, GraphicSize newSize, ImageFormat format = ImageFormat.Jpg)
 		{
 			return null;
 		}

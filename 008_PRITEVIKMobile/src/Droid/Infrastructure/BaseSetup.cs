@@ -50,7 +50,7 @@ namespace PRITEVIK.Mobile.Droid.Infrastructure
 		{
 			Mvx.LazyConstructAndRegisterSingleton<TInterface, TClass>();
 			// The second interface resolves through the first, so both return one shared instance.
-			Mvx.LazyConstructAndRegisterSingleton(() => (TInterface2)Mvx.Resolve<TInterface>());
+			Mvx.LazyConstructAndRegisterSingleton(() => (TInterface2)(object)Mvx.Resolve<TInterface>());
 
 			TypesRegisteredInternal.Add(typeof(TInterface));
 			TypesRegisteredInternal.Add(typeof(TInterface2));

@@ -1,5 +1,4 @@
 using System.Threading;
-using PRITEVIK.Mobile.File;
 using OkHttp;
 using OkHttp.Okio;
 

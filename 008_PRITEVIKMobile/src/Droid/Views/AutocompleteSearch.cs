@@ -31,7 +31,7 @@ namespace PRITEVIK.Mobile.Droid.Views
         bool _keyboardOpen;
         int _visibleDisplayFrameHeight;
         int _phoneWidth;
-        Infrastructure.Timer _timer;
+        Mobile.Infrastructure.Timer _timer;
         protected bool _isPhone;
         /// <summary>
         /// -1 marks the baseline of non-visible screen height as not yet measured.
@@ -65,8 +65,8 @@ namespace PRITEVIK.Mobile.Droid.Views
             LayoutInflater.FromContext(Context).Inflate(LayoutId, this);
 
             var deviceInfo = IoC.Resolve<IDeviceInfo>();
-            _isPhone = deviceInfo.HardwareType == Infrastructure.DeviceHardware.PhonePortrait ||
-                        deviceInfo.HardwareType == Infrastructure.DeviceHardware.PhoneLandscape;
+            _isPhone = deviceInfo.HardwareType == Mobile.Infrastructure.DeviceHardware.DroidPhone ||
+                        deviceInfo.HardwareType == Mobile.Infrastructure.DeviceHardware.DroidPhoneSimulator;
 
             // On phones the popup spans the full display width instead of PopupWidth.
             if (_isPhone)
@@ -248,7 +248,7 @@ namespace PRITEVIK.Mobile.Droid.Views
             // against the text as it was typed.
             var enteredText = _searchEditText.Text;
 
-            _timer = new Infrastructure.Timer(async (object state) =>
+            _timer = new Mobile.Infrastructure.Timer(async (object state) =>
             {
                 var textInTimer = state as string;
 

@@ -184,7 +184,7 @@ namespace PRITEVIK.Mobile.Droid.Views
                 return;
 
             _itemClickOverloaded = true;
-            base.ItemClick += (sender, args) => ExecuteCommandOnItem(ItemClick, args.P2);
+            base.ItemClick += (sender, args) => ExecuteCommandOnItem(ItemClick, args.Position);
         }
     }
 }

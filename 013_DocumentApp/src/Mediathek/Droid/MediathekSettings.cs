@@ -18,8 +18,8 @@ namespace Mediathek.Droid
             // selects Group.
             var isGermanBundleIdentifier = _platformConstants.BundleIdentifier == "com.braroren.mediaviewerde";
             _appVersion = isGermanBundleIdentifier
-                ? AppVersion.DeMediathek
-                : AppVersion.Group;
+                ? AppVersion.MediathekGermany
+                : AppVersion.MediathekGroup;
         }
 
         public override AppVersion AppVersion => _appVersion;
@@ -28,6 +28,6 @@ namespace Mediathek.Droid
         /// Only the German edition keeps the splash screen up, for 2 seconds; all others use 0.
         /// </summary>
         public override float DelayInSecondsForSplashScreen =>
-            AppVersion == AppVersion.DeMediathek ? DELAY_IN_SECONDS_FOR_SPLASH_SCREEN : 0;
+            AppVersion == AppVersion.MediathekGermany ? DELAY_IN_SECONDS_FOR_SPLASH_SCREEN : 0;
     }
 }

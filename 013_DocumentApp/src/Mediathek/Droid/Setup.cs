@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using DocumentApp.Core;
 using DocumentApp.Core.Contracts;
-using DocumentApp.Core.Contracts.Dispatcher;
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.Helpers;
 using DocumentApp.Core.Models;
@@ -14,17 +13,14 @@ using DocumentApp.Core.ViewModels.Messages;
 using DocumentApp.Droid;
 using DocumentApp.Droid.Controls.ListViews;
 using DocumentApp.Droid.CountrySettings;
-using DocumentApp.Droid.Dispatcher;
 using DocumentApp.Droid.Helpers;
 using FFImageLoading;
-using PRITEVIK.Mobile.Analytics.Services;
 using PRITEVIK.Mobile.Data;
 using PRITEVIK.Mobile.Data.Contracts;
 using PRITEVIK.Mobile.Droid.Analytics.Service;
 using PRITEVIK.Mobile.Droid.Data;
 using PRITEVIK.Mobile.Droid.Plugins;
 using PRITEVIK.Mobile.Droid.SleepMode;
-using PRITEVIK.Mobile.Droid.Zip;
 using PRITEVIK.Mobile.Helpers;
 using PRITEVIK.Mobile.Helpers.Contracts;
 using PRITEVIK.Mobile.Infrastructure;
@@ -38,7 +34,6 @@ using Mediathek.Core.ViewModels;
 using Mediathek.Droid.Helpers;
 using Mediathek.Droid.Services;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Droid.Shared.Caching;
 using MvvmCross.Plugins.DownloadCache;
 using MvvmCross.Plugins.DownloadCache.Droid;
 using MvvmCross.Plugins.File;
@@ -48,7 +43,6 @@ using MvvmCross.Platform;
 using MvvmCross.Platform.Plugins;
 using PRITEVIK.Mobile.IO;
 using MvvmCross.Platform.Platform;
-using MvvmCross.Platform.UI;
 
 using Android.Content;
 using PRITEVIK.Mobile.Droid.Helpers;
@@ -170,27 +164,27 @@ namespace Mediathek.Droid
             var appSettings = IoC.Resolve<IAppSettings>();
             switch (appSettings.AppVersion)
             {
-                case AppVersion.Group:
+                case AppVersion.MediathekGroup:
                     return new[]
                     {
-                        Language.De.ToString(),
-                        Language.It.ToString(),
-                        Language.Fr.ToString(),
-                        Language.Nl.ToString(),
-                        Language.En.ToString(),
-                        Language.Es.ToString(),
-                        Language.Ru.ToString(),
-                        Language.Pl.ToString()
+                        Language.DE.ToString(),
+                        Language.IT.ToString(),
+                        Language.FR.ToString(),
+                        Language.NL.ToString(),
+                        Language.EN.ToString(),
+                        Language.ES.ToString(),
+                        Language.RU.ToString(),
+                        Language.PL.ToString()
                     };
                 case AppVersion.France:
                     return new[]
                     {
-                        Language.Fr.ToString()
+                        Language.FR.ToString()
                     };
                 default:
                     return new[]
                     {
-                        Language.De.ToString()
+                        Language.DE.ToString()
                     };
             }
         }

@@ -1,7 +1,8 @@
 // Stands in for MvvmCross 5's Android target bindings and default binding names (MvvmCross.Binding.Droid.Target,
 // MvxAndroidBindingBuilder): the widget targets with rules of their own, and the property a binding without For
 // uses.
-// - EditText Text: two-way, the text a person types goes back to the source (TextChanged).
+// - EditText Text: two-way, the text a person types goes back to the source (TextChanged); other TextViews' Text is
+//   one-way.
 // - View Click bound to a command: a click runs it; the view is enabled while the command can run.
 // - MvxSpinner SelectedItem: two-way; the source's item is selected in the spinner, a selection made by a person goes
 //   back as the adapter's item.
@@ -18,13 +19,18 @@ using MvvmCross.Binding.Droid.Views;
 
 namespace MvvmCross.Binding.Droid.Target
 {
-	public static class MvxAndroidTargetBindings
+	public static partial class MvxAndroidTargetBindings
 	{
 		public static MvxTargetBinding TryCreate(object target, string targetName)
 		{
 			if (targetName == "Text" && target is EditText)
 			{
 				return new MvxEditTextTextTargetBinding((EditText)target);
+			}
+
+			if (targetName == "Text" && target is TextView)
+			{
+				return new MvxPropertyTargetBinding(target, MvxSourcePathObserver.FindProperty(target.GetType(), targetName), false);
 			}
 
 			if (targetName == "Click" && target is View)
@@ -46,7 +52,7 @@ namespace MvvmCross.Binding.Droid.Target
 		}
 	}
 
-	public static class MvxDefaultBindingNames
+	public static partial class MvxDefaultBindingNames
 	{
 		public static string For(object target)
 		{
@@ -69,7 +75,7 @@ namespace MvvmCross.Binding.Droid.Target
 		}
 	}
 
-	public class MvxEditTextTextTargetBinding : MvxTargetBinding
+	public partial class MvxEditTextTextTargetBinding : MvxTargetBinding
 	{
 		private readonly EditText _editText;
 
@@ -115,7 +121,7 @@ namespace MvvmCross.Binding.Droid.Target
 		}
 	}
 
-	public class MvxViewClickBinding : MvxTargetBinding
+	public partial class MvxViewClickBinding : MvxTargetBinding
 	{
 		private readonly View _view;
 		private ICommand _command;
@@ -170,7 +176,7 @@ namespace MvvmCross.Binding.Droid.Target
 		}
 	}
 
-	public class MvxSpinnerSelectedItemBinding : MvxTargetBinding
+	public partial class MvxSpinnerSelectedItemBinding : MvxTargetBinding
 	{
 		private readonly MvxSpinner _spinner;
 		private object _currentValue;
@@ -225,7 +231,7 @@ namespace MvvmCross.Binding.Droid.Target
 		}
 	}
 
-	public class MvxListViewSelectedItemTargetBinding : MvxTargetBinding
+	public partial class MvxListViewSelectedItemTargetBinding : MvxTargetBinding
 	{
 		private readonly MvxListView _listView;
 		private object _currentValue;

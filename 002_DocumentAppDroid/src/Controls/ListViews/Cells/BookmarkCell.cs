@@ -201,7 +201,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells {
             _lblPage = FindControl<TextView>(Resource.Id.lblPage);
             _lblPage.SetFont(BaseAppearances<Fonts, Colors>.Fonts.BookmarkPage.Value);
 
-            _thumbnailMargins = ThumbnailSize.Instance.GetPadding(ThumbnailType.Bookmark);
+            _thumbnailMargins = ThumbnailSize.Instance.GetPadding(ThumbnailType.Small);
         }
 
         private void OnBtnDeleteOnClick(object s, System.EventArgs e)

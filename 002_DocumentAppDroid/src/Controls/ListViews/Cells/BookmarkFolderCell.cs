@@ -20,7 +20,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells {
             object dataContext, ViewGroup parent, int templateId) : base(context, layoutInflater, dataContext, parent,
             templateId) {
             var titlelb = Content.FindViewById<TextView>(Resource.Id.bookmarkFolderName);
-            titlelb.SetFont(BaseAppearances<Fonts, Colors>.Fonts.BookmarkFolderName);
+            titlelb.SetFont(BaseAppearances<Fonts, Colors>.Fonts.BookmarkFolderName.Value);
 
             var set = this.CreateBindingSet<BookmarkFolderCell, BookmarkFolderViewModel>();
             set.Bind(titlelb).For(l => l.Text).To(m => m.Name);

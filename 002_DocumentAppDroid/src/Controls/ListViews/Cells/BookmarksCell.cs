@@ -18,7 +18,6 @@ using DocumentApp.Core.Services;
 using DocumentApp.Core.ViewModels.Entities;
 using FFImageLoading;
 using FFImageLoading.Views;
-using PRITEVIK.Mobile.Core.MvxExtensions.Converters;
 using PRITEVIK.Mobile.Droid;
 using PRITEVIK.Mobile.Droid.Converters;
 using PRITEVIK.Mobile.Droid.Extensions;
@@ -26,7 +25,6 @@ using PRITEVIK.Mobile.Droid.Views;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Graphics;
 using PRITEVIK.Mobile.Inversion;
-using PRITEVIK.Mobile.Navigation;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.Platform;
@@ -84,7 +82,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             _thumbnailImage.Click += (s, e) =>
             {
                 if(IsViewModelSet)
-                    ViewModel.OpenDocumentCommand.Execute();
+                    ViewModel.OpenDocumentCommand.Execute(null);
             };
 
             _selectionOverlay = FindControl<RelativeLayout>(Resource.Id.selectionOverlay);
@@ -221,7 +219,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
                     var layoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                     layoutParams.AddRule(LayoutRules.AlignParentBottom);
                     layoutParams.AddRule(LayoutRules.CenterHorizontal);
-                    layoutParams.BottomMargin = IntExtensions.DpToPixel(9);
+                    layoutParams.BottomMargin = PRITEVIK.Mobile.Droid.Extensions.IntExtensions.DpToPixel(9);
 
                     tick.SetImageResource(Resource.Drawable.tick);
 

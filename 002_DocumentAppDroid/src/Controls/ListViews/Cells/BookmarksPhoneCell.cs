@@ -36,10 +36,10 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 		void Initialize()
 		{
 			_documentNameLabel = Content.FindViewById<TextView>(Resource.Id.documentNameLabel);
-			_documentNameLabel.SetFont(Fonts.Regular18.Value);
+			_documentNameLabel.SetFont(BaseAppearances<Fonts, Colors>.Fonts.Regular18.Value);
 
 			_pdfLabel = Content.FindViewById<TextView>(Resource.Id.pdfLabel);
-			_pdfLabel.SetFont(Fonts.Regular16.Value);
+			_pdfLabel.SetFont(BaseAppearances<Fonts, Colors>.Fonts.Regular16.Value);
 
 			// Initial text only; UpdatePdfButton overwrites it once the bindings apply.
 			_pdfLabel.Text = Localization.ViewPdf;
@@ -136,7 +136,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 		void OnViewDocumentLabelClicked(object sender, EventArgs e)
 		{
 			// The command may be null, in which case the click does nothing.
-			ViewModel.OpenDocumentCommand?.Execute();
+			ViewModel.OpenDocumentCommand?.Execute(null);
 		}
 	}
 }

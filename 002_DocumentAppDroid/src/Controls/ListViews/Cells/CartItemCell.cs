@@ -7,11 +7,9 @@ using DocumentApp.Core.Enums;
 using DocumentApp.Core.Services;
 using DocumentApp.Core.ViewModels;
 using PRITEVIK.Mobile.Droid;
-using PRITEVIK.Mobile.Droid.Controls.Views;
 using PRITEVIK.Mobile.Droid.Views;
 using PRITEVIK.Mobile.Extensions;
 using PRITEVIK.Mobile.Graphics;
-using PRITEVIK.Mobile.Interfaces.Services;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.Platform;
@@ -59,7 +57,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 
 			var thumbnailSettings = Mvx.Resolve<IThumbnailSize>();
 
-			var padding = thumbnailSettings.GetPadding(ThumbnailType.TenantSelected);
+			var padding = thumbnailSettings.GetPadding(ThumbnailType.Smaller);
 
 			var itemParams = (RelativeLayout.LayoutParams)_thumbnailImageView.LayoutParameters;
 
@@ -159,7 +157,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 		{
 			if (ViewModel.RemoveFromCartCommand != null)
 			{
-				ViewModel.RemoveFromCartCommand.Execute();
+				ViewModel.RemoveFromCartCommand.Execute(null);
 			}
 		}
 

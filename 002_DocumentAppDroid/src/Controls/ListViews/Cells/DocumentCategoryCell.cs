@@ -6,7 +6,6 @@ using Android.Views;
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.Services;
 using DocumentApp.Core.ViewModels;
-using DocumentApp.Droid.Extensions;
 using Android.Widget;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid;
@@ -20,8 +19,6 @@ using PRITEVIK.Mobile.Infrastructure;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.Inversion;
 using Android.Graphics;
-using DocumentApp.Droid.Services;
-using MvvmCross.Plugins.ResourceLoader;
 
 namespace DocumentApp.Droid.Controls.ListViews.Cells
 {
@@ -44,7 +41,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             templateName.SetFont(BaseAppearances<Fonts, Colors>.Fonts.DocumentsGridCategoryTitle.Value, TypefaceStyle.Normal);
             templateName.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.DocumentsGridCategoryTitle);
 
-            ((ViewGroup.MarginLayoutParams)templateName.LayoutParameters).LeftMargin += (int)ThumbnailSize.Instance.GetPadding(ThumbnailType.List).Left;
+            ((ViewGroup.MarginLayoutParams)templateName.LayoutParameters).LeftMargin += (int)ThumbnailSize.Instance.GetPadding(ThumbnailType.Normal).Left;
 
             _listView = Content.FindViewById<MvxHorizontalListView>(Resource.Id.documentCategoryItemList);
             _buttonDownloadCategory = Content.FindViewById<ImageButton>(Resource.Id.categoryDownloadButton);
@@ -73,7 +70,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             set
             {
                 _format = value;
-                GraphicSize gs = ThumbnailSize.Instance.GetSize(ThumbnailType.List);
+                GraphicSize gs = ThumbnailSize.Instance.GetSize(ThumbnailType.Normal);
                 float ratio = ThumbnailSize.Instance.GetRatioForFormat(_format);
                 // This relies on the list's parent being a RelativeLayout.
                 RelativeLayout.LayoutParams p1 = _listView.LayoutParameters as RelativeLayout.LayoutParams;
@@ -85,7 +82,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
                 height += 120.ToPixelFromiPadPixel(MidpointRounding.AwayFromZero);
                 DeviceHardware hardware = IoC.Resolve<IDeviceInfo>().HardwareType;
                 // 9.7-inch iPad hardware types get 18 more iPad pixels.
-                if (hardware == DeviceHardware.Tablet97iPad || hardware == DeviceHardware.Tablet97iPadRetina)
+                if (hardware == DeviceHardware.iPad)
                 {
                     height += 18.ToPixelFromiPadPixel(MidpointRounding.AwayFromZero);
                 }

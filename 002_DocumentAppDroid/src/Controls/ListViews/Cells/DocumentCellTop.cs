@@ -1,5 +1,4 @@
 using System;
-using Android.Analytics.Views;
 using Android.Content;
 using Android.Graphics;
 using Android.Util;
@@ -72,7 +71,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 
             _selectionOverlay.SetBackgroundColor(BaseAppearances<Fonts, Colors>.Colors.QueuedOverlay);
 
-            var thumbnailType = ThumbnailType.DocumentShelf;
+            var thumbnailType = ThumbnailType.Big;
 
             var thumbnailSize = Mvx.Resolve<IThumbnailSize>();
             // This reads the _thumbnailType field, not the local thumbnailType declared above; the
@@ -285,11 +284,11 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 
                 switch (value)
                 {
-                    case DocumentStatus.New:
+                    case DocumentStatus.NotDownloaded:
                         _statusIcon.Visibility = ViewStates.Visible;
                         _statusIcon.SetImageResource(DownloadIconId);
 
-                        // In every status but DownloadError the selection overlay is raised above
+                        // In every status but WaitForRetry the selection overlay is raised above
                         // the icon; on error the retry icon is raised instead so it stays visible
                         // over the overlay.
                         _selectionOverlay.BringToFront();
@@ -299,13 +298,13 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 
                         _selectionOverlay.BringToFront();
                         break;
-                    case DocumentStatus.Downloading:
+                    case DocumentStatus.NewVersionAvailable:
                         _statusIcon.Visibility = ViewStates.Visible;
                         _statusIcon.SetImageResource(SynchroIconId);
 
                         _selectionOverlay.BringToFront();
                         break;
-                    case DocumentStatus.DownloadError:
+                    case DocumentStatus.WaitForRetry:
                         _statusIcon.Visibility = ViewStates.Visible;
                         _statusIcon.SetImageResource(RetryDownloadIconId);
 

@@ -11,25 +11,21 @@ using Android.Views;
 using Android.Content;
 using Android.Graphics;
 using DocumentApp.Core.Models;
-using DocumentApp.Core.Localization;
 using Android.OS;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platform;
 using DocumentApp.Core.ViewModels;
-using DocumentApp.Core.Services.Images;
 using MvvmCross.Binding.Droid.Views;
 using DocumentApp.Core.ViewModels.Messages;
 using DocumentApp.Core.Enums;
 using DocumentApp.Droid.Controls.ListViews.Cells;
-using PRITEVIK.Mobile.Droid.Controls;
 using PRITEVIK.Mobile.Droid;
 using DocumentApp.Core.Services;
 using Android.Graphics.Drawables;
 using Enums = DocumentApp.Core.Enums;
 using Rect = Android.Graphics.Rect;
 using PRITEVIK.Mobile.Graphics;
-using PRITEVIK.Mobile.Foundation.Services;
 using Android.Animation;
 using Android.Views.Animations;
 using MvvmCross.Plugins.Messenger;
@@ -124,7 +120,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
                 }
 				switch (value)
 				{
-				case DocumentStatus.Downloadable:
+				case DocumentStatus.NotDownloaded:
 						_imgStatus.Visibility = ViewStates.Visible;
 						_imgStatus.SetImageResource(DownloadIconId);
 						// Every status except retry keeps the selection overlay above the icon.
@@ -132,16 +128,16 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 						// overlay.
 						_selectionOverlay.BringToFront();
 					break;
-				case DocumentStatus.Available:
+				case DocumentStatus.Downloaded:
 						_imgStatus.Visibility = ViewStates.Invisible;
                 		_selectionOverlay.BringToFront();
 					break;
-				case DocumentStatus.Synchronizable:
+				case DocumentStatus.NewVersionAvailable:
 						_imgStatus.Visibility = ViewStates.Visible;
 						_imgStatus.SetImageResource(SynchroIconId);
 						_selectionOverlay.BringToFront();
 					break;
-				case DocumentStatus.DownloadAvailableRetry:
+				case DocumentStatus.WaitForRetry:
 					_imgStatus.Visibility = ViewStates.Visible;
 					_imgStatus.SetImageResource(RetryDownloadIconId);
 					// Retry is the only status that puts the icon in front of the selection
@@ -375,13 +371,13 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 			{
 				// The title is measured with at most the thumbnail height, and its measured height
 				// and margins are added to the cell height.
-				_lblTitle.Measure(0, MeasureSpec.MakeMeasureSpec(_height, MeasureSpecMode.AtMost));
+				_lblTitle.Measure(0, View.MeasureSpec.MakeMeasureSpec(_height, MeasureSpecMode.AtMost));
 				_height += _lblTitle.MeasuredHeight + _lblTitleLayoutParams.TopMargin + _lblTitleLayoutParams.BottomMargin;
 			}
 
 			_height += _containerLayoutParams.TopMargin + _containerLayoutParams.BottomMargin;
 			// The final height is kept as an exact measure spec for this cell's measuring.
-			_mHeight = MeasureSpec.MakeMeasureSpec(_height, MeasureSpecMode.Exactly);;
+			_mHeight = View.MeasureSpec.MakeMeasureSpec(_height, MeasureSpecMode.Exactly);;
 		}
 
 		protected virtual void Initialize()
@@ -397,7 +393,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 			_removePdfBtn = FindControl<ImageButton>(Resource.Id.btnRemovePdf);
 			ThumbnailMargins = ThumbnailSize.Instance.GetPadding(_thumbnailImage.Type);
 			_width = (int)_thumbnailImage.Size.Width;
-			_mWidth = MeasureSpec.MakeMeasureSpec(_width, MeasureSpecMode.Exactly);
+			_mWidth = View.MeasureSpec.MakeMeasureSpec(_width, MeasureSpecMode.Exactly);
 			_containerLayoutParams = (ViewGroup.MarginLayoutParams)_container.LayoutParameters;
 			if (_lblTitle != null)
 			{
@@ -444,7 +440,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 			_width += _containerLayoutParams.LeftMargin + _containerLayoutParams.RightMargin;
 			SetThumbnaiShadowlMargins(_downloadProgressBar);
 			SetThumbnaiShadowlMargins(_selectionOverlay);
-			_mWidth = MeasureSpec.MakeMeasureSpec(_width, MeasureSpecMode.Exactly);
+			_mWidth = View.MeasureSpec.MakeMeasureSpec(_width, MeasureSpecMode.Exactly);
 		}
 
 		private void SetThumbnaiShadowlMargins(View view)
@@ -484,10 +480,10 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             }
             set
             {
-                // Delete mode is entered only for downloadable documents whose status is Available
-                // or Synchronizable, and setting the current value again does nothing, so the
+                // Delete mode is entered only for downloadable documents whose status is Downloaded
+                // or NewVersionAvailable, and setting the current value again does nothing, so the
                 // popup is never shown twice.
-                if(value == _isPdfDeleteMode || !IsDownloadableDocument || (value && Status != DocumentStatus.Available && Status != DocumentStatus.Synchronizable))
+                if(value == _isPdfDeleteMode || !IsDownloadableDocument || (value && Status != DocumentStatus.Downloaded && Status != DocumentStatus.NewVersionAvailable))
                 {
                     return;
                 }

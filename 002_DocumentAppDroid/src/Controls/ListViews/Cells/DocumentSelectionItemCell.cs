@@ -8,13 +8,9 @@ using Android.Widget;
 using DocumentApp.Core;
 using DocumentApp.Core.ViewModels;
 using DocumentApp.Core.ViewModels.Messages;
-using DocumentApp.Droid.Binding;
-using DocumentApp.Droid.Controls.ImageViews.Documents;
 using DocumentApp.Droid.Helpers;
 
-using PRITEVIK.Mobile.Binding.BindingContext;
 using PRITEVIK.Mobile.Droid.Extensions;
-using PRITEVIK.Mobile.Droid.Messages;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.Views;

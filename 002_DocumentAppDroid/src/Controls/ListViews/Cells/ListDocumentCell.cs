@@ -1,8 +1,6 @@
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.ViewModels;
-using DocumentApp.Droid.Extensions;
 
-using PRITEVIK.Mobile.Binding.BindingContext;
 using PRITEVIK.Mobile.Droid.Extensions;
 
 using MvvmCross.Binding.BindingContext;

@@ -28,7 +28,7 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
         private void CategoryDownloadButton_Click(object sender, EventArgs e)
         {
             // The command may be null, in which case the tap does nothing.
-            ViewModel.DownloadAllInCategoryCommand?.Execute();
+            ViewModel.DownloadAllInCategoryCommand?.Execute(null);
         }
 
         protected override void Dispose(bool disposing)

@@ -8,7 +8,6 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 
-using DocumentApp.Core.Pdf;
 using DocumentApp.Core.ViewModels.Pdf;
 
 using PRITEVIK.Mobile.Droid;
@@ -47,9 +46,9 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
 
             _thumbnailImageView = Content.FindViewById<PdfSearchResultThumbnailImage>(Resource.Id.thumbnail_image);
             _pageNumberText = Content.FindViewById<TextView>(Resource.Id.lblPage);
-            _pageNumberText.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchResultsTitle);
+            _pageNumberText.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchResultsTitle.Value);
             _lblDetails = Content.FindViewById<TextView>(Resource.Id.lblDetails);
-            _lblDetails.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchResultsDetails);
+            _lblDetails.SetFont(BaseAppearances<Fonts, Colors>.Fonts.PDFSearchResultsDetails.Value);
 
             var imageContainer = Content.FindViewById<RelativeLayout>(Resource.Id.imageContainer);
             // The container is sized to the thumbnail plus the image view's own padding on each

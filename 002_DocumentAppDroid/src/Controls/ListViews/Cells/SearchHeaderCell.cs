@@ -1,9 +1,7 @@
 using Android.Content;
 using Android.Views;
 using DocumentApp.Core.ViewModels;
-using DocumentApp.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Views;
-using PRITEVIK.Mobile.Views.Listing;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.Views;
 using DocumentApp.Core.L10n.Resx;

@@ -79,15 +79,15 @@ namespace DocumentApp.Droid.Controls
             // list unbound.
             switch (_filterType)
             {
-                case FilterType.Brand:
+                case FilterType.Filter1:
                     bindingSet.Bind(_list).For(c => c.ItemsSource).To(vm => vm.Brands);
                     bindingSet.Bind(_list).For(c => c.ItemClick).To(vm => vm.BrandItemCommand);
                     break;
-                case FilterType.Category:
+                case FilterType.Filter2:
                     bindingSet.Bind(_list).For(c => c.ItemsSource).To(vm => vm.Categories);
                     bindingSet.Bind(_list).For(c => c.ItemClick).To(vm => vm.CategoryItemCommand);
                     break;
-                case FilterType.Type:
+                case FilterType.Filter3:
                     bindingSet.Bind(_list).For(c => c.ItemsSource).To(vm => vm.Types);
                     bindingSet.Bind(_list).For(c => c.ItemClick).To(vm => vm.TypeItemCommand);
                     break;

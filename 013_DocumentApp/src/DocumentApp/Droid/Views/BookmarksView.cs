@@ -157,7 +157,7 @@ namespace DocumentApp.Droid.Views
 
         private bool IsPhone()
         {
-            return _deviceInfo.HardwareType == DeviceHardware.Phone || _deviceInfo.HardwareType == DeviceHardware.PhoneHD;
+            return _deviceInfo.HardwareType == DeviceHardware.DroidPhone || _deviceInfo.HardwareType == DeviceHardware.DroidPhoneSimulator;
         }
 
         private void OnBackButtonClicked(object sender, System.EventArgs e)
@@ -268,7 +268,7 @@ namespace DocumentApp.Droid.Views
 
         private void OnSelectModeButtonClicked(object sender, System.EventArgs e)
         {
-            ViewModel.ToggleSelectMode.Execute();
+            ViewModel.ToggleSelectMode.Execute(null);
         }
 
         private void OnMoveToFolderButtonClicked(object sender, System.EventArgs e)
@@ -279,7 +279,7 @@ namespace DocumentApp.Droid.Views
                 var bookmarkFolderViewModel = new BookmarkFolderSelectionPopupWindowViewModel(Mvx.Resolve<IBookmarkFolderRepository>(), ViewModel.SelectedFolderId)
                 {
                     TriggerSelectCommandAtSelectionChanged = false,
-                    BookmarkFolderSelectionType = Core.ViewModels.BookmarkFolderSelectionType.MoveTo
+                    BookmarkFolderSelectionType = DocumentApp.Core.ViewModels.BookmarkFolderSelectionType.MoveToBookmarkFolder
                 };
 
                 BookmarkFolderSelectionPopupWindow bookmarkFolderPopup = new BookmarkFolderSelectionPopupWindow(this, bookmarkFolderViewModel, true, AlignMode.Right);
@@ -303,7 +303,7 @@ namespace DocumentApp.Droid.Views
                 var bookmarkFolderViewModel = new BookmarkFolderSelectionPopupWindowViewModel(Mvx.Resolve<IBookmarkFolderRepository>(), ViewModel.SelectedFolderId)
                 {
                     TriggerSelectCommandAtSelectionChanged = true,
-                    BookmarkFolderSelectionType = Core.ViewModels.BookmarkFolderSelectionType.ChangeFolder
+                    BookmarkFolderSelectionType = DocumentApp.Core.ViewModels.BookmarkFolderSelectionType.SelectBookmarkFolder
                 };
 
                 BookmarkFolderSelectionPopupWindow bookmarkFolderPopup = new BookmarkFolderSelectionPopupWindow(this, bookmarkFolderViewModel, false, AlignMode.Center);
@@ -515,7 +515,7 @@ namespace DocumentApp.Droid.Views
 
         private void OnRemoveBookmarksClicked(object s, System.EventArgs e)
         {
-            ViewModel.RemoveBookmarks.Execute();
+            ViewModel.RemoveBookmarks.Execute(null);
         }
 
         private void OnTrashButtonClicked(object s, System.EventArgs e)

@@ -11,7 +11,6 @@ using Android.Widget;
 using PRITEVIK.Mobile.Droid;
 
 using Mediathek.Droid.Extensions;
-using DocumentApp.Droid.ViewModels;
 using DocumentApp.Core.Converters;
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.L10n.Resx;
@@ -20,7 +19,6 @@ using DocumentApp.Core.ViewModels;
 using PRITEVIK.Mobile.Attributes;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Converters;
-using PRITEVIK.Mobile.Enums;
 
 using MvvmCross.Binding.Droid.BindingContext;
 using MvvmCross.Binding.Droid.Views;

@@ -12,13 +12,12 @@ using Android.Text;
 using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Content.PM;
+using Android.Graphics;
+using Android.OS;
 
-using PRITEVIK.Mobile.Droid.Controls.Shapes;
 using PRITEVIK.Mobile.Inversion;
-using PRITEVIK.Mobile.Droid.Controls.ListViews;
 using PRITEVIK.Mobile.L10n.Resx;
 
-using DocumentApp.Droid.ViewModels.DocumentCart;
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.ViewModels;
 using PRITEVIK.Mobile.Extensions;
@@ -27,16 +26,13 @@ using DocumentApp.Core.Enums;
 using DocumentApp.Core.L10n.Resx;
 using DocumentApp.Core.Services.Contracts;
 
-using FFImageLoading.Cross;
-
-using SvgImageView = DocumentApp.Droid.Controls.ImageView.SvgImageView;
-
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.Platform;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Binding.Converters;
+using MvvmCross.Core.ViewModels;
 using PRITEVIK.Mobile.Droid;
-using PRITEVIK.Mobile.Droid.Controls;
+using PRITEVIK.Mobile.Droid.Converters;
+using PRITEVIK.Mobile.Droid.Extensions;
 
 namespace DocumentApp.Droid.Views
 {
@@ -68,6 +64,73 @@ namespace DocumentApp.Droid.Views
         public new DocumentsCartViewModel ViewModel
         {
             get { return base.ViewModel as DocumentsCartViewModel; }
+        }
+
+        /// <summary>
+        /// The controls are looked up before the bindings, which push the view model's values
+        /// (delete mode, the cart items, the addresses and the mail text) into them.
+        /// </summary>
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            SetContentView(Resource.Layout.DocumentsCartView);
+
+            FindControls();
+            AddBindings();
+        }
+
+        private void FindControls()
+        {
+            _cartTitle = FindControl<TextView>(Resource.Id.cart_title);
+            _cartTitle.Text = Localization.DocumentCartHeader;
+            _cartTitle.SetFont(Fonts.CartHeader.Value, TypefaceStyle.Normal);
+            _cartTitle.SetTextColor(Colors.PageTitle);
+
+            _btnTrash = FindControl<ImageButton>(Resource.Id.btn_trash);
+            _btnTrash.Click += OnTrashButtonClicked;
+
+            _btnDeleteAll = FindControl<Button>(Resource.Id.btn_delete_all);
+            _btnDeleteAll.Text = Localization.Delete;
+            _btnDeleteAll.SetFont(Fonts.CartSendLabel.Value, TypefaceStyle.Normal);
+            _btnDeleteAll.Click += OnDeleteAllButtonClicked;
+
+            // The select command takes the position of the tapped document, since Items and
+            // Documents keep one order.
+            _cartList = FindControl<MvxListView>(Resource.Id.cart_list);
+            _cartList.ItemClick = new MvxCommand<DocumentItemViewModel>(item => ViewModel.SelectDocumentCommand.Execute(ViewModel.Items.IndexOf(item)));
+
+            _toAddresses = FindControl<EditText>(Resource.Id.to_addresses);
+            _toAddresses.Hint = Localization.DocumentCartToRecipients;
+            _toAddresses.SetFont(Fonts.CartAddresses.Value, TypefaceStyle.Normal);
+
+            _bodyContent = FindControl<EditText>(Resource.Id.body_content);
+            _bodyContent.SetFont(Fonts.CartEmailBody.Value, TypefaceStyle.Normal);
+
+            _btnChangeSelection = FindControl<Button>(Resource.Id.btn_change_selection);
+            _btnChangeSelection.Text = Localization.DocumentCartChangeSelection;
+            _btnChangeSelection.SetFont(Fonts.CartSendLabel.Value, TypefaceStyle.Normal);
+            _btnChangeSelection.Click += OnChangeSelectionButtonClicked;
+
+            _btnSend = FindControl<Button>(Resource.Id.btn_send);
+            _btnSend.Text = Localization.DocumentCartSend;
+            _btnSend.SetFont(Fonts.CartSendLabel.Value, TypefaceStyle.Normal);
+            _btnSend.Click += OnSendButtonClicked;
+
+            // OnGlobalLayout gives both buttons the same width once they are laid out.
+            _horizontalLayoutContent = FindControl<LinearLayout>(Resource.Id.horizontal_content);
+            _horizontalLayoutContent.ViewTreeObserver.AddOnGlobalLayoutListener(this);
+        }
+
+        private void AddBindings()
+        {
+            var set = this.CreateBindingSet<DocumentsCartView, DocumentsCartViewModel>();
+            set.Bind(this).For(v => v.IsDeleteMode).To(vm => vm.IsDeleteMode);
+            set.Bind(_btnDeleteAll).For(v => v.Visibility).To(vm => vm.IsDeleteMode).WithConversion(new BoolToVisibilityValueConverter(), null);
+            set.Bind(_cartList).For(v => v.ItemsSource).To(vm => vm.Items);
+            set.Bind(_toAddresses).For(v => v.Text).To(vm => vm.EmailAddresses);
+            set.Bind(_bodyContent).For(v => v.Text).To(vm => vm.EmailBody);
+            set.Apply();
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 
 using PRITEVIK.Mobile.Attributes;
-using PRITEVIK.Mobile.Droid.ViewModels;
 using PRITEVIK.Mobile.Infrastructure;
 using PRITEVIK.Mobile.Infrastructure.Contracts;
 using PRITEVIK.Mobile.Inversion;
@@ -25,7 +24,7 @@ using PRITEVIK.Mobile.Extensions;
 namespace DocumentApp.Droid.Views
 {
     [Activity]
-    [FormFactor(FormFactorType.Pad)]
+    [FormFactor(FormFactorType.Tablet)]
     public class DocumentsGridView : DocumentsViewBase
     {
         protected MvxListView _listView;
@@ -41,11 +40,11 @@ namespace DocumentApp.Droid.Views
         }
 
         /// <summary>
-        /// PocketPad counts as a phone, so those devices also get portrait.
+        /// The phone simulator counts as a phone, so it also gets portrait.
         /// </summary>
         private bool IsPhone()
         {
-            return _deviceInfo.HardwareType == DeviceHardware.Phone || _deviceInfo.HardwareType == DeviceHardware.PocketPad;
+            return _deviceInfo.HardwareType == DeviceHardware.DroidPhone || _deviceInfo.HardwareType == DeviceHardware.DroidPhoneSimulator;
         }
 
         public virtual List<DocumentTypeItemViewModel> ItemsSource
@@ -115,7 +114,7 @@ namespace DocumentApp.Droid.Views
 
             _deviceInfo = IoC.Resolve<IDeviceInfo>();
 
-            // Phones and PocketPads run in portrait, all other devices in landscape.
+            // Phones and phone simulators run in portrait, all other devices in landscape.
             RequestedOrientation = IsPhone() ? Android.Content.PM.ScreenOrientation.SensorPortrait
                                              : Android.Content.PM.ScreenOrientation.SensorLandscape;
 

@@ -65,12 +65,12 @@ namespace DocumentApp.Droid.Views
         }
 
         /// <summary>
-        /// Phone and Phone2 both count as phone hardware; every other hardware type gets the tablet
-        /// behaviour, including the swipe-to-close gesture.
+        /// The phone and the phone simulator both count as phone hardware; every other hardware
+        /// type gets the tablet behaviour, including the swipe-to-close gesture.
         /// </summary>
         private bool IsPhone()
         {
-            return _deviceInfo.HardwareType == DeviceHardware.Phone || _deviceInfo.HardwareType == DeviceHardware.Phone2;
+            return _deviceInfo.HardwareType == DeviceHardware.DroidPhone || _deviceInfo.HardwareType == DeviceHardware.DroidPhoneSimulator;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace DocumentApp.Droid.Views
         private void ExecuteFilterAndClose(object sender, EventArgs ea)
         {
             ImageService.Instance.SetExitTasksEarly(false);
-            ViewModel.FilterCommand.Execute();
+            ViewModel.FilterCommand.Execute(null);
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace DocumentApp.Droid.Views
         private void OnFilterSelectAll(object sender, EventArgs ea)
         {
             ImageService.Instance.SetExitTasksEarly(false);
-            ViewModel.SelectAllCommand.Execute();
+            ViewModel.SelectAllCommand.Execute(null);
         }
 
         /// <summary>
@@ -266,13 +266,13 @@ namespace DocumentApp.Droid.Views
         /// </summary>
         private void OnChooseCountryLabelClicked(object sender, EventArgs e)
         {
-            ViewModel.ShowCountrySelectionCommand.Execute();
+            ViewModel.ShowCountrySelectionCommand.Execute(null);
             ImageService.Instance.InvalidateMemoryCache();
         }
 
         private void OnSyncLayoutClicked(object sender, EventArgs e)
         {
-            ViewModel.SyncCommand.Execute();
+            ViewModel.SyncCommand.Execute(null);
         }
 
         /// <summary>
@@ -282,27 +282,27 @@ namespace DocumentApp.Droid.Views
         private void OnResetLayoutClicked(object sender, EventArgs e)
         {
             ImageService.Instance.SetExitTasksEarly(false);
-            ViewModel.SelectAllCommand.Execute();
+            ViewModel.SelectAllCommand.Execute(null);
         }
 
         private void OnInformationLayoutClicked(object sender, EventArgs e)
         {
-            ViewModel.ShowLegalInformationCommand.Execute();
+            ViewModel.ShowLegalInformationCommand.Execute(null);
         }
 
         private void OnTypeLayoutClicked(object sender, EventArgs e)
         {
-            ShowFilterPopup(sender, FilterType.Type);
+            ShowFilterPopup(sender, FilterType.Filter3);
         }
 
         private void OnCategoryLayoutClicked(object sender, EventArgs e)
         {
-            ShowFilterPopup(sender, FilterType.Medium);
+            ShowFilterPopup(sender, FilterType.Filter2);
         }
 
         private void OnBrandLayoutClicked(object sender, EventArgs e)
         {
-            ShowFilterPopup(sender, FilterType.Brand);
+            ShowFilterPopup(sender, FilterType.Filter1);
         }
 
         /// <summary>
@@ -345,9 +345,7 @@ namespace DocumentApp.Droid.Views
             if (_titlePhoneLabel != null)
             {
                 _titlePhoneLabel.Text = Localization.Filters;
-                // Unlike the neighbouring calls, this passes Fonts.Regular18 itself rather than
-                // its Value.
-                _titlePhoneLabel.SetFont(Fonts.Regular18, TypefaceStyle.Normal);
+                _titlePhoneLabel.SetFont(Fonts.Regular18.Value, TypefaceStyle.Normal);
             }
 
             _btnFilterSelectAll?.SetFont(Fonts.GrayRoundedButtonFont.Value, TypefaceStyle.Normal);

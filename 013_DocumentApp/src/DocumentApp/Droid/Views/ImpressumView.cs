@@ -10,8 +10,6 @@ using DocumentApp.Droid.ValueConverters;
 using DocumentApp.Core.L10n.Resx;
 using PRITEVIK.Mobile.Droid.Extensions;
 using MvvmCross.Binding.BindingContext;
-using Fonts = PRITEVIK.Mobile.Droid.BaseAppearances<DocumentApp.Droid.Themes.PritevikFonts, DocumentApp.Droid.Themes.PritevikColors>.Fonts;
-using Colors = PRITEVIK.Mobile.Droid.BaseAppearances<DocumentApp.Droid.Themes.PritevikFonts, DocumentApp.Droid.Themes.PritevikColors>.Colors;
 
 namespace DocumentApp.Droid.Views
 {
@@ -64,7 +62,7 @@ namespace DocumentApp.Droid.Views
 
             _titlePhoneLabel = FindControl<TextView>(Resource.Id.titlePhoneLabel);
             _titlePhoneLabel.Text = Localization.Information;
-            _titlePhoneLabel.SetFont(Fonts.Regular18, Android.Graphics.TypefaceStyle.Normal);
+            _titlePhoneLabel.SetFont(Fonts.Regular18.Value, Android.Graphics.TypefaceStyle.Normal);
 
             _topTextView = FindControl<TextView>(Resource.Id.topTextView);
             _topTextView.SetFont(Fonts.Regular16.Value, Android.Graphics.TypefaceStyle.Normal);

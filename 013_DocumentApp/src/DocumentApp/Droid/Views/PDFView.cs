@@ -6,12 +6,10 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using DocumentApp.Core;
-using DocumentApp.Common;
 using DocumentApp.Core.ViewModels.Pdf;
 using DocumentApp.Core.ViewModels;
 using DocumentApp.Droid.Controls;
 using DocumentApp.Droid.Controls.ListViews.Cells;
-using DocumentApp.Droid.Presenters;
 using MvvmCross.Droid.Views;
 using MvvmCross.Binding.BindingContext;
 using pdftron.PDF;
@@ -26,7 +24,7 @@ using MvvmCross.Platform;
 namespace DocumentApp.Droid.Views
 {
   [Activity(HardwareAccelerated = true, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.KeyboardHidden, WindowSoftInputMode = SoftInput.AdjustPan)]
-  [FormFactor(FormFactorType.Handheld)]
+  [FormFactor(FormFactorType.Tablet)]
   public class PDFView : PDFViewUniversal, SeekBar.IOnSeekBarChangeListener, PopupWindow.IOnDismissListener
   {
     private SeekBar _pageSlider;
@@ -83,7 +81,7 @@ namespace DocumentApp.Droid.Views
         {
           if ((BookmarkList != null) && !BookmarkList.Exists(i => i.Page == value.Value))
           {
-            BookmarkList.Add(new Core.Models.Bookmark { Page = value.Value });
+            BookmarkList.Add(new DocumentApp.Core.Models.Bookmark { Page = value.Value });
           }
         }
 
@@ -161,7 +159,7 @@ namespace DocumentApp.Droid.Views
     /// </summary>
     private void FixForLastPageInUnevenPageCount(int pageNumber, bool skipPresentationModeCheck = false)
     {
-      if ((CurrentPDFViewCtrl.PagePresentationMode == PDFViewCtrl.PagePresentationModes.FacingCover || skipPresentationModeCheck)
+      if ((CurrentPDFViewCtrl.PagePresentationMode == PDFViewCtrl.PagePresentationModes.e_facing_cover || skipPresentationModeCheck)
         && pageNumber == CurrentPdfDocument.GetPageCount() && pageNumber % 2 == 1)
       {
         _lastPageAsCurrentFix = pageNumber;
@@ -341,7 +339,7 @@ namespace DocumentApp.Droid.Views
 
     protected void OnPdfViewCtrlPageNumberChanged(object sender, PDFViewCtrl.PageNumberChangedEventArgs e)
     {
-      if (e.State == PDFViewCtrl.PageChangeType.End)
+      if (e.State == PDFViewCtrl.PageChangeType.e_pagechange_end)
       {
         // A held last-page fix is dropped once the viewer lands two or more pages before it.
         // Example: with the fix at 7, landing on page 5 clears it and indexing falls back to
@@ -550,7 +548,7 @@ namespace DocumentApp.Droid.Views
       {
         FixForLastPageInUnevenPageCount(CurrentPDFViewCtrl.CurrentPage, true);
       }
-      CurrentPDFViewCtrl.PagePresentationMode = pageModesAreChanging ? PDFViewCtrl.PagePresentationModes.FacingCover : PDFViewCtrl.PagePresentationModes.Single;
+      CurrentPDFViewCtrl.PagePresentationMode = pageModesAreChanging ? PDFViewCtrl.PagePresentationModes.e_facing_cover : PDFViewCtrl.PagePresentationModes.e_single_page;
 
       // After switching modes, the stored last page is reapplied so an odd final page stays the
       // current page.

@@ -9,8 +9,6 @@ using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Views;
 using MvvmCross.Binding.BindingContext;
 using Resource = Mediathek.Droid.Resource;
-using Fonts = PRITEVIK.Mobile.Droid.BaseAppearances<PRITEVIK.Mobile.Droid.Appearances.Fonts, PRITEVIK.Mobile.Droid.Appearances.Colors>.Fonts;
-using Colors = PRITEVIK.Mobile.Droid.BaseAppearances<PRITEVIK.Mobile.Droid.Appearances.Fonts, PRITEVIK.Mobile.Droid.Appearances.Colors>.Colors;
 using System.Threading.Tasks;
 
 namespace DocumentApp.Droid.Views
@@ -157,7 +155,7 @@ namespace DocumentApp.Droid.Views
         {
             // Only completed page changes refresh the label, thumbnail selection and bookmark
             // icon. Intermediate states are ignored.
-            if (e.State == pdftron.PDF.PDFViewCtrl.PageChangeType.Changed)
+            if (e.State == pdftron.PDF.PDFViewCtrl.PageChangeType.e_pagechange_end)
             {
                 UpdatePageLabel();
                 UpdateSelectionInThumbnailBar();

@@ -1,7 +1,6 @@
 namespace DocumentApp.Droid.Views
 {
     using PRITEVIK.Mobile.Droid;
-    using PRITEVIK.Mobile.Droid.Controls.ZoomableImage;
     using PRITEVIK.Mobile.Infrastructure.Contracts;
     using pdftron.PDF;
     using pdftron;
@@ -24,22 +23,18 @@ namespace DocumentApp.Droid.Views
     using DocumentApp.Core;
     using DocumentApp.Core.Enums;
     using DocumentApp.Core.Helpers;
-    using DocumentApp.Core.Managers;
     using DocumentApp.Core.Models;
+    using Bookmark = DocumentApp.Core.Models.Bookmark;
     using DocumentApp.Core.ViewModels;
     using DocumentApp.Droid.Controls;
-    using DocumentApp.Droid.Controls.LineStyles;
     using DocumentApp.Droid.Controls.ListViews;
     using DocumentApp.Droid.Controls.ListViews.Cells;
     using DocumentApp.Droid.Controls.PdfTools;
-    using DocumentApp.Droid.Controls.PdfTools.BrarorenToolManager;
+    using static DocumentApp.Droid.Controls.PdfTools.BrarorenToolManager;
     using DocumentApp.Droid.Helpers;
     using DocumentApp.Droid.Image;
-    using DocumentApp.Droid.Interfaces;
     using FFImageLoading;
-    using PRITEVIK.Mobile.Droid.Controls;
     using PRITEVIK.Mobile.Extensions;
-    using PRITEVIK.Mobile.Interfaces;
     using DocumentApp.Core.CountrySettings;
     using DocumentApp.Core.L10n.Resx;
     using PRITEVIK.Mobile.L10n.Resx;
@@ -517,7 +512,7 @@ namespace DocumentApp.Droid.Views
         protected void OnToolManagerLinkTap(object sender, LinkTapEventArgs eventArgs)
         {
             var actionType = eventArgs.Action.GetType();
-            if (actionType == pdftron.PDF.Action.Type.URI) // An action with a URI.
+            if (actionType == pdftron.PDF.Action.Type.e_URI) // An action with a URI.
             {
                 if (eventArgs.Uri.ToLower().StartsWith("http://mailto:", StringComparison.InvariantCulture))
                 {
@@ -530,7 +525,7 @@ namespace DocumentApp.Droid.Views
                     this.ShowLinkCommand.Execute(eventArgs.Uri);
                 }
             }
-            else if (actionType == pdftron.PDF.Action.Type.GoTo) // An action that goes to a particular view.
+            else if (actionType == pdftron.PDF.Action.Type.e_GoTo) // An action that goes to a particular view.
             {
                 // GoTo links with no valid page target are ignored.
                 if (eventArgs.IsValidPageLink == false)

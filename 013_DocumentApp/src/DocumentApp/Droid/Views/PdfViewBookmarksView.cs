@@ -18,8 +18,6 @@ using PRITEVIK.Mobile.Droid.Gestures;
 using PRITEVIK.Mobile.Droid.Views;
 using MvvmCross.Binding.BindingContext;
 using Resource = Mediathek.Droid.Resource;
-using Fonts = PRITEVIK.Mobile.Droid.BaseAppearances<PRITEVIK.Mobile.Droid.Appearances.Fonts, PRITEVIK.Mobile.Droid.Appearances.Colors>.Fonts;
-using Colors = PRITEVIK.Mobile.Droid.BaseAppearances<PRITEVIK.Mobile.Droid.Appearances.Fonts, PRITEVIK.Mobile.Droid.Appearances.Colors>.Colors;
 
 namespace DocumentApp.Droid.Views
 {
@@ -81,7 +79,7 @@ namespace DocumentApp.Droid.Views
 
             if (_backPhoneButton != null)
             {
-                _backPhoneButton.Text = Core.L10n.Resx.Localization.Back;
+                _backPhoneButton.Text = DocumentApp.Core.L10n.Resx.Localization.Back;
                 _backPhoneButton.SetFont(Fonts.Regular18.Value);
                 _backPhoneButton.Click += OnBackButtonClicked;
             }
@@ -165,7 +163,7 @@ namespace DocumentApp.Droid.Views
         {
             // Built-in sliding is off so that swipes move only between the listed pages.
             CurrentPDFViewCtrl.SetBuiltInPageSlidingEnabled(false);
-            CurrentPDFViewCtrl.PagePresentationMode = pdftron.PDF.PDFViewCtrl.PagePresentationModes.Single;
+            CurrentPDFViewCtrl.PagePresentationMode = pdftron.PDF.PDFViewCtrl.PagePresentationModes.e_single_page;
 
             Color c = Colors.PDFBackground;
             CurrentPDFViewCtrl.SetBackgroundColor(c.R, c.G, c.B, false);
@@ -204,7 +202,7 @@ namespace DocumentApp.Droid.Views
         {
             var isPresentationModeOn = CurrentPDFViewCtrl.IsOnePagePresentationMode;
 
-            CurrentPDFViewCtrl.PagePresentationMode = isPresentationModeOn ? pdftron.PDF.PDFViewCtrl.PagePresentationModes.FacingCover : pdftron.PDF.PDFViewCtrl.PagePresentationModes.Single;
+            CurrentPDFViewCtrl.PagePresentationMode = isPresentationModeOn ? pdftron.PDF.PDFViewCtrl.PagePresentationModes.e_facing_cover : pdftron.PDF.PDFViewCtrl.PagePresentationModes.e_single_page;
         }
     }
 }

@@ -140,13 +140,13 @@ namespace DocumentApp.Droid.Views
         }
 
         /// <summary>
-        /// Both Phone and Mobile hardware types count as phone, which gives portrait and the
+        /// Both the phone and the phone simulator count as phone, which gives portrait and the
         /// waiting text. Everything else is treated as a tablet and gets landscape.
         /// </summary>
         private bool IsPhone()
         {
             var deviceInfo = IoC.Resolve<IDeviceInfo>();
-            if (deviceInfo.HardwareType == DeviceHardware.Phone || deviceInfo.HardwareType == DeviceHardware.Mobile)
+            if (deviceInfo.HardwareType == DeviceHardware.DroidPhone || deviceInfo.HardwareType == DeviceHardware.DroidPhoneSimulator)
             {
                 return true;
             }

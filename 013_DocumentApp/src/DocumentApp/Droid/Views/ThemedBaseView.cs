@@ -12,14 +12,11 @@ using Android.Widget;
 using DocumentApp.Core;
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.ViewModels;
-using DocumentApp.Core.ViewModels.Results;
 using DocumentApp.Droid.Adapters;
 using DocumentApp.Droid.Controls;
 using DocumentApp.Droid.Controls.ListViews.Adapters;
 
 using PRITEVIK.Mobile.Droid;
-using PRITEVIK.Mobile.Droid.Adapters.BindingImplementations;
-using PRITEVIK.Mobile.Droid.Controls;
 using PRITEVIK.Mobile.Droid.Extensions;
 using PRITEVIK.Mobile.Droid.Views;
 using PRITEVIK.Mobile.Inversion;
@@ -28,7 +25,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.Views;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Core;
-using MvvmCross.Platform.Droid.Views;
 using DocumentApp.Core.Helpers;
 using DocumentApp.Core.Enums;
 
@@ -63,8 +59,16 @@ namespace DocumentApp.Droid.Views
 
         protected bool IsGroupVersion
         {
-            // Both counts as a group edition, so only the remaining editions get the _DE theme.
-            get { return _appSettings.AppVersion == AppVersion.Group || _appSettings.AppVersion == AppVersion.Both; }
+            // References counts as a group edition, so only the remaining editions get the _DE theme.
+            get { return _appSettings.AppVersion == AppVersion.MediathekGroup || _appSettings.AppVersion == AppVersion.References; }
         }
+
+        /// <summary>
+        /// The app's fonts and colours, as the activities name them (Fonts.Regular18,
+        /// Colors.PageTitle): the one shared set of BaseAppearances&lt;Fonts, Colors&gt;.
+        /// </summary>
+        protected static Fonts Fonts => BaseAppearances<Fonts, Colors>.Fonts;
+
+        protected static Colors Colors => BaseAppearances<Fonts, Colors>.Colors;
     }
 }

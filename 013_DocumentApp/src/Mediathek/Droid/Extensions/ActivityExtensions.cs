@@ -18,8 +18,8 @@ namespace Mediathek.Droid.Extensions
                 deviceInfo = IoC.Resolve<IDeviceInfo>();
             }
 
-            // Mixed hardware is treated as a phone.
-            return deviceInfo.HardwareType == DeviceHardware.Phone || deviceInfo.HardwareType == DeviceHardware.Mixed;
+            // The phone simulator is treated as a phone.
+            return deviceInfo.HardwareType == DeviceHardware.DroidPhone || deviceInfo.HardwareType == DeviceHardware.DroidPhoneSimulator;
         }
     }
 }
