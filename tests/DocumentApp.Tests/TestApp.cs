@@ -66,6 +66,11 @@ namespace DocumentApp.Tests
 
                 DataFolder = Path.Combine(Path.GetTempPath(), "DocumentApp.Tests", Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(DataFolder);
+
+                // The app's Android side reads the device (screen, context): start the device stand-in, no activity.
+                var options = new Android.App.DeviceOptions { DataRoot = DataFolder, FormFactor = Android.App.DeviceFormFactor.Tablet };
+                options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
+                Android.App.Device.Start(options);
                 Plugin.Settings.CrossSettings.DataDirectory = DataFolder;
 
                 Server = new DocumentApp.Server.ContentServer();
@@ -80,7 +85,9 @@ namespace DocumentApp.Tests
                 Mvx.LazyConstructAndRegisterSingleton<IDokuappExternalHttpClient, DokuappExternalHttpClient>();
                 Mvx.LazyConstructAndRegisterSingleton(() => (IExternalHttpClient)Mvx.Resolve<IDokuappExternalHttpClient>());
 
-                typeof(DocumentApp.Core.App).Assembly.CreatableTypes()
+                // As BaseSetup scans: the concrete types (the setup's CreatableTypes checks no conditions).
+                typeof(DocumentApp.Core.App).Assembly.ExceptionSafeGetTypes()
+                    .Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition)
                     .Where(t => t.CustomAttributes.Any(a => a.AttributeType == typeof(AutoRegisterAttribute)))
                     .AsInterfaces()
                     .ExcludeInterfacesSharingInstance(typesRegistered)
