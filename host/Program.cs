@@ -17,6 +17,10 @@ namespace DocumentApp.Host
     {
         private const string Help = "commands: tap <id> | longtap <id> | type <id> <text> | ime <id> | item <id> <row> | back | open <uri> | screen | quit";
 
+        // The screen goes to standard output; what the app writes to the console is its log (logcat on a device),
+        // shown on standard error when ANDROID_LOG is set, as the device's own log is.
+        private static TextWriter Screen;
+
         private static int _toastsSeen, _intentsSeen, _crashesSeen;
 
         public static int Main(string[] args)
@@ -39,6 +43,9 @@ namespace DocumentApp.Host
                 }
             }
 
+            Screen = Console.Out;
+            Console.SetOut(Environment.GetEnvironmentVariable("ANDROID_LOG") != null ? Console.Error : TextWriter.Null);
+
             // The app's settings file lives in its data folder, where Android keeps an app's settings.
             Plugin.Settings.CrossSettings.DataDirectory = Path.Combine(Path.GetFullPath(data), "shared_prefs");
             Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("ApiUrl", api.EndsWith("/") ? api : api + "/");
@@ -46,7 +53,7 @@ namespace DocumentApp.Host
             var options = new DeviceOptions { DataRoot = data, FormFactor = formFactor, ThrowOnCrash = false };
             options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
             var device = Device.Start(options);
-            Console.WriteLine("{0} with data in {1}, server {2}", formFactor, device.DataRoot, api);
+            Screen.WriteLine("{0} with data in {1}, server {2}", formFactor, device.DataRoot, api);
             Step(device, () => device.Launch());
 
             string line;
@@ -74,7 +81,7 @@ namespace DocumentApp.Host
                 else if (command == "screen" && id == null)
                     Step(device, () => { });
                 else
-                    Console.WriteLine(Help);
+                    Screen.Write(Help + "\n> ");
             }
             device.Stop();
             return 0;
@@ -89,25 +96,25 @@ namespace DocumentApp.Host
             }
             catch (Exception e) when (IsRefusal(e))
             {
-                Console.WriteLine("!! " + e.Message);
+                Screen.WriteLine("!! " + e.Message);
             }
             catch (Exception e)
             {
-                Console.WriteLine("!! the app crashed: " + e);
+                Screen.WriteLine("!! the app crashed: " + e);
             }
             Settle(device);
-            Console.WriteLine();
-            Console.Write(device.DescribeScreen());
+            Screen.WriteLine();
+            Screen.Write(device.DescribeScreen());
             foreach (var toast in device.Toasts.Skip(_toastsSeen))
-                Console.WriteLine("[toast] " + toast.Text);
+                Screen.WriteLine("[toast] " + toast.Text);
             foreach (var intent in device.SentIntents.Skip(_intentsSeen))
-                Console.WriteLine("[to another app] " + Describe(intent));
+                Screen.WriteLine("[to another app] " + Describe(intent));
             foreach (var crash in device.Crashes.Skip(_crashesSeen))
-                Console.WriteLine("!! the app crashed: " + crash);
+                Screen.WriteLine("!! the app crashed: " + crash);
             _toastsSeen = device.Toasts.Count;
             _intentsSeen = device.SentIntents.Count;
             _crashesSeen = device.Crashes.Count;
-            Console.Write("> ");
+            Screen.Write("> ");
         }
 
         /// <summary>The device refused the input (no such view, not shown, no such row): no fault of the app's.</summary>

@@ -58,8 +58,9 @@ namespace PRITEVIK.Mobile.Extensions
                     (serviceType != null &&
                     !string.IsNullOrWhiteSpace(serviceType.AssemblyQualifiedName));
 
-                // A pair is yielded only when its chosen service type is not already in the set.
-                if (!uniqueTypes.Contains(serviceType) && canResolveServiceType)
+                // A pair is yielded only when its chosen service type is not already in the set, nor
+                // one of the types registered by hand.
+                if (!uniqueTypes.Contains(serviceType) && !allTypesRegistered.Contains(serviceType) && canResolveServiceType)
                 {
                     uniqueTypes.Add(pair.ImplementationType);
 

@@ -72,7 +72,8 @@ namespace Android.Widget
 
 		public bool Indeterminate { get; set; }
 
-		public Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; }
+		/// <summary>On a device the default style gives every progress bar one; here a plain drawable.</summary>
+		public Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; } = new Android.Graphics.Drawables.ColorDrawable ();
 
 		public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; }
 

@@ -49,7 +49,9 @@ namespace MvvmCross.Binding.Bindings
 		{
 			if (target == null)
 			{
-				throw new ArgumentNullException(nameof(target), "Binding target for " + targetName + " is null");
+				// As MvvmCross: a warning, and a binding that does nothing.
+				MvvmCross.Platform.Platform.MvxTrace.Warning("Failed to create target binding for " + targetName + " - the target is null");
+				return new MvxNullTargetBinding();
 			}
 
 			var binding = MvxAndroidTargetBindings.TryCreate(target, targetName);
@@ -71,6 +73,21 @@ namespace MvvmCross.Binding.Bindings
 			}
 
 			throw new MissingMemberException(target.GetType().FullName, targetName);
+		}
+	}
+
+	/// <summary>
+	/// The binding made for a null target: it holds nothing and sets nothing.
+	/// </summary>
+	public partial class MvxNullTargetBinding : MvxTargetBinding
+	{
+		public override Type TargetType
+		{
+			get { return typeof(object); }
+		}
+
+		public override void SetValue(object value)
+		{
 		}
 	}
 
