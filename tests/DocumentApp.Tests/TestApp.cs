@@ -35,6 +35,7 @@ namespace DocumentApp.Tests
     {
         private static readonly object Gate = new object();
         private static bool _started;
+        private static Android.App.Device _device;
 
         public static string DataFolder { get; private set; }
 
@@ -59,7 +60,8 @@ namespace DocumentApp.Tests
         {
             lock (Gate)
             {
-                if (_started)
+                // An app run in between (AppRun) starts its own device and container: start again after it.
+                if (_started && Android.App.Device.Current == _device)
                 {
                     return;
                 }
@@ -70,7 +72,7 @@ namespace DocumentApp.Tests
                 // The app's Android side reads the device (screen, context): start the device stand-in, no activity.
                 var options = new Android.App.DeviceOptions { DataRoot = DataFolder, FormFactor = Android.App.DeviceFormFactor.Tablet };
                 options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
-                Android.App.Device.Start(options);
+                _device = Android.App.Device.Start(options);
                 Plugin.Settings.CrossSettings.DataDirectory = DataFolder;
 
                 Server = new DocumentApp.Server.ContentServer();

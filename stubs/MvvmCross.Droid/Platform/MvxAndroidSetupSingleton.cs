@@ -20,6 +20,7 @@ namespace MvvmCross.Droid.Platform
 		private static readonly object LockObject = new object();
 		private static MvxAndroidSetupSingleton _instance;
 
+		private readonly Context _applicationContext;
 		private readonly MvxAndroidSetup _setup;
 		private readonly ManualResetEventSlim _secondaryDone = new ManualResetEventSlim(false);
 		private bool _primaryDone;
@@ -31,6 +32,7 @@ namespace MvvmCross.Droid.Platform
 
 		private MvxAndroidSetupSingleton(Context applicationContext)
 		{
+			_applicationContext = applicationContext;
 			_setup = CreateSetup(applicationContext);
 		}
 
@@ -38,7 +40,13 @@ namespace MvvmCross.Droid.Platform
 		{
 			lock (LockObject)
 			{
-				return _instance ?? (_instance = new MvxAndroidSetupSingleton(applicationContext));
+				// One setup per process; a device started anew (another application object) is a new process.
+				if (_instance == null || _instance._applicationContext != applicationContext)
+				{
+					_instance = new MvxAndroidSetupSingleton(applicationContext);
+				}
+
+				return _instance;
 			}
 		}
 

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using DocumentApp.Server;
+using MvvmCross.Core.Views;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DocumentApp.Tests
+{
+    /// <summary>
+    /// Starts the app as the host does: a content server stand-in on loopback over a copy of the sample content, the
+    /// app's ApiUrl setting pointed at it, the device stand-in with the app's resources, and the MainLauncher activity.
+    /// </summary>
+    internal sealed class AppRun : IDisposable
+    {
+        private readonly ContentServer _server = new ContentServer();
+
+        public Device Device { get; private set; }
+
+        /// <summary>A copy of the sample content that a test may change (the server reads it on every request).</summary>
+        public string ContentFolder { get; private set; }
+
+        public string DataRoot { get; private set; }
+
+        public static AppRun Start(bool phone = false, bool launch = true, AppRun previous = null)
+        {
+            var run = new AppRun();
+            var root = Path.Combine(Path.GetTempPath(), "DocumentApp.Tests", Guid.NewGuid().ToString("N"));
+            run.ContentFolder = previous?.ContentFolder ?? CopyFolder(ContentServer.SampleContentFolder, Path.Combine(root, "content"));
+            run.DataRoot = previous?.DataRoot ?? Path.Combine(root, "device");
+            var baseUrl = run._server.Start(run.ContentFolder, 0);
+
+            Plugin.Settings.CrossSettings.DataDirectory = Path.Combine(run.DataRoot, "shared_prefs");
+            Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("ApiUrl", baseUrl + "api/");
+
+            var options = new DeviceOptions { DataRoot = run.DataRoot, FormFactor = phone ? DeviceFormFactor.Phone : DeviceFormFactor.Tablet };
+            options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
+            run.Device = Device.Start(options);
+            if (launch)
+            {
+                run.Device.Launch();
+                run.Settle();
+            }
+            return run;
+        }
+
+        /// <summary>Gives the app the time a person would: until the UI thread is idle and the screen stands still.</summary>
+        public void Settle()
+        {
+            var deadline = Environment.TickCount64 + 30000;
+            string last = null;
+            long since = 0;
+            while (Environment.TickCount64 < deadline)
+            {
+                Device.RunUntilIdle(100, 5000);
+                var now = Device.DescribeScreen();
+                if (now != last)
+                {
+                    last = now;
+                    since = Environment.TickCount64;
+                }
+                else if (Environment.TickCount64 - since >= 700)
+                    return;
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Do(Action<Device> input)
+        {
+            input(Device);
+            Settle();
+        }
+
+        /// <summary>The view model of the activity on top.</summary>
+        public T ViewModel<T>() where T : class
+        {
+            return (Device.TopActivity as IMvxView)?.ViewModel as T;
+        }
+
+        /// <summary>Picks the first country and confirms, as a person does on the first run.</summary>
+        public void ChooseFirstCountry()
+        {
+            Do(d => d.SelectItem("selectCountrySpinner", 0));
+            Do(d => d.Tap("nextScreen"));
+            Do(d => d.Tap("android:button1"));
+        }
+
+        public void Dispose()
+        {
+            Device?.Stop();
+            _server.Dispose();
+        }
+
+        private static string CopyFolder(string from, string to)
+        {
+            foreach (var file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(to, Path.GetRelativePath(from, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            return to;
+        }
+    }
+}
