@@ -541,7 +541,11 @@ namespace DocumentApp.Core.ViewModels
                 // After ConfigureAwait(false), the rest of this method, including the property
                 // change notifications, may run off the calling thread.
                 await _documentRepository.SetDownloadedAsync(Id, false).ConfigureAwait(false);
-                var removedBookmarks = await _bookmarkService.RemoveAllAsync(Id);
+                // The document's bookmarks go from every folder (the built-in folder 0 is always
+                // listed, so the result is always set); the folders themselves stay.
+                var removedBookmarks = new BookmarkRemoveResult();
+                foreach (var bookmarkFolder in await Mvx.Resolve<IBookmarkFolderRepository>().GetAllAsync())
+                    removedBookmarks = await _bookmarkService.RemoveAllAsync(Id, bookmarkFolder.Id);
 
                 // AnyBookmarkLeft tells listeners whether bookmarks for other documents still
                 // exist after this document's bookmarks were cleared.

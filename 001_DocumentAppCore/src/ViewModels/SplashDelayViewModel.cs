@@ -58,11 +58,12 @@ namespace DocumentApp.Core.ViewModels
 
             SubscribeMessage<SynchronizationMessage>(msg =>
             {
-                if (msg.Error == null)
+                // A retry starting keeps the last error shown; only a finished sync clears it.
+                if (msg.Success)
                 {
                     SynchronizationErrorText = string.Empty;
                 }
-                else
+                else if (msg.Error != null)
                 {
                     SynchronizationErrorText = infoReporter.GetErrorMessage(msg.Error);
                 }

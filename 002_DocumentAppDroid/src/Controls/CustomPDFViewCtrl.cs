@@ -213,6 +213,52 @@ namespace DocumentApp.Droid.Controls
             var target = forward ? (RightPageNumber ?? LeftOrSinglePageNumber) + 1 : LeftOrSinglePageNumber - 1;
             CurrentPage = target;
         }
+        /// <summary>
+        /// The annotation (a link) under a point of the view; null where there is none. The pages shown are fitted
+        /// into the view and centred, a facing pair side by side; the point is taken to the page under it, in PDF
+        /// points from the page's bottom left, and the page's annotations are searched from the topmost down.
+        /// </summary>
+        public override Annot GetAnnotationAt(int x, int y)
+        {
+            var doc = Doc;
+            if (doc == null || _currentPage < 1 || Width <= 0 || Height <= 0)
+            {
+                return null;
+            }
+
+            var left = doc.GetPage(LeftOrSinglePageNumber);
+            var right = RightPageNumber.HasValue ? doc.GetPage(RightPageNumber.Value) : null;
+            var pagesWidth = left.GetPageWidth() + (right?.GetPageWidth() ?? 0);
+            var pagesHeight = Math.Max(left.GetPageHeight(), right?.GetPageHeight() ?? 0);
+            if (pagesWidth <= 0 || pagesHeight <= 0)
+            {
+                return null;
+            }
+
+            var scale = Math.Min(Width / pagesWidth, Height / pagesHeight);
+            var page = left;
+            var pageX = (x - (Width - pagesWidth * scale) / 2) / scale;
+            if (right != null && pageX > left.GetPageWidth())
+            {
+                page = right;
+                pageX -= left.GetPageWidth();
+            }
+
+            var pageY = page.GetPageHeight() - (y - (Height - page.GetPageHeight() * scale) / 2) / scale;
+            for (var i = page.GetNumAnnots() - 1; i >= 0; i--)
+            {
+                var annot = page.GetAnnot(i);
+                var rect = annot.GetRect();
+                if (rect != null
+                    && pageX >= Math.Min(rect.x1, rect.x2) && pageX <= Math.Max(rect.x1, rect.x2)
+                    && pageY >= Math.Min(rect.y1, rect.y2) && pageY <= Math.Max(rect.y1, rect.y2))
+                {
+                    return annot;
+                }
+            }
+
+            return null;
+        }
         #endregion Document and pages
 
         #region Listeners and touch

@@ -1,7 +1,8 @@
 // Stands in for Android.Runtime.JNIEnv of Mono.Android: the managed side of the Java Native Interface that
 // bindings call. There is no Java VM on this device: classes, method and field ids, instances, strings and
 // arrays are numbered handles kept in tables here, so what a binding stores (a field, a string, an array, a new
-// instance) it can read back; calls into Java methods have no Java code to run and give the type's default value.
+// instance) it can read back; a call into a Java method runs the managed body an outside library's stand-in gave
+// it (JNIEnv.JavaMethods.cs), else there is no Java code to run and it gives the type's default value.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -205,27 +206,28 @@ namespace Android.Runtime
 		}
 
 		// The Java constructor runs here. There is no Java code; what a constructor of the device's own classes
-		// keeps is kept: a view remembers the context it was made with.
+		// keeps is kept: a view remembers the context it was made with and reads the attributes it was made with.
 
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue[] parms)
 		{
-			RunJavaConstructor (instance, jniCtorSignature, parms != null && parms.Length > 0 ? parms [0] : default (JValue));
+			RunJavaConstructor (instance, jniCtorSignature, parms != null && parms.Length > 0 ? parms [0] : default (JValue), parms != null && parms.Length > 1 ? parms [1] : default (JValue));
 		}
 
 		public static unsafe void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* parms)
 		{
-			RunJavaConstructor (instance, jniCtorSignature, parms != null && !(jniCtorSignature ?? "").StartsWith ("()") ? parms [0] : default (JValue));
+			RunJavaConstructor (instance, jniCtorSignature, Argument (parms, jniCtorSignature, 0), Argument (parms, jniCtorSignature, 1));
 		}
 
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
 		{
-			RunJavaConstructor (instance, MemberSignature (constructorId), constructorParameters != null && constructorParameters.Length > 0 ? constructorParameters [0] : default (JValue));
+			RunJavaConstructor (instance, MemberSignature (constructorId), constructorParameters != null && constructorParameters.Length > 0 ? constructorParameters [0] : default (JValue),
+				constructorParameters != null && constructorParameters.Length > 1 ? constructorParameters [1] : default (JValue));
 		}
 
 		public static unsafe void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)
 		{
 			string signature = MemberSignature (constructorId);
-			RunJavaConstructor (instance, signature, constructorParameters != null && !(signature ?? "").StartsWith ("()") ? constructorParameters [0] : default (JValue));
+			RunJavaConstructor (instance, signature, Argument (constructorParameters, signature, 0), Argument (constructorParameters, signature, 1));
 		}
 
 		static string MemberSignature (IntPtr memberId)
@@ -237,12 +239,15 @@ namespace Android.Runtime
 			return paren < 0 ? null : key.Substring (paren);
 		}
 
-		static void RunJavaConstructor (IntPtr instance, string signature, JValue first)
+		static void RunJavaConstructor (IntPtr instance, string signature, JValue first, JValue second)
 		{
 			if (signature == null || !signature.StartsWith ("(Landroid/content/Context;"))
 				return;
-			if (Java.Lang.Object.PeekObject (instance) is Android.Views.View view && Java.Lang.Object.PeekObject (first.L) is Android.Content.Context context)
+			if (Java.Lang.Object.PeekObject (instance) is Android.Views.View view && Java.Lang.Object.PeekObject (first.L) is Android.Content.Context context) {
 				view.Context = context;
+				if (signature.StartsWith ("(Landroid/content/Context;Landroid/util/AttributeSet;") && Java.Lang.Object.PeekObject (second.L) is Android.Util.XmlAttributeSet attrs)
+					view.ReadAllAttributes (attrs);
+			}
 		}
 
 		// References: a reference is the object's handle itself.
@@ -270,8 +275,8 @@ namespace Android.Runtime
 			return value == null ? IntPtr.Zero : value.Handle;
 		}
 
-		// Method calls. A method id names a Java method; no Java code stands behind it, so the call returns the
-		// default value of its type.
+		// Method calls. A method id names a Java method; the call runs the body given to it (JNIEnv.JavaMethods.cs),
+		// or, with no Java code behind it, returns the default value of its type.
 
 		static void Invoke (IntPtr jobject, IntPtr jmethod)
 		{
@@ -279,75 +284,75 @@ namespace Android.Runtime
 				throw new ArgumentException ("'jmethod' must not be IntPtr.Zero.", nameof (jmethod));
 		}
 
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); }
-		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); }
-		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod, (JValue[]) null); }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod, parms); }
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null); }
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { InvokeNonvirtual (jobject, jclass, jmethod, parms); }
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { InvokeNonvirtual (jobject, jclass, jmethod, parms); }
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod, (JValue[]) null); }
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod, parms); }
+		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod, parms); }
 
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return false; }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return false; }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return false; }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return false; }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return false; }
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return false; }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return false; }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return false; }
-		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return false; }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).Z; }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).Z; }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).Z; }
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).Z; }
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).Z; }
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).Z; }
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).Z; }
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).Z; }
+		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).Z; }
 
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return 0; }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return 0; }
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return 0; }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).I; }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).I; }
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).I; }
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).I; }
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).I; }
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).I; }
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).I; }
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).I; }
+		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).I; }
 
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return 0; }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return 0; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return 0; }
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).J; }
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).J; }
+		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).J; }
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).J; }
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).J; }
+		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).J; }
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).J; }
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).J; }
+		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).J; }
 
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return 0; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return 0; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return 0; }
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).F; }
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).F; }
+		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).F; }
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).F; }
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
+		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).F; }
+		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).F; }
+		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).F; }
 
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return 0; }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return 0; }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return 0; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return 0; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return 0; }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return 0; }
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).D; }
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).D; }
+		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).D; }
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).D; }
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
+		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).D; }
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).D; }
+		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).D; }
 
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod); return IntPtr.Zero; }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod); return IntPtr.Zero; }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod); return IntPtr.Zero; }
-		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod); return IntPtr.Zero; }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).L; }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).L; }
+		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).L; }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).L; }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).L; }
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).L; }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).L; }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).L; }
+		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).L; }
 
 		// Fields
 

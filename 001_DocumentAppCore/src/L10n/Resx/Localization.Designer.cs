@@ -760,7 +760,7 @@ namespace DocumentApp.Core.L10n.Resx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Last Synchronization.
+        ///   Looks up a localized string similar to Last Synchronization {0}.
         /// </summary>
         public static string LastSync {
             get {
@@ -1205,7 +1205,7 @@ namespace DocumentApp.Core.L10n.Resx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Version.
+        ///   Looks up a localized string similar to Version {0}.
         /// </summary>
         public static string Version {
             get {

@@ -56,6 +56,12 @@ namespace MvvmCross.Binding.Droid.Target
 	{
 		public static string For(object target)
 		{
+			// A null target (a view the layout does not have) gets no name; its binding warns and does nothing.
+			if (target == null)
+			{
+				return null;
+			}
+
 			if (target is Button)
 			{
 				return "Click";

@@ -5,7 +5,7 @@ using UglyToad.PdfPig.Annotations;
 
 namespace pdftron.PDF
 {
-    public class Annot
+    public partial class Annot
     {
         /// <summary>The native annotation a handle names: the page it is on and what PdfPig read of it.</summary>
         internal sealed class Native

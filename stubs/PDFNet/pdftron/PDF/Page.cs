@@ -2,7 +2,7 @@
 // PdfPig reads them.
 namespace pdftron.PDF
 {
-    public class Page
+    public partial class Page
     {
         /// <summary>The page boxes of a PDF page; the viewer hands them over as numbers.</summary>
         public enum Box

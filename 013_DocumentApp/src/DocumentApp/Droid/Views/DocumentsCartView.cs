@@ -297,7 +297,7 @@ namespace DocumentApp.Droid.Views
             }
             if (errorMessage.IsNotEmpty())
             {
-                var error = string.Format("{0} {1}", Localization.DocumentCartEmailError, errorMessage);
+                var error = string.Format(Localization.DocumentCartEmailError, errorMessage);
                 ViewModel.ShowAlert("", error, FrameworkLocalization.OK);
                 return false;
             }

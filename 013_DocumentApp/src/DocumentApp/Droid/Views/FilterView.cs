@@ -83,7 +83,7 @@ namespace DocumentApp.Droid.Views
             set
             {
                 if (_lblDocuments != null)
-                    _lblDocuments.Text = Localization.FilterDocumentCountFormat.FormatWith(value);
+                    _lblDocuments.Text = Localization.FilterDocumentCountFormat.FormatWith(value, Localization.FilterDocuments);
             }
         }
 

@@ -66,8 +66,8 @@ namespace Mediathek.Droid.Views
                 _webView.Settings.AllowUniversalAccessFromFileURLs = false;
 
             var html = string.Empty;
-            // A hosted video id wins over the second service's id; with neither, nothing is loaded
-            // here and the page stays blank.
+            // A hosted video id wins over the second service's id; with neither, the URL itself is
+            // loaded.
             if (!string.IsNullOrWhiteSpace(ViewModel.VideoId))
             {
                 html = DocumentApp.Core.Helpers.YoutubeHelper.GetAutoPlayHtml(ViewModel.VideoId);
@@ -90,6 +90,8 @@ namespace Mediathek.Droid.Views
                     LoadWebViewPage(html);
                 }
             }
+            else
+                LoadWebViewPage();
 
             _backPhoneButton = FindControl<Android.Widget.Button>(DocumentApp.Droid.Resource.Id.backPhoneButton);
 

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Linq;
+using Android.Views;
+using Android.Widget;
+using DocumentApp.Core.ViewModels;
+using Xunit;
+
+namespace DocumentApp.Tests.Jobs
+{
+    /// <summary>Jobs 5 to 7: the top documents, the documents grid by type and the switch to the list and back.</summary>
+    public class BrowseTests
+    {
+        // The sample content by document type, the "New" group first (the one new document), as the grid and the list show it.
+        private static readonly string[] SampleByType =
+        {
+            "New Documents", "Energy Brochure",
+            "Catalogues", "Product Catalogue", "Installation Guide",
+            "Brochures", "Energy Brochure", "Company Web Page",
+            "Media", "Product Film", "Mounting Video on YouTube", "Reference Project on Vimeo", "Planner App",
+        };
+
+        [Fact]
+        public void TopDocuments_TapDownloadsThenOpens_ShowAllGoesToTheGrid()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.ChooseFirstCountry();
+                Assert.Equal(new[] { "Product Catalogue", "Installation Guide" }, Shown(run, "topDocumentsGrid", "titleText"));
+                var top = run.ViewModel<TopDocumentsViewModel>();
+
+                run.Do(d => d.Tap("documentCell"));
+                run.Device.WaitFor(() => top.Items[0].Downloaded);
+                Assert.True(top.Items[0].Downloaded);
+                Assert.False(top.Items[1].Downloaded);
+
+                run.Do(d => d.Tap("documentCell"));
+                Assert.NotNull(run.ViewModel<PdfViewModel>());
+
+                run.Do(d => d.Back());
+                run.Do(d => d.Tap("showAllButton"));
+                Assert.Equal("DocumentsGridView", run.Device.TopActivity.GetType().Name);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Grid_ListsTheDocumentsByTypeWithNew_NoBookmarksButton_NoCartCount(bool phone)
+        {
+            using (var run = AppRun.Start(phone))
+            {
+                run.ChooseFirstCountry();
+                if (!phone)
+                    run.Do(d => d.Tap("showAllButton"));
+
+                Assert.Equal(phone ? "DocumentsGridPhoneView" : "DocumentsGridView", run.Device.TopActivity.GetType().Name);
+                Assert.Equal(SampleByType, Shown(run, "documentCategoryList", "categoryItemTitle", "title"));
+                var grid = run.ViewModel<DocumentsGridViewModel>();
+                Assert.False(grid.HasBookmarks);
+                Assert.Equal(0u, grid.CartItemsCount);
+                Assert.False(run.Device.Run(() => run.Device.FindView("bookmarksButton").IsShown));
+                Assert.False(run.Device.Run(() => run.Device.FindView("lblCartCount").IsShown));
+            }
+        }
+
+        [Fact]
+        public void GridOrListButton_ShowsTheSameDocumentsAsAList_AndBackAsTheGrid()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.ChooseFirstCountry();
+                run.Do(d => d.Tap("showAllButton"));
+
+                run.Do(d => d.Tap("listOrGridButton"));
+                Assert.IsType<DocumentsListViewModel>(run.ViewModel<DocumentsGridViewModel>());
+                Assert.Equal(SampleByType, Shown(run, "listView", "ListCategoryTitle", "title"));
+
+                run.Do(d => d.Tap("listOrGridButton"));
+                Assert.Equal("DocumentsGridView", run.Device.TopActivity.GetType().Name);
+                Assert.Equal(SampleByType, Shown(run, "documentCategoryList", "categoryItemTitle", "title"));
+            }
+        }
+
+        /// <summary>The texts of the shown views with those ids under a list, in screen order.</summary>
+        private static string[] Shown(AppRun run, string listId, params string[] textIds)
+        {
+            var list = run.Device.FindView(listId);
+            var ids = textIds.Select(run.Device.IdOf).ToArray();
+            return run.Device.Run(() =>
+            {
+                var texts = new List<string>();
+                void Walk(View view)
+                {
+                    if (view is TextView text && ids.Contains(view.Id) && view.IsShown)
+                        texts.Add(text.Text);
+                    if (view is ViewGroup group)
+                        for (int i = 0; i < group.ChildCount; i++)
+                            Walk(group.GetChildAt(i));
+                }
+                Walk(list);
+                return texts.ToArray();
+            });
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using Android.Widget;
+using DocumentApp.Core.Models;
+using DocumentApp.Core.Repositories.Contracts;
+using MvvmCross.Platform;
+using UglyToad.PdfPig;
+using DocumentApp.Core.ViewModels;
+using Xunit;
+
+namespace DocumentApp.Tests.Jobs
+{
+    /// <summary>Jobs 18 to 21: the document cart, sending it by mail, refine and send, mailing one document.</summary>
+    public class CartTests
+    {
+        /// <summary>The selection screen as a person reaches it: first country, all documents, the cart button.</summary>
+        private static DocumentsSelectionViewModel OpenSelection(AppRun run)
+        {
+            run.ChooseFirstCountry();
+            run.Do(d => d.Tap("showAllButton"));
+            run.Do(d => d.Tap("cartButton"));
+            var selection = run.ViewModel<DocumentsSelectionViewModel>();
+            Assert.NotNull(selection);
+            return selection;
+        }
+
+        /// <summary>A tap on a document of the selection (the category's cart command, as the document strip runs it).</summary>
+        private static void TapInSelection(AppRun run, DocumentsSelectionViewModel selection, string title)
+        {
+            var group = selection.GroupedItems.First(g => g.Items.Any(i => i.Title == title));
+            var item = group.Items.First(i => i.Title == title);
+            run.Do(d => d.Run(() => group.ItemInCartSelectedCommand.Execute(item)));
+        }
+
+        [Fact]
+        public void Selection_TapsToggleDocumentsInTheCart_TheBadgeCounts_AndAnEmptyCartWarns()
+        {
+            using (var run = AppRun.Start())
+            {
+                var selection = OpenSelection(run);
+
+                run.Do(d => d.Tap("cartButton"));
+                Assert.Single(run.Device.ShowingDialogs);
+                run.Do(d => d.Tap("android:button1"));
+
+                TapInSelection(run, selection, "Product Catalogue");
+                TapInSelection(run, selection, "Installation Guide");
+
+                Assert.Equal(2u, selection.CartItemsCount);
+                Assert.Equal("2", ((TextView)run.Device.FindView("lblCartCount")).Text);
+                Assert.Equal(2, selection.Items.Count(i => i.IsInCart));
+            }
+        }
+
+        /// <summary>The cart with the two sample PDFs in it, opened from the selection's cart button.</summary>
+        private static DocumentsCartViewModel OpenCartWithTwo(AppRun run)
+        {
+            var selection = OpenSelection(run);
+            TapInSelection(run, selection, "Product Catalogue");
+            TapInSelection(run, selection, "Installation Guide");
+            run.Do(d => d.Tap("cartButton"));
+            var cart = run.ViewModel<DocumentsCartViewModel>();
+            Assert.NotNull(cart);
+            return cart;
+        }
+
+        [Fact]
+        public void Cart_ListsTheDocuments_RemovesOneInDeleteMode_AndGoesBackToTheSelection()
+        {
+            using (var run = AppRun.Start())
+            {
+                var cart = OpenCartWithTwo(run);
+                var list = (ListView)run.Device.FindView("cart_list");
+                Assert.Equal(2, list.Count);
+
+                run.Do(d => d.Tap("btn_trash"));
+                Assert.True(cart.IsDeleteMode);
+                run.Do(d => d.Tap(list.GetChildAt(0).FindViewById(d.IdOf("btnDelete"))));
+
+                Assert.Single(cart.Items);
+                Assert.Equal(1, ((ListView)run.Device.FindView("cart_list")).Count);
+
+                run.Do(d => d.Tap("btn_change_selection"));
+                var selection = run.ViewModel<DocumentsSelectionViewModel>();
+                Assert.NotNull(selection);
+                Assert.Equal(1u, selection.CartItemsCount);
+                Assert.Single(selection.Items, i => i.IsInCart);
+            }
+        }
+
+        [Fact]
+        public void SendingTheCart_RefusesAWrongAddress_AndHandsOutAMailtoWithTheDocumentsAndTheirLinks()
+        {
+            using (var run = AppRun.Start())
+            {
+                OpenCartWithTwo(run);
+
+                run.Do(d => d.Type("to_addresses", "anna@example.com; not-an-address"));
+                run.Do(d => d.Tap("btn_send"));
+                var refusal = Assert.Single(run.Device.ShowingDialogs);
+                var message = ((TextView)refusal.FindViewById(run.Device.IdOf("android:message"))).Text;
+                Assert.Contains("Error details: not-an-address", message);
+                Assert.Empty(run.Device.SentIntents);
+                run.Do(d => d.Tap("android:button1"));
+
+                run.Do(d => d.Type("to_addresses", "anna@example.com, ben@example.org", replace: true));
+                run.Do(d => d.Tap("btn_send"));
+                var mail = Assert.Single(run.Device.SentIntents);
+                Assert.Equal(Android.Content.Intent.ActionSendto, mail.Action);
+                Assert.Equal("mailto:anna@example.com,ben@example.org,", mail.DataString);
+                Assert.Equal("Send via App", mail.GetStringExtra(Android.Content.Intent.ExtraSubject));
+                var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
+                // The server's files URL: the app's ApiUrl setting with files/ for api/.
+                var apiUrl = Plugin.Settings.CrossSettings.Current.GetValueOrDefault("ApiUrl", string.Empty);
+                var files = apiUrl.Substring(0, apiUrl.Length - "api/".Length) + "files/";
+                Assert.Contains("CAT-001 Product Catalogue (0.00 MB) : " + files + "pdfs/catalogue.pdf", body);
+                Assert.Contains("GUI-002 Installation Guide (0.00 MB) : " + files + "pdfs/installation-guide.pdf", body);
+                Assert.StartsWith("Dear Reader,", body.Trim());
+            }
+        }
+
+        /// <summary>The text of each page of a PDF, in order.</summary>
+        private static string[] PageTexts(byte[] pdf)
+        {
+            using (var document = PdfDocument.Open(pdf))
+                return document.GetPages().Select(p => p.Text).ToArray();
+        }
+
+        [Fact]
+        public void RefineAndSend_CombinesTheFoldersBookmarkedPages_IntoOnePdfWhoseLinkTheMailCarries()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.ChooseFirstCountry();
+                // Bookmarks as the PDF viewer stores them (0-based pages, the built-in folder 0): two documents.
+                var bookmarks = Mvx.Resolve<IBookmarkRepository>();
+                bookmarks.InsertAsync(new Bookmark { DocumentId = 2, Page = 2, Name = "Wiring", FolderId = 0 }).Wait();
+                bookmarks.InsertAsync(new Bookmark { DocumentId = 1, Page = 0, Name = "Overview", FolderId = 0 }).Wait();
+                bookmarks.InsertAsync(new Bookmark { DocumentId = 2, Page = 0, Name = "Safety", FolderId = 0 }).Wait();
+                run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+                Assert.NotNull(run.ViewModel<BookmarksViewModel>());
+
+                run.Do(d => d.Tap("refineAndSendButton"));
+
+                var mail = Assert.Single(run.Device.SentIntents);
+                Assert.Equal(Android.Content.Intent.ActionSendto, mail.Action);
+                Assert.Equal("mailto:", mail.DataString);
+                var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
+                var link = body.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries).Single(w => w.Contains("/combined/"));
+                byte[] combined;
+                using (var http = new HttpClient())
+                    combined = http.GetByteArrayAsync(link).Result;
+
+                // Grouped by document in the order the bookmarks were made, pages in order within a document.
+                var guide = PageTexts(System.IO.File.ReadAllBytes(System.IO.Path.Combine(run.ContentFolder, "pdfs", "installation-guide.pdf")));
+                var catalogue = PageTexts(System.IO.File.ReadAllBytes(System.IO.Path.Combine(run.ContentFolder, "pdfs", "catalogue.pdf")));
+                Assert.Equal(new[] { guide[0], guide[2], catalogue[0] }, PageTexts(combined));
+            }
+        }
+
+        [Fact]
+        public void MailOneDocument_FromThePdfViewer()
+        {
+            using (var run = AppRun.Start())
+            {
+                OpenCartWithTwo(run);
+                run.Do(d => d.ClickItem("cart_list", 0));
+                run.Do(d => d.ClickItem("cart_list", 0));
+                Assert.NotNull(run.ViewModel<PdfViewModel>());
+                run.Do(d => d.Tap("mailButton"));
+                var mail = Assert.Single(run.Device.SentIntents);
+                Console.WriteLine(mail);
+                Console.WriteLine(mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText));
+            }
+        }
+    }
+}
