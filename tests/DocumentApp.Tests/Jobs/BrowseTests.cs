@@ -42,18 +42,17 @@ namespace DocumentApp.Tests.Jobs
             }
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void Grid_ListsTheDocumentsByTypeWithNew_NoBookmarksButton_NoCartCount(bool phone)
+        // Tablet only: the app keeps the form factor in statics for the process (DeviceInfo, ThumbnailSize), so a phone
+        // run here would turn the later tablet runs of the process into phones.
+        [Fact]
+        public void Grid_ListsTheDocumentsByTypeWithNew_NoBookmarksButton_NoCartCount()
         {
-            using (var run = AppRun.Start(phone))
+            using (var run = AppRun.Start())
             {
                 run.ChooseFirstCountry();
-                if (!phone)
-                    run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("showAllButton"));
 
-                Assert.Equal(phone ? "DocumentsGridPhoneView" : "DocumentsGridView", run.Device.TopActivity.GetType().Name);
+                Assert.Equal("DocumentsGridView", run.Device.TopActivity.GetType().Name);
                 Assert.Equal(SampleByType, Shown(run, "documentCategoryList", "categoryItemTitle", "title"));
                 var grid = run.ViewModel<DocumentsGridViewModel>();
                 Assert.False(grid.HasBookmarks);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net.Http;
+using Android.Views;
 using Android.Widget;
 using DocumentApp.Core.Models;
 using DocumentApp.Core.Repositories.Contracts;
@@ -25,12 +26,22 @@ namespace DocumentApp.Tests.Jobs
             return selection;
         }
 
-        /// <summary>A tap on a document of the selection (the category's cart command, as the document strip runs it).</summary>
-        private static void TapInSelection(AppRun run, DocumentsSelectionViewModel selection, string title)
+        /// <summary>A tap on the thumbnail of a document's tile in the selection's per-type rows.</summary>
+        private static void TapInSelection(AppRun run, string title)
         {
-            var group = selection.GroupedItems.First(g => g.Items.Any(i => i.Title == title));
-            var item = group.Items.First(i => i.Title == title);
-            run.Do(d => d.Run(() => group.ItemInCartSelectedCommand.Execute(item)));
+            var tile = Descendants(run.Device.FindView("documentCategoryList"))
+                .OfType<TextView>()
+                .First(v => v.Id == run.Device.IdOf("title") && v.Text == title);
+            run.Do(d => d.Tap(((View)tile.Parent).FindViewById(d.IdOf("thumbnail"))));
+        }
+
+        private static System.Collections.Generic.IEnumerable<View> Descendants(View view)
+        {
+            yield return view;
+            if (view is ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    foreach (var child in Descendants(group.GetChildAt(i)))
+                        yield return child;
         }
 
         [Fact]
@@ -41,15 +52,20 @@ namespace DocumentApp.Tests.Jobs
                 var selection = OpenSelection(run);
 
                 run.Do(d => d.Tap("cartButton"));
-                Assert.Single(run.Device.ShowingDialogs);
+                var warning = Assert.Single(run.Device.ShowingDialogs);
+                Assert.Equal(DocumentApp.Core.L10n.Resx.Localization.DocumentCartSendWarning,
+                    ((TextView)warning.FindViewById(run.Device.IdOf("android:message"))).Text);
+                Assert.IsType<DocumentsSelectionViewModel>(run.ViewModel<DocumentsSelectionViewModel>());
                 run.Do(d => d.Tap("android:button1"));
 
-                TapInSelection(run, selection, "Product Catalogue");
-                TapInSelection(run, selection, "Installation Guide");
+                TapInSelection(run, "Product Catalogue");
+                TapInSelection(run, "Installation Guide");
 
                 Assert.Equal(2u, selection.CartItemsCount);
                 Assert.Equal("2", ((TextView)run.Device.FindView("lblCartCount")).Text);
                 Assert.Equal(2, selection.Items.Count(i => i.IsInCart));
+                TapInSelection(run, "Energy Brochure");
+                Console.WriteLine(run.Device.DescribeScreen());
             }
         }
 
@@ -57,8 +73,8 @@ namespace DocumentApp.Tests.Jobs
         private static DocumentsCartViewModel OpenCartWithTwo(AppRun run)
         {
             var selection = OpenSelection(run);
-            TapInSelection(run, selection, "Product Catalogue");
-            TapInSelection(run, selection, "Installation Guide");
+            TapInSelection(run, "Product Catalogue");
+            TapInSelection(run, "Installation Guide");
             run.Do(d => d.Tap("cartButton"));
             var cart = run.ViewModel<DocumentsCartViewModel>();
             Assert.NotNull(cart);
@@ -66,7 +82,7 @@ namespace DocumentApp.Tests.Jobs
         }
 
         [Fact]
-        public void Cart_ListsTheDocuments_RemovesOneInDeleteMode_AndGoesBackToTheSelection()
+        public void Cart_ListsTheDocuments_RemovesOneOrAllInDeleteMode_AndGoesBackToTheSelection()
         {
             using (var run = AppRun.Start())
             {
@@ -86,6 +102,13 @@ namespace DocumentApp.Tests.Jobs
                 Assert.NotNull(selection);
                 Assert.Equal(1u, selection.CartItemsCount);
                 Assert.Single(selection.Items, i => i.IsInCart);
+
+                run.Do(d => d.Tap("cartButton"));
+                run.Do(d => d.Tap("btn_trash"));
+                run.Do(d => d.Tap("btn_delete_all"));
+                Assert.Equal(0, ((ListView)run.Device.FindView("cart_list")).Count);
+                run.Do(d => d.Tap("btn_change_selection"));
+                Assert.Equal(0u, run.ViewModel<DocumentsSelectionViewModel>().CartItemsCount);
             }
         }
 
@@ -111,13 +134,18 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal("mailto:anna@example.com,ben@example.org,", mail.DataString);
                 Assert.Equal("Send via App", mail.GetStringExtra(Android.Content.Intent.ExtraSubject));
                 var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
-                // The server's files URL: the app's ApiUrl setting with files/ for api/.
-                var apiUrl = Plugin.Settings.CrossSettings.Current.GetValueOrDefault("ApiUrl", string.Empty);
-                var files = apiUrl.Substring(0, apiUrl.Length - "api/".Length) + "files/";
+                var files = FilesUrl();
                 Assert.Contains("CAT-001 Product Catalogue (0.00 MB) : " + files + "pdfs/catalogue.pdf", body);
                 Assert.Contains("GUI-002 Installation Guide (0.00 MB) : " + files + "pdfs/installation-guide.pdf", body);
                 Assert.StartsWith("Dear Reader,", body.Trim());
             }
+        }
+
+        /// <summary>The server's files URL: the app's ApiUrl setting with files/ for api/.</summary>
+        private static string FilesUrl()
+        {
+            var apiUrl = Plugin.Settings.CrossSettings.Current.GetValueOrDefault("ApiUrl", string.Empty);
+            return apiUrl.Substring(0, apiUrl.Length - "api/".Length) + "files/";
         }
 
         /// <summary>The text of each page of a PDF, in order.</summary>
@@ -171,8 +199,32 @@ namespace DocumentApp.Tests.Jobs
                 Assert.NotNull(run.ViewModel<PdfViewModel>());
                 run.Do(d => d.Tap("mailButton"));
                 var mail = Assert.Single(run.Device.SentIntents);
-                Console.WriteLine(mail);
-                Console.WriteLine(mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText));
+                Assert.Equal(Android.Content.Intent.ActionSendto, mail.Action);
+                Assert.Equal("mailto:", mail.DataString);
+                var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
+                Assert.Contains("CAT-001 Product Catalogue (0.00 MB):\n" + FilesUrl() + "pdfs/catalogue.pdf", body);
+                Assert.DoesNotContain("Installation Guide", body);
+            }
+        }
+
+        [Fact]
+        public void RefineAndSend_APageTheServerCannotCombine_ShowsTheCombineErrorAndSendsNothing()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.ChooseFirstCountry();
+                // The energy brochure has two pages; a bookmark on a fifth page cannot be combined.
+                Mvx.Resolve<IBookmarkRepository>().InsertAsync(new Bookmark { DocumentId = 3, Page = 4, Name = "Gone", FolderId = 0 }).Wait();
+                run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+
+                run.Do(d => d.Tap("refineAndSendButton"));
+
+                var alert = Assert.Single(run.Device.ShowingDialogs);
+                Assert.Equal(DocumentApp.Core.L10n.Resx.Localization.PdfCombineError,
+                    ((TextView)alert.FindViewById(run.Device.IdOf("android:message"))).Text);
+                Assert.Empty(run.Device.ShowingPopups);
+                Assert.Empty(run.Device.SentIntents);
             }
         }
     }

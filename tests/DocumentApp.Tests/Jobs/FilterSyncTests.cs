@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 3, 4 and 8: filtering the documents, manual and background sync.</summary>
+    /// <summary>Jobs 3, 4 and 8: filtering the documents, manual and background sync; and a first run while the server is down.</summary>
     public class FilterSyncTests
     {
         /// <summary>The ids of the documents the grid shows, over all type groups but "New".</summary>
@@ -71,6 +71,33 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Tap("filterSelect"));
                 Assert.Equal(new[] { 1, 4, 5, 8 }, GridDocumentIds(run));
                 Assert.True(run.ViewModel<DocumentsGridViewModel>().IsFiltered);
+            }
+        }
+
+        [Fact]
+        public void Filter_InACountryThatSavesTheFirstFilter_IsKeptForTheNextStart()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.Do(d => d.SelectItem("selectCountrySpinner", 1));    // Switzerland: a language (brand) to choose
+                run.Do(d => d.SelectItem("selectLanguageSpinner", 0));   // Northline
+                run.Do(d => d.Tap("nextScreen"));
+                run.Do(d => d.Tap("android:button1"));
+                run.Do(d => d.Tap("showAllButton"));
+                Assert.Equal(new[] { 1, 4, 5, 8 }, GridDocumentIds(run));
+
+                run.Do(d => d.Tap("filterButton"));
+                run.Do(d => d.ClickItem("filterMarketList", 2));     // Westmark on, then Northline off
+                run.Do(d => d.ClickItem("filterMarketList", 1));
+                run.Do(d => d.Tap("filterSelect"));
+                Assert.Equal(new[] { 1, 2, 6, 8 }, GridDocumentIds(run));
+
+                run.Device.Stop();
+                using (var second = AppRun.Start(previous: run))
+                {
+                    second.Do(d => d.Tap("showAllButton"));
+                    Assert.Equal(new[] { 1, 2, 6, 8 }, GridDocumentIds(second));
+                }
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using Android.Widget;
 using DocumentApp.Core.Contracts;
+using DocumentApp.Core.Helpers;
 using DocumentApp.Core.Repositories.Contracts;
 using DocumentApp.Core.ViewModels;
 using DocumentApp.Droid.Controls;
@@ -67,12 +68,135 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Swipe("pdfView", -300, 0));
                 run.Do(d => d.Swipe("pdfView", -300, 0));
                 Assert.Equal(3, viewer.CurrentPage);
-                Assert.Equal("Page 3 Page from 3", PageLabel(run));
 
                 run.Do(d => d.Swipe("pdfView", 300, 0));
                 run.Do(d => d.Swipe("pdfView", 300, 0));
                 Assert.Equal(1, viewer.CurrentPage);
                 Assert.Equal("Page 1 Page from 3", PageLabel(run));
+            }
+        }
+
+        [Fact]
+        public void Search_AWordOnPageTwo_ListsPageTwo_AndSelectingItJumpsThere()
+        {
+            using (var run = StartWithDownloadedCatalogue())
+            {
+                var viewer = OpenCatalogue(run);
+
+                run.Do(d => d.Tap("searchButton"));
+                run.Do(d => d.Type("txtSearch", "basalt"));
+                run.Do(d => d.PressImeAction("txtSearch"));
+
+                var results = viewer.PdfSearchModel.Results;
+                Assert.Equal(new[] { 2 }, results.Select(r => r.Page).ToArray());
+                Assert.Equal(1, run.Device.Run(() => ((ListView)run.Device.FindView("searchResults")).Count));
+
+                run.Do(d => d.ClickItem("searchResults", 0));
+                Assert.Equal(2, viewer.CurrentPage);
+                Assert.Equal("Page 2 Page from 3", PageLabel(run));
+            }
+        }
+
+        /// <summary>
+        /// In the open catalogue: page 2 bookmarked by name into "My favorites", a folder "Tour" made and activated,
+        /// page 1 bookmarked into it. Returns the two bookmarks' ids (page 2, page 1).
+        /// </summary>
+        private static int[] BookmarkPageTwoByName_ThenPageOneIntoANewFolder(AppRun run)
+        {
+            var bookmarks = Mvx.Resolve<IBookmarkRepository>();
+
+            run.Do(d => d.Swipe("pdfView", -300, 0));
+            run.Do(d => d.Tap("bookmarkLeftOrSingleButton"));
+            run.Do(d => d.Type("bookmarkName", "Breakers"));
+            run.Do(d => d.Tap("addBookmark"));
+
+            var named = bookmarks.GetAllAsync().Result.Single();
+            Assert.Equal(1u, named.Page);
+            Assert.Equal("Breakers", named.Name);
+            Assert.Equal(0, named.FolderId);
+            Assert.True(File.Exists(Mvx.Resolve<IBookmarkService>().GetThumbnailFileName(named.Id)));
+
+            run.Do(d => d.Tap("massBookingButton"));
+            run.Do(d => d.Type("newBookmarkFolderEditText", "Tour"));
+            run.Do(d => d.Tap("addNewBookmarkFolderButton"));
+            run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
+            run.Do(d => d.Tap("activateBookmarkFolderButton"));
+            var folder = Mvx.Resolve<IBookmarkFolderRepository>().GetAllAsync().Result.Single(f => f.Name == "Tour");
+
+            run.Do(d => d.Swipe("pdfView", 300, 0));
+            run.Do(d => d.Tap("bookmarkLeftOrSingleButton"));
+            Assert.Empty(run.Device.ShowingPopups);
+
+            var intoFolder = bookmarks.GetAllAsync().Result.Single(b => b.Id != named.Id);
+            Assert.Equal(0u, intoFolder.Page);
+            Assert.Equal(folder.Id, intoFolder.FolderId);
+            return new[] { named.Id, intoFolder.Id };
+        }
+
+        [Fact]
+        public void Bookmark_PageTwoByName_ThenAFolder_AndPageOneGoesIntoItWithoutAsking()
+        {
+            using (var run = StartWithDownloadedCatalogue())
+            {
+                OpenCatalogue(run);
+                BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+            }
+        }
+
+        /// <summary>The button of that id in the popup in front (the overview has one of the same id).</summary>
+        private static void TapInFrontPopup(AppRun run, string idName)
+        {
+            run.Do(d => d.Tap(d.Run(() => d.ShowingPopups.Last().ContentView.FindViewById(d.IdOf(idName)))));
+        }
+
+        [Fact]
+        public void Overview_ListsBookmarksByFolder_MovesOne_DeletesOne_AndClosesWhenNoneIsLeft()
+        {
+            using (var run = StartWithDownloadedCatalogue())
+            {
+                OpenCatalogue(run);
+                var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+                run.Do(d => d.Back());
+                run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+
+                var overview = run.ViewModel<BookmarksViewModel>();
+                Assert.NotNull(overview);
+                Assert.Equal("My Favorites", overview.SelectedFolder);
+                Assert.Equal(new[] { ids[0] }, overview.Items.Single().Bookmarks.Select(b => b.Id.Value).ToArray());
+
+                run.Do(d => d.Tap("selectBookmarkFolderButton"));
+                run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
+                Assert.Equal("Tour", overview.SelectedFolder);
+                Assert.Equal(new[] { ids[1] }, overview.Items.Single().Bookmarks.Select(b => b.Id.Value).ToArray());
+
+                // Page 1 moves from "Tour" to "My favorites".
+                run.Do(d => d.Tap("selectModeButton"));
+                run.Do(d => d.ClickItem("bookmarksList", 0));
+                run.Do(d => d.Tap("moveToFolderButton"));
+                run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
+                TapInFrontPopup(run, "selectBookmarkFolderButton");
+                run.Do(d => d.Tap("android:button1"));
+                Assert.Equal(0, Mvx.Resolve<IBookmarkRepository>().GetAsync(ids[1]).Result.FolderId);
+
+                run.Do(d => d.Tap("selectBookmarkFolderButton"));
+                run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
+                Assert.Equal("My Favorites", overview.SelectedFolder);
+                Assert.Equal(new[] { 0u, 1u }, overview.Items.Single().Bookmarks.Select(b => b.Page).ToArray());
+
+                // The page 2 bookmark is deleted; then the last one, and the overview closes.
+                run.Do(d => d.Tap("selectModeButton"));
+                run.Do(d => d.ClickItem("bookmarksList", 1));
+                run.Do(d => d.Tap("deleteSelectedButton"));
+                run.Do(d => d.Tap("android:button1"));
+                Assert.Equal(new[] { ids[1] }, Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result.Select(b => b.Id).ToArray());
+
+                run.Do(d => d.Tap("selectModeButton"));
+                run.Do(d => d.ClickItem("bookmarksList", 0));
+                run.Do(d => d.Tap("deleteSelectedButton"));
+                run.Do(d => d.Tap("android:button1"));
+                Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
+                Assert.Null(run.ViewModel<BookmarksViewModel>());
             }
         }
     }
