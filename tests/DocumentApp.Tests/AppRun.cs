@@ -27,6 +27,7 @@ namespace DocumentApp.Tests
 
         public static AppRun Start(bool phone = false, bool launch = true, AppRun previous = null)
         {
+            NewProcess();
             var run = new AppRun();
             var root = Path.Combine(Path.GetTempPath(), "DocumentApp.Tests", Guid.NewGuid().ToString("N"));
             run.ContentFolder = previous?.ContentFolder ?? CopyFolder(ContentServer.SampleContentFolder, Path.Combine(root, "content"));
@@ -92,6 +93,39 @@ namespace DocumentApp.Tests
         {
             Device?.Stop();
             _server.Dispose();
+        }
+
+        /// <summary>
+        /// Each app run stands for a new process of the app: the app's process-wide database connection pool
+        /// (keyed by file name, so it would hand a later run the earlier run's file) starts empty again, and so does
+        /// its other static state.
+        /// </summary>
+        internal static void NewProcess()
+        {
+            var pool = typeof(PRITEVIK.Mobile.Data.DatabaseConnectionPool).Assembly
+                .GetType("PRITEVIK.Mobile.Data.AllConnections")
+                .GetField("Pool", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .GetValue(null) as System.Collections.IDictionary;
+            lock (pool)
+            {
+                pool.Clear();
+            }
+
+            // The other process-wide state the app keeps (device kind, caches, trackers), as a new process has it.
+            var app = typeof(DocumentApp.Core.App).Assembly;
+            foreach (var (type, field, value) in new (string, string, object)[]
+            {
+                ("PRITEVIK.Mobile.Droid.Helpers.DeviceInfo", "_deviceType", null),
+                ("DocumentApp.Core.Services.ThumbnailSize", "_instance", null),
+                ("DocumentApp.Droid.Controls.ImpressumPopupWindow", "_fadePopup", null),
+                ("PRITEVIK.Mobile.Analytics.ActivityTrackerHelper", "_activityTracker", null),
+                ("PRITEVIK.Mobile.Droid.AppearancesFonts", "_context", null),
+                ("Mediathek.Core.ViewModels.FilterNavigationViewModel", "_isFirstTime", true),
+            })
+            {
+                app.GetType(type, true).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .SetValue(null, value);
+            }
         }
 
         private static string CopyFolder(string from, string to)

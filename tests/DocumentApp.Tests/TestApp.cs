@@ -66,6 +66,7 @@ namespace DocumentApp.Tests
                     return;
                 }
 
+                AppRun.NewProcess();
                 DataFolder = Path.Combine(Path.GetTempPath(), "DocumentApp.Tests", Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(DataFolder);
 

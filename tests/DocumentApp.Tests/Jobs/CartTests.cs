@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Android.Views;
 using Android.Widget;
 using DocumentApp.Core.Models;
@@ -59,13 +60,14 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Tap("android:button1"));
 
                 TapInSelection(run, "Product Catalogue");
+                TapInSelection(run, "Energy Brochure");
                 TapInSelection(run, "Installation Guide");
+                TapInSelection(run, "Energy Brochure");
 
                 Assert.Equal(2u, selection.CartItemsCount);
                 Assert.Equal("2", ((TextView)run.Device.FindView("lblCartCount")).Text);
-                Assert.Equal(2, selection.Items.Count(i => i.IsInCart));
-                TapInSelection(run, "Energy Brochure");
-                Console.WriteLine(run.Device.DescribeScreen());
+                Assert.Equal(new[] { "Product Catalogue", "Installation Guide" },
+                    selection.Items.Where(i => i.IsInCart).Select(i => i.Title).ToArray());
             }
         }
 
@@ -135,8 +137,9 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal("Send via App", mail.GetStringExtra(Android.Content.Intent.ExtraSubject));
                 var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
                 var files = FilesUrl();
-                Assert.Contains("CAT-001 Product Catalogue (0.00 MB) : " + files + "pdfs/catalogue.pdf", body);
-                Assert.Contains("GUI-002 Installation Guide (0.00 MB) : " + files + "pdfs/installation-guide.pdf", body);
+                // The size in MB with two decimals, in the device's culture (0.00 or 0,00 for these small files).
+                Assert.Matches(@"CAT-001 Product Catalogue \(0[.,]00 MB\) : " + Regex.Escape(files + "pdfs/catalogue.pdf"), body);
+                Assert.Matches(@"GUI-002 Installation Guide \(0[.,]00 MB\) : " + Regex.Escape(files + "pdfs/installation-guide.pdf"), body);
                 Assert.StartsWith("Dear Reader,", body.Trim());
             }
         }
@@ -202,7 +205,7 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal(Android.Content.Intent.ActionSendto, mail.Action);
                 Assert.Equal("mailto:", mail.DataString);
                 var body = mail.GetCharSequenceExtra(Android.Content.Intent.ExtraText).ToString();
-                Assert.Contains("CAT-001 Product Catalogue (0.00 MB):\n" + FilesUrl() + "pdfs/catalogue.pdf", body);
+                Assert.Matches(@"CAT-001 Product Catalogue \(0[.,]00 MB\):\n" + Regex.Escape(FilesUrl() + "pdfs/catalogue.pdf"), body);
                 Assert.DoesNotContain("Installation Guide", body);
             }
         }

@@ -149,6 +149,12 @@ namespace DocumentApp.Tests.Jobs
             run.Do(d => d.Tap(d.Run(() => d.ShowingPopups.Last().ContentView.FindViewById(d.IdOf(idName)))));
         }
 
+        /// <summary>Taps the thumbnail of the bookmark at that place in the (first) document's bookmark strip.</summary>
+        private static void TapBookmark(AppRun run, int index)
+        {
+            run.Do(d => d.Tap(d.Run(() => ((Android.Views.ViewGroup)d.FindView("bookmarksList")).GetChildAt(index).FindViewById(d.IdOf("bookmarkThumbnail")))));
+        }
+
         [Fact]
         public void Overview_ListsBookmarksByFolder_MovesOne_DeletesOne_AndClosesWhenNoneIsLeft()
         {
@@ -156,7 +162,7 @@ namespace DocumentApp.Tests.Jobs
             {
                 OpenCatalogue(run);
                 var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
-                run.Do(d => d.Back());
+                run.Do(d => d.Tap("closeButton"));
                 run.Do(d => d.Tap("showAllButton"));
                 run.Do(d => d.Tap("bookmarksButton"));
 
@@ -172,7 +178,7 @@ namespace DocumentApp.Tests.Jobs
 
                 // Page 1 moves from "Tour" to "My favorites".
                 run.Do(d => d.Tap("selectModeButton"));
-                run.Do(d => d.ClickItem("bookmarksList", 0));
+                TapBookmark(run, 0);
                 run.Do(d => d.Tap("moveToFolderButton"));
                 run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
                 TapInFrontPopup(run, "selectBookmarkFolderButton");
@@ -184,15 +190,13 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal("My Favorites", overview.SelectedFolder);
                 Assert.Equal(new[] { 0u, 1u }, overview.Items.Single().Bookmarks.Select(b => b.Page).ToArray());
 
-                // The page 2 bookmark is deleted; then the last one, and the overview closes.
-                run.Do(d => d.Tap("selectModeButton"));
-                run.Do(d => d.ClickItem("bookmarksList", 1));
+                // Select mode stays on. The page 2 bookmark is deleted; then the last one, and the overview closes.
+                TapBookmark(run, 1);
                 run.Do(d => d.Tap("deleteSelectedButton"));
                 run.Do(d => d.Tap("android:button1"));
                 Assert.Equal(new[] { ids[1] }, Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result.Select(b => b.Id).ToArray());
 
-                run.Do(d => d.Tap("selectModeButton"));
-                run.Do(d => d.ClickItem("bookmarksList", 0));
+                TapBookmark(run, 0);
                 run.Do(d => d.Tap("deleteSelectedButton"));
                 run.Do(d => d.Tap("android:button1"));
                 Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
