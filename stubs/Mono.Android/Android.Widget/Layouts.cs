@@ -135,6 +135,27 @@ namespace Android.Widget
 				used += vertical ? child.MeasuredHeight + mt + mb : child.MeasuredWidth + ml + mr;
 				across = Math.Max (across, vertical ? child.MeasuredWidth + ml + mr : child.MeasuredHeight + mt + mb);
 			}
+			// The space left along the orientation goes to the weighted children, in proportion to their weights.
+			int spec = vertical ? heightMeasureSpec : widthMeasureSpec;
+			float weights = 0;
+			for (int i = 0; i < ChildCount; i++)
+				if (GetChildAt (i).Visibility != ViewStates.Gone && GetChildAt (i).LayoutParameters is LayoutParams wl)
+					weights += wl.Weight;
+			int left = MeasureSpec.GetSize (spec) - used - (vertical ? PaddingTop + PaddingBottom : PaddingLeft + PaddingRight);
+			if (weights > 0 && left > 0 && MeasureSpec.GetMode (spec) != MeasureSpecMode.Unspecified) {
+				float sum = WeightSum > 0 ? WeightSum : weights;
+				for (int i = 0; i < ChildCount; i++) {
+					var child = GetChildAt (i);
+					if (child.Visibility == ViewStates.Gone || !(child.LayoutParameters is LayoutParams wl) || wl.Weight <= 0)
+						continue;
+					int share = (int) (left * wl.Weight / sum);
+					if (vertical)
+						child.Measure (MeasureSpec.MakeMeasureSpec (child.MeasuredWidth, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec (child.MeasuredHeight + share, MeasureSpecMode.Exactly));
+					else
+						child.Measure (MeasureSpec.MakeMeasureSpec (child.MeasuredWidth + share, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec (child.MeasuredHeight, MeasureSpecMode.Exactly));
+					used += share;
+				}
+			}
 			int w = (vertical ? across : used) + PaddingLeft + PaddingRight;
 			int h = (vertical ? used : across) + PaddingTop + PaddingBottom;
 			SetMeasuredDimension (ResolveSize (Math.Max (w, MinimumWidth), widthMeasureSpec), ResolveSize (Math.Max (h, MinimumHeight), heightMeasureSpec));

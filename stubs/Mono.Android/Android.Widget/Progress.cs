@@ -78,6 +78,14 @@ namespace Android.Widget
 		public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; }
 
 		public void IncrementProgressBy (int diff) => Progress += diff;
+
+		/// <summary>Wrapped, a bar is as big as its drawable (the plain one has no size) with its padding.</summary>
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			var d = Indeterminate && IndeterminateDrawable != null ? IndeterminateDrawable : ProgressDrawable;
+			SetMeasuredDimension (ViewGroup.ResolveSize (Math.Max (d?.IntrinsicWidth ?? 0, 0) + PaddingLeft + PaddingRight, widthMeasureSpec),
+				ViewGroup.ResolveSize (Math.Max (d?.IntrinsicHeight ?? 0, 0) + PaddingTop + PaddingBottom, heightMeasureSpec));
+		}
 	}
 
 	[Register ("android/widget/SeekBar", DoNotGenerateAcw = true)]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using Android.Views;
 using DocumentApp.Core.Enums;
@@ -10,6 +11,7 @@ using DocumentApp.Core.Models;
 using DocumentApp.Core.Repositories.Contracts;
 using DocumentApp.Core.ViewModels;
 using DocumentApp.Droid.Controls.ListViews.Cells;
+using DocumentApp.Droid.Views;
 using MvvmCross.Platform;
 using Xunit;
 
@@ -81,6 +83,42 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Tap("documentCell"));
                 Assert.Equal(DocumentStatus.NotDownloaded, item.Status);
                 Assert.False(item.InProgress);
+                Assert.False(File.Exists(PdfPath(run, CatalogueId)));
+            }
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int mkfifo(string path, uint mode);
+
+        [Fact]
+        public void WhileADownloadRuns_TappingAgainAsksToCancel_AndCancelsIt()
+        {
+            using (var run = AppRun.Start())
+            {
+                run.ChooseFirstCountry();
+                var item = run.ViewModel<TopDocumentsViewModel>().Items[0];
+
+                // The server holds the PDF back until the test lets it go: the file becomes a named pipe.
+                var file = Path.Combine(run.ContentFolder, "pdfs", "catalogue.pdf");
+                var bytes = File.ReadAllBytes(file);
+                File.Delete(file);
+                Assert.Equal(0, mkfifo(file, Convert.ToUInt32("666", 8)));
+                try
+                {
+                    run.Do(d => d.Tap("documentCell"));
+                    Assert.True(run.Device.WaitFor(() => item.Downloading));
+
+                    run.Do(d => d.Tap("documentCell"));
+                    Assert.Contains(Localization.CancelDownloadConfirmation, run.Device.DescribeScreen());
+                    run.Do(d => d.Tap("android:button1"));
+                    Assert.Equal(DocumentStatus.NotDownloaded, item.Status);
+                    Assert.False(item.InProgress);
+                }
+                finally
+                {
+                    System.Threading.Tasks.Task.Run(() => File.WriteAllBytes(file, bytes)).Wait(5000);
+                }
+                run.Settle();
                 Assert.False(File.Exists(PdfPath(run, CatalogueId)));
             }
         }
@@ -161,12 +199,19 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Contains(Localization.SearchEmpty, run.Device.DescribeScreen());
                 run.Do(d => d.Tap("android:button1"));
 
-                // Without a network: a word only inside the downloaded catalogue, then one found nowhere.
+                // Without a network: a word found nowhere, then one only inside the downloaded catalogue (page 2).
                 run.Device.Options.NetworkConnected = false;
-                Search(run, "basalt");
-                Assert.Equal(new[] { CatalogueId }, HitIds(grid));
                 Search(run, "zirconium");
                 Assert.Contains(Localization.SearchEmptyOffline, run.Device.DescribeScreen());
+                run.Do(d => d.Tap("android:button1"));
+                Search(run, "basalt");
+                Assert.Equal(new[] { CatalogueId }, HitIds(grid));
+
+                // The hit opens with the term searched inside the PDF.
+                run.Do(d => d.Tap(Cell(run, CatalogueId).Content.FindViewById(d.IdOf("thumbnail"))));
+                var viewer = ((PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl;
+                Assert.True(run.Device.WaitFor(() => viewer.PdfSearchModel?.Results?.Count > 0));
+                Assert.Equal(new[] { 2 }, viewer.PdfSearchModel.Results.Select(r => r.Page).ToArray());
             }
         }
 

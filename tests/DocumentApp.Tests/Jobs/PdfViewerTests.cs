@@ -10,6 +10,10 @@ using DocumentApp.Core.ViewModels;
 using DocumentApp.Droid.Controls;
 using DocumentApp.Droid.Views;
 using MvvmCross.Platform;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Outline.Destinations;
+using UglyToad.PdfPig.Writer;
 using Xunit;
 
 namespace DocumentApp.Tests.Jobs
@@ -18,15 +22,18 @@ namespace DocumentApp.Tests.Jobs
     public class PdfViewerTests
     {
         /// <summary>
-        /// The first run, with the sample catalogue (3 pages; "basalt" stands on page 2) put where a download puts it and
+        /// The first run, with the sample catalogue (3 pages; "basalt" stands on page 2), or the PDF given in its place on
+        /// the server, put where a download puts it and
         /// marked downloaded through the app's repository; then the app starts again, as after the download.
         /// </summary>
-        private static AppRun StartWithDownloadedCatalogue(bool phone = false)
+        private static AppRun StartWithDownloadedCatalogue(bool phone = false, byte[] pdf = null)
         {
             using (var first = AppRun.Start(phone))
             {
-                first.ChooseFirstCountry();
                 var source = Path.Combine(first.ContentFolder, "pdfs", "catalogue.pdf");
+                if (pdf != null)
+                    File.WriteAllBytes(source, pdf);
+                first.ChooseFirstCountry();
                 var target = Path.Combine(Mvx.Resolve<IDokuAppSpecialFolders>().PdfsSubfolder, "1.pdf");
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(source, target, true);
@@ -94,6 +101,38 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.ClickItem("searchResults", 0));
                 Assert.Equal(2, viewer.CurrentPage);
                 Assert.Equal("Page 2 Page from 3", PageLabel(run));
+            }
+        }
+
+        /// <summary>Three pages, each with a link across its middle: to page 3, to a web page, to a mail address.</summary>
+        private static byte[] PdfWithLinks()
+        {
+            var builder = new PdfDocumentBuilder();
+            var middle = new PdfRectangle(100, 300, 500, 540);
+            builder.AddPage(PageSize.A4).AddLink(new ExplicitDestination(3, ExplicitDestinationType.FitPage, new ExplicitDestinationCoordinates(null)), middle);
+            builder.AddPage(PageSize.A4).AddLink("https://example.com/specs", middle);
+            builder.AddPage(PageSize.A4).AddLink("mailto:sales@example.com", middle);
+            return builder.Build();
+        }
+
+        [Fact]
+        public void Links_APageLinkJumps_AMailLinkGoesOutAsAnIntent_AWebLinkOpensTheWebViewer()
+        {
+            using (var run = StartWithDownloadedCatalogue(pdf: PdfWithLinks()))
+            {
+                var viewer = OpenCatalogue(run);
+
+                run.Do(d => d.Tap("pdfView"));
+                Assert.Equal(3, viewer.CurrentPage);
+
+                run.Do(d => d.Tap("pdfView"));
+                var mail = Assert.Single(run.Device.SentIntents);
+                Assert.Equal(Android.Content.Intent.ActionSendto, mail.Action);
+                Assert.Equal("mailto:sales@example.com", mail.DataString);
+
+                run.Do(d => d.Swipe("pdfView", 300, 0));
+                run.Do(d => d.Tap("pdfView"));
+                Assert.Equal("https://example.com/specs", run.ViewModel<WebViewerViewModel>().UriLink);
             }
         }
 
@@ -201,6 +240,42 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Tap("android:button1"));
                 Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
                 Assert.Null(run.ViewModel<BookmarksViewModel>());
+            }
+        }
+
+        [Fact]
+        public void Slideshow_StepsThroughTheBookmarkedPagesOnly_AndClosesPastTheLast()
+        {
+            using (var run = StartWithDownloadedCatalogue())
+            {
+                OpenCatalogue(run);
+                foreach (var name in new[] { "One", "Three" })
+                {
+                    run.Do(d => d.Tap("bookmarkLeftOrSingleButton"));
+                    run.Do(d => d.Type("bookmarkName", name));
+                    run.Do(d => d.Tap("addBookmark"));
+                    run.Do(d => d.Swipe("pdfView", -300, 0));
+                    run.Do(d => d.Swipe("pdfView", -300, 0));
+                }
+                run.Do(d => d.Tap("closeButton"));
+                run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+
+                run.Do(d => d.Tap("imgCover"));
+                Assert.NotNull(run.ViewModel<PdfViewBookmarksViewModel>());
+                var viewer = ((PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl;
+                Assert.Equal(1, viewer.CurrentPage);
+
+                run.Do(d => d.Swipe("pdfView", -300, 0));
+                Assert.Equal(3, viewer.CurrentPage);
+                run.Do(d => d.Swipe("pdfView", 300, 0));
+                run.Do(d => d.Swipe("pdfView", 300, 0));
+                Assert.Equal(1, viewer.CurrentPage);
+
+                run.Do(d => d.Swipe("pdfView", -300, 0));
+                run.Do(d => d.Swipe("pdfView", -300, 0));
+                Assert.Null(run.ViewModel<PdfViewBookmarksViewModel>());
+                Assert.NotNull(run.ViewModel<BookmarksViewModel>());
             }
         }
     }
