@@ -233,7 +233,7 @@ namespace DocumentApp.Tests.Jobs
         }
 
         /// <summary>The grid cell on screen that shows the document.</summary>
-        private static DocumentItemCell Cell(AppRun run, int documentId)
+        internal static DocumentItemCell Cell(AppRun run, int documentId)
         {
             return run.Device.Run(() => run.Device.ScreenRoots.SelectMany(Descendants).Select(v => v.Tag).OfType<DocumentItemCell>()
                 .FirstOrDefault(c => c.ViewModel?.Id == documentId));

@@ -12,6 +12,7 @@ using DocumentApp.Droid.Views;
 using MvvmCross.Platform;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Outline;
 using UglyToad.PdfPig.Outline.Destinations;
 using UglyToad.PdfPig.Writer;
 using Xunit;
@@ -84,6 +85,32 @@ namespace DocumentApp.Tests.Jobs
         }
 
         [Fact]
+        public void Phone_ReadsAndBookmarksAPage_AndItsOverviewOpensTheBookmarkAtItsPage()
+        {
+            using (var run = StartWithDownloadedCatalogue(phone: true))
+            {
+                run.Do(d => d.Tap(DocumentsTests.Cell(run, 1).Content.FindViewById(d.IdOf("thumbnail"))));
+                var viewer = ((PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl;
+                Assert.Equal(3, viewer.GetPageCount());
+                Assert.Equal("Page 1 Page from 3", PageLabel(run));
+
+                run.Do(d => d.Swipe("pdfView", -300, 0));
+                Assert.Equal(2, viewer.CurrentPage);
+                run.Do(d => d.ClickItem("thumbnailGallery", 2));
+                Assert.Equal("Page 3 Page from 3", PageLabel(run));
+
+                run.Do(d => d.Tap("bookmarkImageView"));
+                Assert.Equal(2u, Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result.Single().Page);
+
+                run.Do(d => d.Tap("backPhoneButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+                run.Do(d => d.Tap("bookmarkThumbnail"));
+                viewer = ((PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl;
+                Assert.Equal(3, viewer.CurrentPage);
+            }
+        }
+
+        [Fact]
         public void Search_AWordOnPageTwo_ListsPageTwo_AndSelectingItJumpsThere()
         {
             using (var run = StartWithDownloadedCatalogue())
@@ -104,12 +131,17 @@ namespace DocumentApp.Tests.Jobs
             }
         }
 
-        /// <summary>Three pages, each with a link across its middle: to page 3, to a web page, to a mail address.</summary>
+        /// <summary>
+        /// Three pages, each with a link across its middle: to page 3, to a web page, to a mail address; its outline has
+        /// one entry, for page 3.
+        /// </summary>
         private static byte[] PdfWithLinks()
         {
             var builder = new PdfDocumentBuilder();
+            var pageThree = new ExplicitDestination(3, ExplicitDestinationType.FitPage, new ExplicitDestinationCoordinates(null));
+            builder.Bookmarks = new Bookmarks(new[] { new DocumentBookmarkNode("Contacts", 0, pageThree, new BookmarkNode[0]) });
             var middle = new PdfRectangle(100, 300, 500, 540);
-            builder.AddPage(PageSize.A4).AddLink(new ExplicitDestination(3, ExplicitDestinationType.FitPage, new ExplicitDestinationCoordinates(null)), middle);
+            builder.AddPage(PageSize.A4).AddLink(pageThree, middle);
             builder.AddPage(PageSize.A4).AddLink("https://example.com/specs", middle);
             builder.AddPage(PageSize.A4).AddLink("mailto:sales@example.com", middle);
             return builder.Build();
@@ -133,6 +165,31 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Swipe("pdfView", 300, 0));
                 run.Do(d => d.Tap("pdfView"));
                 Assert.Equal("https://example.com/specs", run.ViewModel<WebViewerViewModel>().UriLink);
+            }
+        }
+
+        [Fact]
+        public void Navigate_ByTheThumbnailStrip_TheGrid_AndTheOutline_AndShowFacingPages()
+        {
+            using (var run = StartWithDownloadedCatalogue(pdf: PdfWithLinks()))
+            {
+                var viewer = OpenCatalogue(run);
+
+                run.Do(d => d.Tap("showHideThumbnailBar"));
+                run.Do(d => d.ClickItem("thumbnailGallery", 2));
+                Assert.Equal(3, viewer.CurrentPage);
+
+                run.Do(d => d.Tap("galleryMode"));
+                run.Do(d => d.ClickItem("thumbnail_grid_items", 1));
+                Assert.Equal(2, viewer.CurrentPage);
+                Assert.True(run.Device.Run(() => viewer.IsShown));
+
+                run.Do(d => d.Tap("show_outline"));
+                run.Do(d => d.ClickItem("outline_list_view", 0));
+                Assert.Equal(3, viewer.CurrentPage);
+
+                run.Do(d => d.Tap("pagePresentationMode"));
+                Assert.Equal("Pages 2|3 Page from 3", PageLabel(run));
             }
         }
 
