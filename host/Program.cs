@@ -15,7 +15,7 @@ namespace DocumentApp.Host
 {
     public static class Program
     {
-        private const string Help = "commands: tap <id> | longtap <id> | type <id> <text> | ime <id> | item <id> <row> | back | open <uri> | screen | quit";
+        private const string Help = "commands: tap <id> | longtap <id> | type <id> <text> | ime <id> | item <id> <row> | swipe <id> left|right | back | open <uri> | screen | quit";
 
         // The screen goes to standard output; what the app writes to the console is its log (logcat on a device),
         // shown on standard error when ANDROID_LOG is set, as the device's own log is.
@@ -74,6 +74,8 @@ namespace DocumentApp.Host
                     Step(device, () => device.PressImeAction(id));
                 else if (command == "item" && parts.Length == 3 && int.TryParse(parts[2], out var row))
                     Step(device, () => device.ClickItem(id, row));
+                else if (command == "swipe" && parts.Length == 3 && (parts[2] == "left" || parts[2] == "right"))
+                    Step(device, () => device.Swipe(id, parts[2] == "left" ? -300 : 300, 0));
                 else if (command == "back" && id == null)
                     Step(device, device.Back);
                 else if (command == "open" && id != null)
