@@ -12,18 +12,6 @@ namespace Microsoft.AppCenter
 		static readonly List<AppCenterStart> starts = new List<AppCenterStart>();
 
 		/// <summary>
-		/// True once Start has been called with an app secret.
-		/// </summary>
-		public static bool Configured
-		{
-			get
-			{
-				lock (gate)
-					return starts.Count > 0;
-			}
-		}
-
-		/// <summary>
 		/// The stand-in's record: every Start call, in order.
 		/// </summary>
 		public static IReadOnlyList<AppCenterStart> Starts

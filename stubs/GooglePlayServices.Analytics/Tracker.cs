@@ -17,11 +17,7 @@ namespace Android.Gms.Analytics
 			_fields["&tid"] = trackingId;
 		}
 
-		public string TrackingId => Get("&tid");
-
 		public string ScreenName => Get("&cd");
-
-		public bool AnonymizeIp => Get("&aip") == "1";
 
 		/// <summary>
 		/// Whether uncaught exceptions are reported as hits, as last set.

@@ -51,12 +51,6 @@ namespace OkHttp
 			internal readonly List<IInterceptor> NetworkInterceptorValues = new List<IInterceptor>();
 			internal TimeSpan? TimeoutValue;
 
-			public Builder AddInterceptor(IInterceptor interceptor)
-			{
-				InterceptorValues.Add(interceptor ?? throw new ArgumentNullException(nameof(interceptor)));
-				return this;
-			}
-
 			public Builder AddNetworkInterceptor(IInterceptor interceptor)
 			{
 				NetworkInterceptorValues.Add(interceptor ?? throw new ArgumentNullException(nameof(interceptor)));

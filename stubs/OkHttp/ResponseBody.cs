@@ -25,11 +25,6 @@ namespace OkHttp
 
 		public abstract IBufferedSource Source();
 
-		public Stream ByteStream()
-		{
-			return Source().InputStream();
-		}
-
 		public byte[] Bytes()
 		{
 			using (var source = Source())

@@ -124,12 +124,6 @@ namespace DocumentApp.Server
         public List<int> BrandIds { get; set; }
 
         public List<int> CategoryIds { get; set; }
-
-        public bool ShouldSerializeTypeIds() => false;
-
-        public bool ShouldSerializeBrandIds() => false;
-
-        public bool ShouldSerializeCategoryIds() => false;
     }
 
     /// <summary>

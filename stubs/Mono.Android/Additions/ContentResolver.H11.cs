@@ -49,8 +49,6 @@ namespace Android.Provider
 			{
 				public static Android.Net.Uri ContentUri => Android.Net.Uri.Parse ("content://" + Authority + "/data/emails");
 
-				public const string Address = "data1";
-
 				public static partial class InterfaceConsts
 				{
 					public const string ContactId = "contact_id";

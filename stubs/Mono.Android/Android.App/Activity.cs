@@ -73,11 +73,6 @@ namespace Android.App
 		}
 		string title;
 
-		public Java.Lang.ICharSequence TitleFormatted {
-			get => Title == null ? null : new Java.Lang.String (Title);
-			set => Title = value?.ToString ();
-		}
-
 		public ScreenOrientation RequestedOrientation {
 			get => requestedOrientation;
 			set {
@@ -86,11 +81,7 @@ namespace Android.App
 			}
 		}
 
-		public bool IsChangingConfigurations => false;
-
 		public ComponentName ComponentName => new ComponentName (this, GetType ());
-
-		public ComponentName CallingActivity => ResultTo?.ComponentName;
 
 		// Lifecycle: the device calls these in Android's order.
 
@@ -154,14 +145,6 @@ namespace Android.App
 		}
 
 		public virtual void OnLowMemory ()
-		{
-		}
-
-		public virtual void OnTrimMemory ([GeneratedEnum] TrimMemory level)
-		{
-		}
-
-		public virtual void OnWindowFocusChanged (bool hasFocus)
 		{
 		}
 
@@ -285,11 +268,6 @@ namespace Android.App
 		public virtual void Finish ()
 		{
 			Device.Finish (this);
-		}
-
-		public virtual void FinishAffinity ()
-		{
-			Device.FinishAll ();
 		}
 
 		public bool MoveTaskToBack (bool nonRoot)

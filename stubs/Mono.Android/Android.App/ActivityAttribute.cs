@@ -17,10 +17,8 @@ namespace Android.App
 		public string Icon { get; set; }
 		public string Theme { get; set; }
 		public bool NoHistory { get; set; }
-		public bool Exported { get; set; }
 		public bool HardwareAccelerated { get; set; }
 		public bool ExcludeFromRecents { get; set; }
-		public string TaskAffinity { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
 		public ConfigChanges ConfigurationChanges { get; set; }
 		public LaunchMode LaunchMode { get; set; }
@@ -43,11 +41,7 @@ namespace Android.App
 		public string[] DataHosts { get; set; }
 		public string DataPath { get; set; }
 		public string DataPathPrefix { get; set; }
-		public string DataPathPattern { get; set; }
-		public string DataPort { get; set; }
 		public string DataMimeType { get; set; }
 		public string Label { get; set; }
-		public int Priority { get; set; }
-		public bool AutoVerify { get; set; }
 	}
 }

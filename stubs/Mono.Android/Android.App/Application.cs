@@ -31,10 +31,6 @@ namespace Android.App
 		{
 		}
 
-		public virtual void OnTerminate ()
-		{
-		}
-
 		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
 		{
 		}
@@ -48,8 +44,5 @@ namespace Android.App
 		public string Name { get; set; }
 		public string Theme { get; set; }
 		public string Icon { get; set; }
-		public bool Debuggable { get; set; }
-		public bool LargeHeap { get; set; }
-		public bool AllowBackup { get; set; }
 	}
 }

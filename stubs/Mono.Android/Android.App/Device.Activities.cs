@@ -297,13 +297,6 @@ namespace Android.App
 			Destroy (activity);
 		}
 
-		internal void FinishAll ()
-		{
-			foreach (var a in stack.ToList ())
-				a.IsFinishing = true;
-			Post (() => FinishMany (Enumerable.Reverse (stack).ToList ()));
-		}
-
 		/// <summary>The task goes behind the home screen: the top activity pauses and stops.</summary>
 		internal bool MoveTaskToBack ()
 		{

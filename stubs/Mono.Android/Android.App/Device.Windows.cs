@@ -19,9 +19,6 @@ namespace Android.App
 		/// <summary>Popup windows showing, front last.</summary>
 		public IReadOnlyList<PopupWindow> ShowingPopups => Run (() => layers.OfType<PopupWindow> ().ToList ());
 
-		/// <summary>What is in front: the last dialog or popup shown, else null (the top activity).</summary>
-		public object FrontWindow => Run (() => layers.LastOrDefault ());
-
 		internal void AddLayer (object window)
 		{
 			layers.Remove (window);

@@ -69,8 +69,6 @@ namespace Android.App
 
 		public bool Cancelable { get; private set; } = true;
 
-		public bool CanceledOnTouchOutside { get; private set; } = true;
-
 		public Activity OwnerActivity => Context as Activity;
 
 		public string Title { get; private set; }
@@ -102,8 +100,6 @@ namespace Android.App
 		public void SetTitle (string title) => Title = title;
 
 		public void SetCancelable (bool flag) => Cancelable = flag;
-
-		public void SetCanceledOnTouchOutside (bool cancel) => CanceledOnTouchOutside = cancel;
 
 		public void SetContentView (int layoutResID) => Window.SetContentView (layoutResID);
 
@@ -216,9 +212,6 @@ namespace Android.App
 			itemsHandler = handler;
 		}
 
-		/// <summary>The button for DialogButtonType Positive (-1), Negative (-2) or Neutral (-3), once shown; or null.</summary>
-		public Button GetButton (int whichButton) => whichButton >= -3 && whichButton <= -1 ? buttons [-whichButton - 1] : null;
-
 		public ListView ListView => listView;
 
 		protected override void OnCreate (Android.OS.Bundle savedInstanceState)
@@ -270,7 +263,7 @@ namespace Android.App
 			EventHandler<DialogClickEventArgs> itemsHandler;
 			readonly string[] buttonTexts = new string [3];
 			readonly EventHandler<DialogClickEventArgs>[] buttonHandlers = new EventHandler<DialogClickEventArgs> [3];
-			EventHandler cancelHandler, dismissHandler;
+			EventHandler dismissHandler;
 			View view;
 
 			public Builder (Context context) : this (context, 0)
@@ -323,8 +316,6 @@ namespace Android.App
 
 			public Builder SetItems (int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems (Context.Resources.GetStringArray (itemsId), handler);
 
-			public Builder SetOnCancelListener (EventHandler handler) { cancelHandler = handler; return this; }
-
 			public Builder SetOnDismissListener (EventHandler handler) { dismissHandler = handler; return this; }
 
 			public AlertDialog Create ()
@@ -339,8 +330,6 @@ namespace Android.App
 						dialog.SetButton (-i - 1, buttonTexts [i], buttonHandlers [i]);
 				if (items != null)
 					dialog.SetItems (items, itemsHandler);
-				if (cancelHandler != null)
-					dialog.CancelEvent += cancelHandler;
 				if (dismissHandler != null)
 					dialog.DismissEvent += dismissHandler;
 				if (view != null)

@@ -41,8 +41,6 @@ namespace Android.App
 
 		public bool IsResumed { get; internal set; }
 
-		public bool IsDetached => !IsAdded;
-
 		public FragmentManager FragmentManager => Activity?.FragmentManager;
 
 		public Android.Content.Res.Resources Resources => Activity?.Resources;
@@ -136,8 +134,6 @@ namespace Android.App
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
 		public Fragment FindFragmentByTag (string tag) => fragments.LastOrDefault (f => f.Tag == tag);
-
-		public Fragment FindFragmentById (int id) => fragments.LastOrDefault (f => f.Id == id);
 
 		public bool ExecutePendingTransactions ()
 		{
@@ -257,12 +253,6 @@ namespace Android.App
 			return this;
 		}
 
-		public FragmentTransaction SetTransition (int transit) => this;
-
-		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
-
-		public FragmentTransaction AddToBackStack (string name) => this;
-
 		public int Commit ()
 		{
 			manager.Enqueue (operations.ToList ());
@@ -270,7 +260,5 @@ namespace Android.App
 		}
 
 		public int CommitAllowingStateLoss () => Commit ();
-
-		public void CommitNow () => operations.ForEach (op => op ());
 	}
 }

@@ -33,10 +33,6 @@ namespace Android.App
 			};
 		}
 
-		public bool IsLowRamDevice => false;
-
-		public int MemoryClass => 256;
-
 		[Register ("android/app/ActivityManager$RunningTaskInfo", DoNotGenerateAcw = true)]
 		public partial class RunningTaskInfo : Java.Lang.Object
 		{
@@ -58,15 +54,6 @@ namespace Android.OS
 
 		internal PowerManager ()
 		{
-		}
-
-		public bool IsScreenOn => true;
-
-		public bool IsInteractive => true;
-
-		/// <summary>The stand-in's own: the wake locks now held.</summary>
-		public IReadOnlyList<WakeLock> HeldLocks {
-			get { lock (locks) return locks.Where (l => l.IsHeld).ToList (); }
 		}
 
 		public WakeLock NewWakeLock ([GeneratedEnum] WakeLockFlags levelAndFlags, string tag)
@@ -93,8 +80,6 @@ namespace Android.OS
 			public string Tag { get; }
 
 			public bool ReferenceCounted { get; private set; } = true;
-
-			public void SetReferenceCounted (bool value) => ReferenceCounted = value;
 
 			public bool IsHeld => count > 0;
 
@@ -138,10 +123,6 @@ namespace Android.OS
 		public static string Device => Options.Model;
 
 		public static string Product => Options.Model;
-
-		public static string Fingerprint => Options.Manufacturer + "/" + Options.Model + "/" + Options.SdkInt;
-
-		public static string Serial => "unknown";
 
 		public static partial class VERSION
 		{
@@ -187,8 +168,6 @@ namespace Android.Net
 		}
 
 		public NetworkInfo ActiveNetworkInfo => device.Options.NetworkConnected ? new NetworkInfo (true) : null;
-
-		public NetworkInfo GetNetworkInfo ([GeneratedEnum] ConnectivityType networkType) => new NetworkInfo (device.Options.NetworkConnected && networkType == ConnectivityType.Wifi);
 	}
 
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
@@ -202,8 +181,6 @@ namespace Android.Net
 		}
 
 		public bool IsConnected => connected;
-
-		public bool IsConnectedOrConnecting => connected;
 
 		public bool IsAvailable => connected;
 

@@ -12,11 +12,8 @@ namespace Android.Content.PM
 	[Register ("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
 	public abstract partial class PackageManager : Java.Lang.Object
 	{
-		public const string FeatureCamera = "android.hardware.camera";
 		public const string FeatureCameraAny = "android.hardware.camera.any";
-		public const string FeatureCameraFront = "android.hardware.camera.front";
 		public const string FeatureTelephony = "android.hardware.telephony";
-		public const string FeatureWifi = "android.hardware.wifi";
 
 		protected PackageManager ()
 		{
@@ -104,7 +101,6 @@ namespace Android.Content.PM
 		public string PackageName { get; set; }
 		public string VersionName { get; set; }
 		public int VersionCode { get; set; }
-		public long LongVersionCode => VersionCode;
 	}
 
 	[Register ("android/content/pm/ResolveInfo", DoNotGenerateAcw = true)]

@@ -54,8 +54,6 @@ namespace Android.Content.Res
 			set => Culture = value?.Culture ?? CultureInfo.CurrentCulture;
 		}
 
-		public bool IsLayoutSizeAtLeast (ScreenLayout size) => (int) (ScreenLayout & ScreenLayout.SizeMask) >= (int) size;
-
 		public override string ToString () => $"{{{Culture.Name} sw{SmallestScreenWidthDp}dp w{ScreenWidthDp}dp h{ScreenHeightDp}dp {DensityDpi}dpi {Orientation}}}";
 	}
 

@@ -76,8 +76,6 @@ namespace Android.Content.Res
 
 		internal Theme DefaultTheme => defaultTheme ??= new Theme (this);
 
-		public Theme NewTheme () => new Theme (this);
-
 		// Names and ids
 
 		public int GetIdentifier (string name, string defType, string defPackage)
@@ -105,14 +103,6 @@ namespace Android.Content.Res
 		}
 
 		internal string TryGetResourceEntryName (int id) => ResourceIdManager.NameOf (id)?.Name;
-
-		public string GetResourceEntryName (int resid) => Name (resid).Name;
-
-		public string GetResourceTypeName (int resid) => Name (resid).Type;
-
-		public string GetResourcePackageName (int resid) => (uint) resid >> 24 == 1 ? "android" : device.PackageName;
-
-		public string GetResourceName (int resid) => GetResourcePackageName (resid) + ":" + GetResourceTypeName (resid) + "/" + GetResourceEntryName (resid);
 
 		// Values from values/*.xml
 
@@ -240,11 +230,7 @@ namespace Android.Content.Res
 
 		public Java.Lang.ICharSequence GetText (int id) => new Java.Lang.String (GetString (id));
 
-		public string GetQuantityString (int id, int quantity) => GetString (id);
-
 		public string[] GetStringArray (int id) => ((string[]) ValueOf (id, "array")).Select (s => Unescape (ResolveText (s))).ToArray ();
-
-		public int[] GetIntArray (int id) => ((string[]) ValueOf (id, "integer-array")).Select (s => XmlAttributeSet.ParseInt (s, 0)).ToArray ();
 
 		public int GetInteger (int id) => XmlAttributeSet.ParseInt ((string) ValueOf (id, "integer"), 0);
 
@@ -280,12 +266,6 @@ namespace Android.Content.Res
 
 		public Drawable GetDrawable (int id, Theme theme) => GetDrawable (id);
 
-		public Stream OpenRawResource (int id)
-		{
-			var (type, name) = Name (id);
-			return ResourceFiles.Open (type, name) ?? throw new NotFoundException ("File res/" + type + "/" + name + " not found in the app's resources.");
-		}
-
 		public XDocument GetXml (int id)
 		{
 			var (type, name) = Name (id);
@@ -307,15 +287,9 @@ namespace Android.Content.Res
 
 			public Resources Resources => resources;
 
-			public void ApplyStyle (int resId, bool force)
-			{
-			}
-
 			public TypedArray ObtainStyledAttributes (int[] attrs) => new TypedArray (resources, null, attrs);
 
 			public TypedArray ObtainStyledAttributes (IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray (resources, set as XmlAttributeSet, attrs);
-
-			public bool ResolveAttribute (int resid, TypedValue outValue, bool resolveRefs) => false;
 		}
 
 		public class NotFoundException : Java.Lang.RuntimeException

@@ -30,8 +30,6 @@ namespace Android.Content.Res
 
 		public int Length () => styleable.Length;
 
-		public int IndexCount => Enumerable.Range (0, styleable.Length).Count (HasValue);
-
 		public int GetIndex (int at) => Enumerable.Range (0, styleable.Length).Where (HasValue).ElementAt (at);
 
 		string AttributeName (int index) => ResourceIdManager.StyleableAttribute (styleable, index)

@@ -17,18 +17,10 @@ namespace Android.Content
 	public abstract partial class Context : Java.Lang.Object
 	{
 		public const string ActivityService = "activity";
-		public const string AlarmService = "alarm";
-		public const string AudioService = "audio";
-		public const string ClipboardService = "clipboard";
 		public const string ConnectivityService = "connectivity";
 		public const string InputMethodService = "input_method";
 		public const string LayoutInflaterService = "layout_inflater";
-		public const string NotificationService = "notification";
 		public const string PowerService = "power";
-		public const string TelephonyService = "phone";
-		public const string VibratorService = "vibrator";
-		public const string WifiService = "wifi";
-		public const string WindowService = "window";
 
 		Android.Views.LayoutInflater rootInflater;
 
@@ -61,36 +53,6 @@ namespace Android.Content
 		public virtual Java.IO.File FilesDir => Device.Folder ("files");
 
 		public virtual Java.IO.File CacheDir => Device.Folder ("cache");
-
-		public virtual Java.IO.File NoBackupFilesDir => Device.Folder ("no_backup");
-
-		public virtual Java.IO.File ExternalCacheDir => Device.Folder ("external/cache");
-
-		public virtual Java.IO.File GetExternalFilesDir (string type)
-		{
-			return Device.Folder (type == null ? "external/files" : "external/files/" + type);
-		}
-
-		public virtual Java.IO.File GetDir (string name, FileCreationMode mode)
-		{
-			return Device.Folder ("app_" + name);
-		}
-
-		public virtual Java.IO.File GetDatabasePath (string name)
-		{
-			return new Java.IO.File (Device.Folder ("databases"), name);
-		}
-
-		public virtual Stream OpenFileInput (string name)
-		{
-			return File.OpenRead (Path.Combine (FilesDir.Path, name));
-		}
-
-		public virtual Stream OpenFileOutput (string name, FileCreationMode mode)
-		{
-			var path = Path.Combine (FilesDir.Path, name);
-			return mode == FileCreationMode.Append ? new FileStream (path, FileMode.Append) : File.Create (path);
-		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{

@@ -13,25 +13,15 @@ namespace Android.Content
 	{
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
-		public const string ActionEdit = "android.intent.action.EDIT";
-		public const string ActionDial = "android.intent.action.DIAL";
-		public const string ActionCall = "android.intent.action.CALL";
 		public const string ActionSend = "android.intent.action.SEND";
 		public const string ActionSendMultiple = "android.intent.action.SEND_MULTIPLE";
 		public const string ActionSendto = "android.intent.action.SENDTO";
 		public const string ActionChooser = "android.intent.action.CHOOSER";
-		public const string ActionWebSearch = "android.intent.action.WEB_SEARCH";
 		public const string CategoryDefault = "android.intent.category.DEFAULT";
 		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 		public const string CategoryLauncher = "android.intent.category.LAUNCHER";
-		public const string CategoryHome = "android.intent.category.HOME";
 		public const string ExtraText = "android.intent.extra.TEXT";
-		public const string ExtraHtmlText = "android.intent.extra.HTML_TEXT";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
-		public const string ExtraEmail = "android.intent.extra.EMAIL";
-		public const string ExtraCc = "android.intent.extra.CC";
-		public const string ExtraBcc = "android.intent.extra.BCC";
-		public const string ExtraStream = "android.intent.extra.STREAM";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
 
@@ -97,30 +87,10 @@ namespace Android.Content
 		/// <summary>The extras, or null when none were put.</summary>
 		public Bundle Extras { get; private set; }
 
-		public Intent SetAction (string action)
-		{
-			Action = action;
-			return this;
-		}
-
 		public Intent SetData (Android.Net.Uri data)
 		{
 			Data = data;
 			Type = null;
-			return this;
-		}
-
-		public Intent SetType (string type)
-		{
-			Type = type;
-			Data = null;
-			return this;
-		}
-
-		public Intent SetDataAndType (Android.Net.Uri data, string type)
-		{
-			Data = data;
-			Type = type;
 			return this;
 		}
 
@@ -130,8 +100,6 @@ namespace Android.Content
 				categories.Add (category);
 			return this;
 		}
-
-		public bool HasCategory (string category) => categories.Contains (category);
 
 		public Intent AddFlags (ActivityFlags flags)
 		{
@@ -166,12 +134,6 @@ namespace Android.Content
 		public Intent SetClassName (string packageName, string className)
 		{
 			Component = new ComponentName (packageName, className);
-			return this;
-		}
-
-		public Intent SetPackage (string packageName)
-		{
-			Package = packageName;
 			return this;
 		}
 
@@ -213,27 +175,8 @@ namespace Android.Content
 		public Intent PutExtra (string name, Bundle value) { ExtrasForWriting.Put (name, value); return this; }
 		public Intent PutExtra (string name, IParcelable value) { ExtrasForWriting.Put (name, value); return this; }
 
-		public Intent PutExtras (Bundle extras)
-		{
-			if (extras != null)
-				ExtrasForWriting.PutAll (extras);
-			return this;
-		}
-
-		public Intent PutStringArrayListExtra (string name, IList<string> value) { ExtrasForWriting.Put (name, value == null ? null : new List<string> (value)); return this; }
-
-		public bool HasExtra (string name) => Extras != null && Extras.ContainsKey (name);
-
 		public string GetStringExtra (string name) => Extras?.GetString (name);
-		public string[] GetStringArrayExtra (string name) => Extras?.GetStringArray (name);
-		public IList<string> GetStringArrayListExtra (string name) => Extras?.GetStringArrayList (name);
-		public bool GetBooleanExtra (string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean (name, defaultValue);
-		public int GetIntExtra (string name, int defaultValue) => Extras == null ? defaultValue : Extras.GetInt (name, defaultValue);
-		public long GetLongExtra (string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong (name, defaultValue);
-		public double GetDoubleExtra (string name, double defaultValue) => Extras == null ? defaultValue : Extras.GetDouble (name, defaultValue);
 		public Java.Lang.ICharSequence GetCharSequenceExtra (string name) => Extras?.GetCharSequence (name);
-		public Bundle GetBundleExtra (string name) => Extras?.GetBundle (name);
-		public Java.Lang.Object GetParcelableExtra (string name) => Extras?.Get (name) as Java.Lang.Object;
 
 		public override string ToString ()
 		{

@@ -147,13 +147,5 @@ namespace Android.Content
 		internal ContentResolver ()
 		{
 		}
-
-		/// <summary>Opens a file: URI (the only content this device provides).</summary>
-		public Stream OpenInputStream (Android.Net.Uri uri)
-		{
-			if (uri?.Scheme == "file")
-				return File.OpenRead (uri.Path);
-			throw new FileNotFoundException ("No content provider: " + uri);
-		}
 	}
 }

@@ -45,10 +45,6 @@ namespace Android.Graphics
 			Bottom = bottom;
 		}
 
-		public int CenterX () => (Left + Right) / 2;
-
-		public int CenterY () => (Top + Bottom) / 2;
-
 		public override string ToString () => "Rect(" + Left + ", " + Top + " - " + Right + ", " + Bottom + ")";
 
 		public int Width ()

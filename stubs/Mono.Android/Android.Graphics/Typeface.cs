@@ -19,34 +19,17 @@ namespace Android.Graphics
 
 		public TypefaceStyle Style { get; }
 
-		public bool IsBold => Style.HasFlag (TypefaceStyle.Bold);
-
-		public bool IsItalic => Style.HasFlag (TypefaceStyle.Italic);
-
 		public static Typeface Default { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
-		public static Typeface DefaultBold { get; } = new Typeface ("sans-serif", TypefaceStyle.Bold);
-		public static Typeface SansSerif { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
-		public static Typeface Serif { get; } = new Typeface ("serif", TypefaceStyle.Normal);
-		public static Typeface Monospace { get; } = new Typeface ("monospace", TypefaceStyle.Normal);
 
 		public static Typeface Create (string familyName, [GeneratedEnum] TypefaceStyle style) => new Typeface (familyName ?? "sans-serif", style);
 
 		public static Typeface Create (Typeface family, [GeneratedEnum] TypefaceStyle style) => new Typeface (family?.Family ?? "sans-serif", style);
-
-		public static Typeface DefaultFromStyle ([GeneratedEnum] TypefaceStyle style) => new Typeface ("sans-serif", style);
 
 		/// <summary>A font from the app's assets (the file must be there, as on the device).</summary>
 		public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path)
 		{
 			using (mgr.Open (path)) {
 			}
-			return new Typeface (path, TypefaceStyle.Normal);
-		}
-
-		public static Typeface CreateFromFile (string path)
-		{
-			if (!System.IO.File.Exists (path))
-				throw new Java.Lang.RuntimeException ("Font asset not found " + path);
 			return new Typeface (path, TypefaceStyle.Normal);
 		}
 
@@ -126,8 +109,6 @@ namespace Android.Graphics
 
 		public float TextSize { get; set; } = 12f;
 
-		public float StrokeWidth { get; set; }
-
 		public bool AntiAlias { get; set; }
 
 		public Typeface Typeface { get; private set; }
@@ -143,8 +124,6 @@ namespace Android.Graphics
 		/// <summary>The style set with SetStyle.</summary>
 		public Style PaintStyle { get; private set; }
 
-		public PorterDuffXfermode SetXfermode (PorterDuffXfermode xfermode) => xfermode;
-
 		[Register ("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
 		public sealed partial class Style : Java.Lang.Object
 		{
@@ -153,8 +132,6 @@ namespace Android.Graphics
 			}
 
 			public static Style Fill { get; } = new Style ();
-			public static Style Stroke { get; } = new Style ();
-			public static Style FillAndStroke { get; } = new Style ();
 		}
 	}
 
@@ -180,11 +157,7 @@ namespace Android.Graphics
 			}
 
 			public static Mode Clear { get; } = new Mode ("CLEAR");
-			public static Mode Src { get; } = new Mode ("SRC");
-			public static Mode SrcOver { get; } = new Mode ("SRC_OVER");
 			public static Mode SrcIn { get; } = new Mode ("SRC_IN");
-			public static Mode SrcAtop { get; } = new Mode ("SRC_ATOP");
-			public static Mode Multiply { get; } = new Mode ("MULTIPLY");
 			public static Mode Screen { get; } = new Mode ("SCREEN");
 
 			public override string ToString () => name;

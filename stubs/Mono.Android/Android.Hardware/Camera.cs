@@ -46,13 +46,7 @@ namespace Android.Hardware
 				this.camera = camera;
 			}
 
-			public IList<Size> SupportedPictureSizes => new List<Size> { camera.NewSize (4000, 3000), camera.NewSize (3264, 2448), camera.NewSize (1920, 1080), camera.NewSize (640, 480) };
-
 			public IList<Size> SupportedPreviewSizes => new List<Size> { camera.NewSize (1920, 1080), camera.NewSize (1280, 720), camera.NewSize (640, 480) };
-
-			public Size PictureSize => SupportedPictureSizes [0];
-
-			public Size PreviewSize => SupportedPreviewSizes [0];
 		}
 
 		Size NewSize (int w, int h) => new Size (w, h);

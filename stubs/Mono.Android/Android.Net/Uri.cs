@@ -87,23 +87,9 @@ namespace Android.Net
 
 		public bool IsHierarchical { get; }
 
-		public bool IsRelative => Scheme == null;
-
-		public bool IsAbsolute => Scheme != null;
-
-		public bool IsOpaque => !IsHierarchical;
-
 		public string EncodedAuthority { get; }
 
 		public string Authority => Decode (EncodedAuthority);
-
-		public string UserInfo {
-			get {
-				var a = Authority;
-				int at = a?.LastIndexOf ('@') ?? -1;
-				return at < 0 ? null : a.Substring (0, at);
-			}
-		}
 
 		/// <summary>The host, without user info and port; null when there is no authority.</summary>
 		public string Host {
@@ -144,11 +130,6 @@ namespace Android.Net
 
 		public string Path => Decode (EncodedPath);
 
-		public IList<string> PathSegments =>
-			EncodedPath == null ? new List<string> () : EncodedPath.Split ('/').Where (s => s.Length > 0).Select (Decode).ToList ();
-
-		public string LastPathSegment => PathSegments.LastOrDefault ();
-
 		public string EncodedQuery { get; }
 
 		public string Query => Decode (EncodedQuery);
@@ -166,20 +147,6 @@ namespace Android.Net
 					: new KeyValuePair<string, string> (Decode (part.Substring (0, eq)), Decode (part.Substring (eq + 1)));
 			}
 		}
-
-		public string GetQueryParameter (string key)
-		{
-			if (IsOpaque)
-				throw new NotSupportedException ("This isn't a hierarchical URI.");
-			foreach (var pair in QueryPairs ())
-				if (pair.Key == key)
-					return pair.Value;
-			return null;
-		}
-
-		public IList<string> GetQueryParameters (string key) => QueryPairs ().Where (p => p.Key == key).Select (p => p.Value).ToList ();
-
-		public ICollection<string> QueryParameterNames => QueryPairs ().Select (p => p.Key).Distinct ().ToList ();
 
 		public static string Encode (string s) => s == null ? null : System.Uri.EscapeDataString (s);
 

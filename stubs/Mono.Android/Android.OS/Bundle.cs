@@ -46,21 +46,14 @@ namespace Android.OS
 		}
 
 		public void PutString (string key, string value) => Put (key, value);
-		public void PutStringArray (string key, string[] value) => Put (key, value);
-		public void PutStringArrayList (string key, IList<string> value) => Put (key, value == null ? null : new List<string> (value));
 		public void PutBoolean (string key, bool value) => Put (key, value);
 		public void PutInt (string key, int value) => Put (key, value);
 		public void PutLong (string key, long value) => Put (key, value);
 		public void PutFloat (string key, float value) => Put (key, value);
-		public void PutDouble (string key, double value) => Put (key, value);
-		public void PutCharSequence (string key, Java.Lang.ICharSequence value) => Put (key, value);
-		public void PutBundle (string key, Bundle value) => Put (key, value);
-		public void PutParcelable (string key, IParcelable value) => Put (key, value);
 
 		public string GetString (string key) => Get (key) is Java.Lang.ICharSequence cs ? cs.ToString () : GetValue<string> (key, null);
 		public string GetString (string key, string defaultValue) => GetString (key) ?? defaultValue;
 		public string[] GetStringArray (string key) => GetValue<string[]> (key, null);
-		public IList<string> GetStringArrayList (string key) => GetValue<IList<string>> (key, null);
 		public bool GetBoolean (string key) => GetValue (key, false);
 		public bool GetBoolean (string key, bool defaultValue) => GetValue (key, defaultValue);
 		public int GetInt (string key) => GetValue (key, 0);
@@ -72,8 +65,6 @@ namespace Android.OS
 		public double GetDouble (string key) => GetValue (key, 0d);
 		public double GetDouble (string key, double defaultValue) => GetValue (key, defaultValue);
 		public Java.Lang.ICharSequence GetCharSequence (string key) => Get (key) is string s ? new Java.Lang.String (s) : GetValue<Java.Lang.ICharSequence> (key, null);
-		public Bundle GetBundle (string key) => GetValue<Bundle> (key, null);
-		public Java.Lang.Object GetParcelable (string key) => GetValue<Java.Lang.Object> (key, null);
 
 		public override string ToString () => "Bundle[" + string.Join (", ", values) + "]";
 	}

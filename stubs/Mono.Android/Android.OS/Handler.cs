@@ -62,11 +62,5 @@ namespace Android.OS
 		{
 			Looper.Queue.Remove (m => m.Callback == action);
 		}
-
-		/// <summary>Removes every message this handler posted (the token is not told apart: null removes all).</summary>
-		public void RemoveCallbacksAndMessages (Java.Lang.Object token)
-		{
-			Looper.Queue.Remove (m => ReferenceEquals (m.Token, this) || (token != null && ReferenceEquals (m.Token, token)));
-		}
 	}
 }

@@ -68,11 +68,6 @@ namespace Android.OS
 			Queue.Quit ();
 		}
 
-		public void QuitSafely ()
-		{
-			Queue.Quit ();
-		}
-
 		/// <summary>The main looper is gone (the device stopped): a new device makes a new one.</summary>
 		internal static void ForgetMain (Looper looper)
 		{
@@ -173,11 +168,6 @@ namespace Android.OS
 		{
 			lock (gate)
 				return !running && (messages.Count == 0 || messages [0].Due > Now + withinMillis);
-		}
-
-		/// <summary>When the next message is due (ticks of Now), or null when the queue is empty.</summary>
-		public long? NextDue {
-			get { lock (gate) return messages.Count > 0 ? messages [0].Due : (long?) null; }
 		}
 	}
 }

@@ -51,28 +51,5 @@ namespace Android.Runtime
 			}
 			return null;
 		}
-
-		/// <summary>
-		/// The managed type registered for a Java class name ("pkg/name/Class"), or null.
-		/// </summary>
-		public static Type GetJavaToManagedType (string javaType)
-		{
-			if (javaType == null)
-				return null;
-			int slash = javaType.LastIndexOf ('/');
-			string package = slash < 0 ? "" : javaType.Substring (0, slash);
-			List<Converter<string, Type>> lookups;
-			lock (packagesLock) {
-				if (!packageLookup.TryGetValue (package, out lookups))
-					return null;
-				lookups = new List<Converter<string, Type>> (lookups);
-			}
-			foreach (var lookup in lookups) {
-				var type = lookup (javaType);
-				if (type != null)
-					return type;
-			}
-			return null;
-		}
 	}
 }

@@ -157,8 +157,6 @@ namespace Android.Text
 		}
 
 		public static ISpanned FromHtml (string source, [GeneratedEnum] FromHtmlOptions flags) => FromHtml (source);
-
-		public static string ToHtml (ISpanned text) => text is HtmlSpanned h ? h.Html : System.Net.WebUtility.HtmlEncode (text?.ToString () ?? "");
 	}
 
 	[Flags]

@@ -66,9 +66,6 @@ namespace Android.Util
 	[Register ("android/util/TypedValue", DoNotGenerateAcw = true)]
 	public partial class TypedValue : Java.Lang.Object
 	{
-		public const int ComplexUnitPx = 0;
-		public const int ComplexUnitDip = 1;
-		public const int ComplexUnitSp = 2;
 
 		public int Data { get; set; }
 

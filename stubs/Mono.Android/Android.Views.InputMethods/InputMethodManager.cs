@@ -15,18 +15,6 @@ namespace Android.Views.InputMethods
 			this.device = device;
 		}
 
-		public bool IsActive => device.FocusedView is Android.Widget.EditText;
-
-		public bool IsAcceptingText => device.KeyboardShown;
-
-		public bool ShowSoftInput (View view, [GeneratedEnum] ShowFlags flags)
-		{
-			if (view == null || !view.IsFocused)
-				return false;
-			device.KeyboardShown = true;
-			return true;
-		}
-
 		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, [GeneratedEnum] HideSoftInputFlags flags)
 		{
 			if (windowToken == null)

@@ -23,8 +23,6 @@ namespace Android.Views
 		{
 		}
 
-		public bool IsLongpressEnabled { get; set; } = true;
-
 		public bool OnTouchEvent (MotionEvent ev)
 		{
 			switch (ev.ActionMasked) {

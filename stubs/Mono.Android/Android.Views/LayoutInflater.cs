@@ -59,10 +59,6 @@ namespace Android.Views
 
 		public IFactory2 Factory2 { get; set; }
 
-		public void SetFactory (IFactory factory) => Factory = factory;
-
-		public void SetFactory2 (IFactory2 factory) => Factory2 = factory;
-
 		public static LayoutInflater From (Context context)
 		{
 			return (LayoutInflater) context.GetSystemService (Context.LayoutInflaterService)

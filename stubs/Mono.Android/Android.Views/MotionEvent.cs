@@ -72,20 +72,6 @@ namespace Android.Views
 
 		public float GetY (int pointerIndex) => y;
 
-		public int PointerCount => 1;
-
-		public void SetLocation (float x, float y)
-		{
-			this.x = x;
-			this.y = y;
-		}
-
-		public void OffsetLocation (float deltaX, float deltaY)
-		{
-			x += deltaX;
-			y += deltaY;
-		}
-
 		public void Recycle ()
 		{
 		}

@@ -14,7 +14,6 @@ namespace Android.Views
 {
 	public partial class View
 	{
-		IOnClickListener clickListener;
 		Dictionary<int, Java.Lang.Object> keyedTags;
 		bool attached;
 
@@ -35,10 +34,6 @@ namespace Android.Views
 
 		public virtual bool Selected { get; set; }
 
-		public virtual bool Activated { get; set; }
-
-		public virtual bool Pressed { get; set; }
-
 		public float Alpha { get; set; } = 1f;
 
 		public float TranslationX { get; set; }
@@ -53,19 +48,11 @@ namespace Android.Views
 
 		public float Elevation { get; set; }
 
-		public float PivotX { get; set; }
-
-		public float PivotY { get; set; }
-
 		public OverScrollMode OverScrollMode { get; set; }
 
 		public bool VerticalScrollBarEnabled { get; set; } = true;
 
 		public bool HorizontalScrollBarEnabled { get; set; } = true;
-
-		public bool SoundEffectsEnabled { get; set; } = true;
-
-		public bool HapticFeedbackEnabled { get; set; } = true;
 
 		public bool KeepScreenOn { get; set; }
 
@@ -82,19 +69,6 @@ namespace Android.Views
 		public Java.Lang.Object GetTag (int key) => keyedTags != null && keyedTags.TryGetValue (key, out var tag) ? tag : null;
 
 		public void SetTag (int key, Java.Lang.Object tag) => (keyedTags ??= new Dictionary<int, Java.Lang.Object> ()) [key] = tag;
-
-		public void SetOnClickListener (IOnClickListener l)
-		{
-			clickListener = l;
-			if (l != null)
-				Clickable = true;
-		}
-
-		public void SetLayerType (LayerType layerType, Paint paint)
-		{
-		}
-
-		public virtual void SetPaddingRelative (int start, int top, int end, int bottom) => SetPadding (start, top, end, bottom);
 
 		// Background
 
@@ -144,8 +118,6 @@ namespace Android.Views
 			a?.Cancel ();
 		}
 
-		public ViewPropertyAnimator Animate () => new ViewPropertyAnimator (this);
-
 		// Layout requests: the device lays the window out again after the current message.
 
 		public bool IsLayoutRequested { get; private set; }
@@ -158,8 +130,6 @@ namespace Android.Views
 			else if (Parent == null && attached)
 				Android.App.Device.Current?.ScheduleLayout (this);
 		}
-
-		public void ForceLayout () => IsLayoutRequested = true;
 
 		internal void LayoutDone () => IsLayoutRequested = false;
 
@@ -175,25 +145,6 @@ namespace Android.Views
 			r.Bottom = at [1] + Height;
 			return IsShown && Width > 0 && Height > 0;
 		}
-
-		public bool GetLocalVisibleRect (Rect r)
-		{
-			r.Left = 0;
-			r.Top = 0;
-			r.Right = Width;
-			r.Bottom = Height;
-			return IsShown && Width > 0 && Height > 0;
-		}
-
-		public void GetHitRect (Rect outRect)
-		{
-			outRect.Left = Left;
-			outRect.Top = Top;
-			outRect.Right = Right;
-			outRect.Bottom = Bottom;
-		}
-
-		public void GetDrawingRect (Rect outRect) => GetLocalVisibleRect (outRect);
 
 		public void GetLocationInWindow (int[] location)
 		{
@@ -257,14 +208,6 @@ namespace Android.Views
 			return Id == id ? this : null;
 		}
 
-		public View FindViewWithTag (Java.Lang.Object tag)
-		{
-			foreach (var v in Descendants ())
-				if (v.Tag != null && v.Tag.Equals (tag))
-					return v;
-			return null;
-		}
-
 		/// <summary>The view and its descendants, depth first.</summary>
 		internal IEnumerable<View> Descendants ()
 		{
@@ -289,8 +232,6 @@ namespace Android.Views
 
 		public Android.OS.IBinder WindowToken => attached ? RootView.windowToken ??= new Android.OS.Binder () : null;
 		Android.OS.IBinder windowToken;
-
-		public Android.OS.IBinder ApplicationWindowToken => WindowToken;
 
 		public ViewTreeObserver ViewTreeObserver => RootView.treeObserver ??= new ViewTreeObserver ();
 		ViewTreeObserver treeObserver;
@@ -383,8 +324,6 @@ namespace Android.Views
 
 		// Focus
 
-		public bool IsFocusable => Focusable;
-
 		public virtual bool IsFocused => Android.App.Device.Current?.FocusedView == this;
 
 		public virtual bool HasFocus {
@@ -415,12 +354,6 @@ namespace Android.Views
 				Android.App.Device.Current?.SetFocus (null);
 		}
 
-		public View FindFocus ()
-		{
-			var f = Android.App.Device.Current?.FocusedView;
-			return f != null && HasFocus ? f : null;
-		}
-
 		protected virtual void OnFocusChanged (bool gainFocus, [GeneratedEnum] FocusSearchDirection direction, Rect previouslyFocusedRect)
 		{
 			FocusChange?.Invoke (this, new FocusChangeEventArgs (true, gainFocus));
@@ -435,16 +368,10 @@ namespace Android.Views
 
 		public event EventHandler<TouchEventArgs> Touch;
 
-		IOnTouchListener touchListener;
-
-		public void SetOnTouchListener (IOnTouchListener l) => touchListener = l;
-
 		/// <summary>Hands a touch to the Touch listeners, then (when none took it) to OnTouchEvent.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
 			if (Enabled) {
-				if (touchListener != null && touchListener.OnTouch (this, e))
-					return true;
 				var handler = Touch;
 				if (handler != null) {
 					var args = new TouchEventArgs (true, e);

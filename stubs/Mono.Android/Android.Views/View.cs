@@ -175,10 +175,6 @@ namespace Android.Views
 		{
 		}
 
-		public void PostInvalidate ()
-		{
-		}
-
 		public void PostInvalidateDelayed (long delayMilliseconds)
 		{
 		}
@@ -197,16 +193,12 @@ namespace Android.Views
 		}
 		EventHandler<LongClickEventArgs> longClick;
 
-		public bool HasOnClickListeners => click != null || clickListener != null;
-
 		public virtual bool PerformClick ()
 		{
 			var handler = click;
-			var listener = clickListener;
-			if (handler == null && listener == null)
+			if (handler == null)
 				return false;
-			handler?.Invoke (this, EventArgs.Empty);
-			listener?.OnClick (this);
+			handler (this, EventArgs.Empty);
 			return true;
 		}
 

@@ -35,16 +35,6 @@ namespace Android.Views
 
 		public DescendantFocusability DescendantFocusability { get; set; } = DescendantFocusability.BeforeDescendants;
 
-		public bool ClipChildren { get; private set; } = true;
-
-		public void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
-
-		public bool ClipToPadding { get; private set; } = true;
-
-		public void SetClipToPadding (bool clipToPadding) => ClipToPadding = clipToPadding;
-
-		public bool MotionEventSplittingEnabled { get; set; } = true;
-
 		public View GetChildAt (int index)
 		{
 			return index >= 0 && index < children.Count ? children [index] : null;
@@ -135,14 +125,6 @@ namespace Android.Views
 				RemoveView (child);
 		}
 
-		public virtual void RemoveViewInLayout (View view) => RemoveView (view);
-
-		public virtual void RemoveViews (int start, int count)
-		{
-			for (int i = 0; i < count; i++)
-				RemoveViewAt (start);
-		}
-
 		public virtual void RemoveAllViews ()
 		{
 			foreach (var child in children.ToArray ()) {
@@ -151,8 +133,6 @@ namespace Android.Views
 			}
 			RequestLayout ();
 		}
-
-		public virtual void RemoveAllViewsInLayout () => RemoveAllViews ();
 
 		public virtual void BringChildToFront (View child)
 		{
@@ -179,11 +159,6 @@ namespace Android.Views
 		public virtual bool OnInterceptTouchEvent (MotionEvent ev)
 		{
 			return false;
-		}
-
-		public virtual void RequestDisallowInterceptTouchEvent (bool disallowIntercept)
-		{
-			DisallowIntercept = disallowIntercept;
 		}
 
 		bool DisallowIntercept { get; set; }
@@ -220,13 +195,6 @@ namespace Android.Views
 			child.Measure (
 				GetChildMeasureSpec (parentWidthMeasureSpec, PaddingLeft + PaddingRight + (m?.LeftMargin ?? 0) + (m?.RightMargin ?? 0) + widthUsed, lp == null ? LayoutParams.WrapContent : lp.Width),
 				GetChildMeasureSpec (parentHeightMeasureSpec, PaddingTop + PaddingBottom + (m?.TopMargin ?? 0) + (m?.BottomMargin ?? 0) + heightUsed, lp == null ? LayoutParams.WrapContent : lp.Height));
-		}
-
-		protected virtual void MeasureChildren (int widthMeasureSpec, int heightMeasureSpec)
-		{
-			foreach (var child in children)
-				if (child.Visibility != ViewStates.Gone)
-					MeasureChild (child, widthMeasureSpec, heightMeasureSpec);
 		}
 
 		/// <summary>As a FrameLayout: each child measured inside the padding; the group as big as its biggest child.</summary>
@@ -295,7 +263,6 @@ namespace Android.Views
 		public partial class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int FillParent = -1;
 			public const int WrapContent = -2;
 
 			public LayoutParams (int width, int height)
@@ -362,16 +329,6 @@ namespace Android.Views
 			public int RightMargin { get; set; }
 
 			public int BottomMargin { get; set; }
-
-			public int MarginStart {
-				get => LeftMargin;
-				set => LeftMargin = value;
-			}
-
-			public int MarginEnd {
-				get => RightMargin;
-				set => RightMargin = value;
-			}
 
 			public void SetMargins (int left, int top, int right, int bottom)
 			{

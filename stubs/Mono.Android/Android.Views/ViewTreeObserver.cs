@@ -71,9 +71,6 @@ namespace Android.Views
 		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
 		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
 		public ViewPropertyAnimator Rotation (float value) { view.Rotation = value; return this; }
-		public ViewPropertyAnimator SetDuration (long duration) => this;
-		public ViewPropertyAnimator SetStartDelay (long delay) => this;
-		public ViewPropertyAnimator WithEndAction (Action runnable) { endAction = runnable; return this; }
 
 		public void Start ()
 		{

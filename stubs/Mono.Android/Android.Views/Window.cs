@@ -115,28 +115,12 @@ namespace Android.Views
 
 		public void AddFlags ([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags |= flags;
 
-		public void ClearFlags ([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-
-		public void SetSoftInputMode ([GeneratedEnum] SoftInput mode) => Attributes.SoftInputMode = mode;
-
 		public void SetBackgroundDrawable (Drawable drawable) => Background = drawable;
-
-		public void SetBackgroundDrawableResource (int resId) => Background = Android.App.Device.Current?.Resources.GetDrawable (resId);
 
 		/// <summary>The stand-in's own: the window background set, or null.</summary>
 		public Drawable Background { get; private set; }
 
-		public void SetLayout (int width, int height)
-		{
-			Attributes.Width = width;
-			Attributes.Height = height;
-		}
-
 		public void SetGravity ([GeneratedEnum] GravityFlags gravity) => Attributes.Gravity = gravity;
-
-		public void SetStatusBarColor (Android.Graphics.Color color)
-		{
-		}
 
 		public void SetTitle (Java.Lang.ICharSequence title) => Attributes.Title = title?.ToString ();
 	}
@@ -149,10 +133,6 @@ namespace Android.Views
 		}
 
 		public float Alpha { get; set; } = 1f;
-
-		public float DimAmount { get; set; } = 1f;
-
-		public float ScreenBrightness { get; set; } = -1f;
 
 		public WindowManagerFlags Flags { get; set; }
 
@@ -206,8 +186,6 @@ namespace Android.Views
 
 		public int Height => Metrics.HeightPixels;
 
-		public int DisplayId => 0;
-
 		public SurfaceOrientation Rotation => device.Resources.IsLandscape ? SurfaceOrientation.Rotation90 : SurfaceOrientation.Rotation0;
 
 		public void GetMetrics (Android.Util.DisplayMetrics outMetrics) => outMetrics.SetTo (Metrics);
@@ -219,8 +197,6 @@ namespace Android.Views
 			outSize.X = Metrics.WidthPixels;
 			outSize.Y = Metrics.HeightPixels;
 		}
-
-		public void GetRealSize (Android.Graphics.Point outSize) => GetSize (outSize);
 	}
 
 	public enum SurfaceOrientation

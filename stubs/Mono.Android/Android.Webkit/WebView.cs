@@ -48,8 +48,6 @@ namespace Android.Webkit
 
 		public string Url => current >= 0 ? history [current] : null;
 
-		public string OriginalUrl => Url;
-
 		public string Title { get; private set; }
 
 		public int Progress { get; private set; }
@@ -108,20 +106,7 @@ namespace Android.Webkit
 			});
 		}
 
-		/// <summary>The stand-in's own: a person taps a link in the page; the client may take it over.</summary>
-		public void FollowLink (string url)
-		{
-			if (WebViewClient == null) {
-				global::Android.App.Device.Current?.StartActivity (new Intent (Intent.ActionView, Android.Net.Uri.Parse (url)).AddCategory (Intent.CategoryBrowsable), null, -1, null);
-				return;
-			}
-			if (!WebViewClient.ShouldOverrideUrlLoading (this, url))
-				LoadUrl (url);
-		}
-
 		public bool CanGoBack () => current > 0;
-
-		public bool CanGoForward () => current < history.Count - 1;
 
 		public void GoBack ()
 		{
@@ -131,39 +116,13 @@ namespace Android.Webkit
 			Loaded (Url);
 		}
 
-		public void GoForward ()
-		{
-			if (!CanGoForward ())
-				return;
-			current++;
-			Loaded (Url);
-		}
-
 		public void Reload ()
 		{
 			if (Url != null)
 				Loaded (Url);
 		}
 
-		public void StopLoading ()
-		{
-		}
-
 		public void ClearCache (bool includeDiskFiles)
-		{
-		}
-
-		public void ClearHistory ()
-		{
-			if (current < 0)
-				return;
-			var url = history [current];
-			history.Clear ();
-			history.Add (url);
-			current = 0;
-		}
-
-		public void ClearFormData ()
 		{
 		}
 
@@ -171,32 +130,16 @@ namespace Android.Webkit
 
 		public void OnResume () => IsPaused = false;
 
-		public void PauseTimers ()
-		{
-		}
-
-		public void ResumeTimers ()
-		{
-		}
-
 		public void Destroy ()
 		{
 			IsDestroyed = true;
 			(Parent as ViewGroup)?.RemoveView (this);
 		}
 
-		public void AddJavascriptInterface (Java.Lang.Object @object, string name)
-		{
-		}
-
 		public void EvaluateJavascript (string script, IValueCallback resultCallback)
 		{
 			if (resultCallback != null)
 				Post (() => resultCallback.OnReceiveValue (new Java.Lang.String ("null")));
-		}
-
-		public void SetInitialScale (int scaleInPercent)
-		{
 		}
 	}
 
@@ -216,24 +159,13 @@ namespace Android.Webkit
 		public bool JavaScriptEnabled { get; set; }
 		public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
 		public bool BuiltInZoomControls { get; set; }
-		public bool DisplayZoomControls { get; set; } = true;
 		public bool UseWideViewPort { get; set; }
 		public bool LoadWithOverviewMode { get; set; }
 		public bool SaveFormData { get; set; } = true;
-		public bool DomStorageEnabled { get; set; }
-		public bool DatabaseEnabled { get; set; }
-		public bool AllowFileAccess { get; set; } = true;
-		public bool AllowContentAccess { get; set; } = true;
 		public bool AllowFileAccessFromFileURLs { get; set; }
 		public bool AllowUniversalAccessFromFileURLs { get; set; }
 		public bool MediaPlaybackRequiresUserGesture { get; set; } = true;
-		public bool LoadsImagesAutomatically { get; set; } = true;
-		public bool BlockNetworkImage { get; set; }
-		public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android) AppleWebKit/537.36 (KHTML, like Gecko) Mobile Safari/537.36";
-		public string DefaultTextEncodingName { get; set; } = "UTF-8";
-		public int TextZoom { get; set; } = 100;
 		public CacheModes CacheMode { get; set; } = CacheModes.Default;
-		public MixedContentHandling MixedContentMode { get; set; }
 
 		/// <summary>The stand-in's own: what SetSupportZoom, SetPluginState and SetLayoutAlgorithm set.</summary>
 		public bool SupportZoom { get; private set; } = true;
@@ -246,25 +178,12 @@ namespace Android.Webkit
 
 		public void SetLayoutAlgorithm (LayoutAlgorithm l) => Layout = l;
 
-		public void SetAppCacheEnabled (bool flag)
-		{
-		}
-
-		public void SetGeolocationEnabled (bool flag)
-		{
-		}
-
-		public void SetRenderPriority (RenderPriority priority)
-		{
-		}
-
 		[Register ("android/webkit/WebSettings$PluginState", DoNotGenerateAcw = true)]
 		public sealed partial class PluginState : Java.Lang.Object
 		{
 			readonly string name;
 			PluginState (string name) { this.name = name; }
 			public static PluginState On { get; } = new PluginState ("ON");
-			public static PluginState OnDemand { get; } = new PluginState ("ON_DEMAND");
 			public static PluginState Off { get; } = new PluginState ("OFF");
 			public override string ToString () => name;
 		}
@@ -275,9 +194,7 @@ namespace Android.Webkit
 			readonly string name;
 			LayoutAlgorithm (string name) { this.name = name; }
 			public static LayoutAlgorithm Normal { get; } = new LayoutAlgorithm ("NORMAL");
-			public static LayoutAlgorithm SingleColumn { get; } = new LayoutAlgorithm ("SINGLE_COLUMN");
 			public static LayoutAlgorithm NarrowColumns { get; } = new LayoutAlgorithm ("NARROW_COLUMNS");
-			public static LayoutAlgorithm TextAutosizing { get; } = new LayoutAlgorithm ("TEXT_AUTOSIZING");
 			public override string ToString () => name;
 		}
 
@@ -318,17 +235,11 @@ namespace Android.Webkit
 		{
 		}
 
-		public virtual bool ShouldOverrideUrlLoading (WebView view, string url) => false;
-
 		public virtual void OnPageStarted (WebView view, string url, Bitmap favicon)
 		{
 		}
 
 		public virtual void OnPageFinished (WebView view, string url)
-		{
-		}
-
-		public virtual void OnReceivedError (WebView view, [GeneratedEnum] ClientError errorCode, string description, string failingUrl)
 		{
 		}
 	}
@@ -353,10 +264,6 @@ namespace Android.Webkit
 		}
 
 		public virtual void OnProgressChanged (WebView view, int newProgress)
-		{
-		}
-
-		public virtual void OnReceivedTitle (WebView view, string title)
 		{
 		}
 	}

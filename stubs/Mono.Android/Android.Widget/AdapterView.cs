@@ -1,6 +1,6 @@
 // Stands in for Android.Widget.AdapterView and AdapterView<T> of Mono.Android: a view group whose children come
 // from an adapter. It keeps the adapter, the selected and first visible positions and the item listeners, and
-// raises ItemClick, ItemLongClick and ItemSelected. As the device's lists do on layout, it shows the rows its
+// raises ItemClick and ItemSelected. As the device's lists do on layout, it shows the rows its
 // adapter gives (GetView, with views of the same type reused) from the first visible position on, at most
 // MaxRowsShown of them, made again after the current message whenever the adapter says its data changed; so
 // the rows' views can be found, read and tapped.
@@ -17,7 +17,6 @@ namespace Android.Widget
 	public abstract partial class AdapterView : ViewGroup
 	{
 		public const int InvalidPosition = -1;
-		public const long InvalidRowId = long.MinValue;
 
 		/// <summary>The stand-in's own: how many rows an adapter view shows at once.</summary>
 		public static int MaxRowsShown { get; set; } = 60;
@@ -55,27 +54,11 @@ namespace Android.Widget
 
 		public virtual int FirstVisiblePosition { get; protected set; }
 
-		public virtual int LastVisiblePosition => FirstVisiblePosition + ChildCount - 1;
-
 		public int Count => RawAdapterForDevice?.Count ?? 0;
 
 		public int SelectedItemPosition => selectedPosition;
 
-		public long SelectedItemId => selectedPosition >= 0 && selectedPosition < Count ? RawAdapterForDevice.GetItemId (selectedPosition) : InvalidRowId;
-
 		public Java.Lang.Object SelectedItem => selectedPosition >= 0 && selectedPosition < Count ? RawAdapterForDevice.GetItem (selectedPosition) : null;
-
-		public Java.Lang.Object GetItemAtPosition (int position) => position >= 0 && position < Count ? RawAdapterForDevice.GetItem (position) : null;
-
-		public long GetItemIdAtPosition (int position) => position >= 0 && position < Count ? RawAdapterForDevice.GetItemId (position) : InvalidRowId;
-
-		public int GetPositionForView (View view)
-		{
-			for (View v = view; v != null; v = v.Parent as View)
-				if (v.Parent == this)
-					return FirstVisiblePosition + IndexOfChild (v);
-			return InvalidPosition;
-		}
 
 		public View EmptyView { get; set; }
 
@@ -178,8 +161,6 @@ namespace Android.Widget
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
 
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
-
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
 		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
@@ -191,8 +172,6 @@ namespace Android.Widget
 			set => itemClickListener = value;
 		}
 
-		public void SetOnItemClickListener (IOnItemClickListener listener) => itemClickListener = listener;
-
 		/// <summary>Raises ItemClick as a tap on the item's view does; false when nobody listens.</summary>
 		public virtual bool PerformItemClick (View view, int position, long id)
 		{
@@ -203,17 +182,6 @@ namespace Android.Widget
 			handler?.Invoke (this, new ItemClickEventArgs (this, view, position, id));
 			listener?.OnItemClick (this, view, position, id);
 			return true;
-		}
-
-		/// <summary>The stand-in's own: a long press on an item.</summary>
-		public bool PerformItemLongClick (View view, int position, long id)
-		{
-			var handler = ItemLongClick;
-			if (handler == null)
-				return false;
-			var args = new ItemLongClickEventArgs (true, this, view, position, id);
-			handler (this, args);
-			return args.Handled;
 		}
 
 		/// <summary>Selects a position; ItemSelected (or NothingSelected) is raised when it changes.</summary>
@@ -237,28 +205,6 @@ namespace Android.Widget
 				Position = position;
 				Id = id;
 			}
-
-			public AdapterView Parent { get; private set; }
-
-			public View View { get; private set; }
-
-			public int Position { get; private set; }
-
-			public long Id { get; private set; }
-		}
-
-		public partial class ItemLongClickEventArgs : EventArgs
-		{
-			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id)
-			{
-				Handled = handled;
-				Parent = parent;
-				View = view;
-				Position = position;
-				Id = id;
-			}
-
-			public bool Handled { get; set; }
 
 			public AdapterView Parent { get; private set; }
 

@@ -30,10 +30,6 @@ namespace Android.Widget
 
 		ScaleType scaleType = ScaleType.FitCenter;
 
-		public ScaleType GetScaleType () => scaleType;
-
-		public void SetScaleType (ScaleType scaleType) => this.scaleType = scaleType;
-
 		[Register ("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
 		public sealed partial class ScaleType : Java.Lang.Object
 		{
@@ -45,20 +41,11 @@ namespace Android.Widget
 			}
 
 			public static ScaleType Matrix { get; } = new ScaleType ("MATRIX");
-			public static ScaleType FitXy { get; } = new ScaleType ("FIT_XY");
-			public static ScaleType FitStart { get; } = new ScaleType ("FIT_START");
 			public static ScaleType FitCenter { get; } = new ScaleType ("FIT_CENTER");
-			public static ScaleType FitEnd { get; } = new ScaleType ("FIT_END");
 			public static ScaleType Center { get; } = new ScaleType ("CENTER");
-			public static ScaleType CenterCrop { get; } = new ScaleType ("CENTER_CROP");
-			public static ScaleType CenterInside { get; } = new ScaleType ("CENTER_INSIDE");
 
 			public override string ToString () => name;
 		}
-
-		public bool AdjustViewBounds { get; private set; }
-
-		public void SetAdjustViewBounds (bool adjustViewBounds) => AdjustViewBounds = adjustViewBounds;
 
 		public void SetColorFilter (Color color)
 		{
@@ -71,7 +58,5 @@ namespace Android.Widget
 		public void ClearColorFilter ()
 		{
 		}
-
-		public int ImageAlpha { get; set; } = 255;
 	}
 }

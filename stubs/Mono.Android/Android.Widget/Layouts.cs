@@ -31,8 +31,6 @@ namespace Android.Widget
 		{
 		}
 
-		public GravityFlags ForegroundGravity { get; set; }
-
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => new LayoutParams (LayoutParams.MatchParent, LayoutParams.MatchParent);
 
 		public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new LayoutParams (Context, attrs);
@@ -104,8 +102,6 @@ namespace Android.Widget
 		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
 
 		public float WeightSum { get; set; } = -1;
-
-		public bool BaselineAligned { get; set; } = true;
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => Orientation == Orientation.Horizontal
 			? new LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent)
@@ -245,10 +241,6 @@ namespace Android.Widget
 
 		public void SetGravity ([GeneratedEnum] GravityFlags gravity) => Gravity = gravity;
 
-		public void SetHorizontalGravity ([GeneratedEnum] GravityFlags gravity) => Gravity = (Gravity & GravityFlags.VerticalGravityMask) | gravity;
-
-		public void SetVerticalGravity ([GeneratedEnum] GravityFlags gravity) => Gravity = (Gravity & GravityFlags.HorizontalGravityMask) | gravity;
-
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => new LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 
 		public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new LayoutParams (Context, attrs);
@@ -323,14 +315,6 @@ namespace Android.Widget
 			public void AddRule ([GeneratedEnum] LayoutRules verb) => rules [(int) verb] = -1;
 
 			public void AddRule ([GeneratedEnum] LayoutRules verb, int subject) => rules [(int) verb] = subject;
-
-			public void RemoveRule ([GeneratedEnum] LayoutRules verb) => rules [(int) verb] = 0;
-
-			public int GetRule ([GeneratedEnum] LayoutRules verb) => rules [(int) verb];
-
-			public int[] GetRules () => (int[]) rules.Clone ();
-
-			public bool AlignWithParent { get; set; }
 		}
 	}
 
@@ -378,15 +362,7 @@ namespace Android.Widget
 
 		public bool FillViewport { get; set; }
 
-		public bool SmoothScrollingEnabled { get; set; } = true;
-
 		public void SmoothScrollTo (int x, int y) => ScrollTo (x, y);
-
-		public bool FullScroll ([GeneratedEnum] FocusSearchDirection direction)
-		{
-			ScrollTo (0, direction == FocusSearchDirection.Up ? 0 : Math.Max (0, (GetChildAt (0)?.Height ?? 0) - Height));
-			return true;
-		}
 	}
 
 	[Register ("android/widget/HorizontalScrollView", DoNotGenerateAcw = true)]

@@ -56,17 +56,9 @@ namespace Android.Widget
 
 		public bool IsItemChecked (int position) => checkedPositions.Contains (position);
 
-		public int CheckedItemPosition => ChoiceMode == ChoiceMode.Single && checkedPositions.Count == 1 ? checkedPositions.First () : InvalidPosition;
-
-		public int CheckedItemCount => checkedPositions.Count;
-
 		public void ClearChoices () => checkedPositions.Clear ();
 
-		public bool FastScrollEnabled { get; set; }
-
 		public bool SmoothScrollbarEnabled { get; set; } = true;
-
-		public bool StackFromBottom { get; set; }
 
 		public bool ScrollingCacheEnabled { get; set; } = true;
 
@@ -76,13 +68,7 @@ namespace Android.Widget
 
 		public void SetSelector (Android.Graphics.Drawables.Drawable sel) => Selector = sel;
 
-		public Android.Graphics.Color CacheColorHint { get; set; }
-
 		public void SmoothScrollToPosition (int position) => Scroll (position);
-
-		public void SmoothScrollToPositionFromTop (int position, int offset) => Scroll (position);
-
-		public void SetSelectionFromTop (int position, int y) => Scroll (position);
 
 		void Scroll (int position)
 		{
@@ -181,11 +167,7 @@ namespace Android.Widget
 		{
 		}
 
-		public Android.Graphics.Drawables.Drawable Divider { get; set; }
-
 		public int DividerHeight { get; set; }
-
-		public bool ItemsCanFocus { get; set; }
 
 		readonly List<View> headers = new List<View> ();
 		readonly List<View> footers = new List<View> ();
@@ -193,14 +175,6 @@ namespace Android.Widget
 		public int HeaderViewsCount => headers.Count;
 
 		public int FooterViewsCount => footers.Count;
-
-		public void AddHeaderView (View v) => headers.Add (v);
-
-		public void AddFooterView (View v) => footers.Add (v);
-
-		public bool RemoveHeaderView (View v) => headers.Remove (v);
-
-		public bool RemoveFooterView (View v) => footers.Remove (v);
 
 		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
@@ -267,11 +241,7 @@ namespace Android.Widget
 
 		public int HorizontalSpacing { get; private set; }
 
-		public void SetHorizontalSpacing (int horizontalSpacing) => HorizontalSpacing = horizontalSpacing;
-
 		public int VerticalSpacing { get; private set; }
-
-		public void SetVerticalSpacing (int verticalSpacing) => VerticalSpacing = verticalSpacing;
 
 		public StretchMode StretchMode { get; set; }
 
@@ -351,17 +321,6 @@ namespace Android.Widget
 		}
 
 		public string Prompt { get; set; }
-
-		public Java.Lang.ICharSequence PromptFormatted {
-			get => Prompt == null ? null : new Java.Lang.String (Prompt);
-			set => Prompt = value?.ToString ();
-		}
-
-		public int DropDownWidth { get; set; }
-
-		public int DropDownHorizontalOffset { get; set; }
-
-		public int DropDownVerticalOffset { get; set; }
 	}
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
@@ -411,12 +370,6 @@ namespace Android.Widget
 		{
 			foreach (var o in observers.ToArray ())
 				o.OnChanged ();
-		}
-
-		public virtual void NotifyDataSetInvalidated ()
-		{
-			foreach (var o in observers.ToArray ())
-				o.OnInvalidated ();
 		}
 	}
 
@@ -468,8 +421,6 @@ namespace Android.Widget
 		public Context Context => context;
 
 		public int DropDownViewResource { get; private set; }
-
-		public void SetDropDownViewResource (int resource) => DropDownViewResource = resource;
 
 		public override int Count => items.Count;
 

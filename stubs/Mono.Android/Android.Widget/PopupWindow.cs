@@ -81,23 +81,13 @@ namespace Android.Widget
 
 		public bool Focusable { get; set; }
 
-		public bool Touchable { get; set; } = true;
-
 		public bool OutsideTouchable { get; set; }
-
-		public bool ClippingEnabled { get; set; } = true;
-
-		public int AnimationStyle { get; set; } = -1;
 
 		public float Elevation { get; set; }
 
 		public SoftInput SoftInputMode { get; set; }
 
-		public int InputMethodMode { get; set; }
-
 		public Drawable Background { get; private set; }
-
-		public Drawable BackgroundDrawable => Background;
 
 		public void SetBackgroundDrawable (Drawable background) => Background = background;
 

@@ -68,16 +68,12 @@ namespace Android.Widget
 			}
 		}
 
-		public int SecondaryProgress { get; set; }
-
 		public bool Indeterminate { get; set; }
 
 		/// <summary>On a device the default style gives every progress bar one; here a plain drawable.</summary>
 		public Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; } = new Android.Graphics.Drawables.ColorDrawable ();
 
 		public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; }
-
-		public void IncrementProgressBy (int diff) => Progress += diff;
 
 		/// <summary>Wrapped, a bar is as big as its drawable (the plain one has no size) with its padding.</summary>
 		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
@@ -206,10 +202,6 @@ namespace Android.Widget
 
 		public event EventHandler Prepared;
 
-		public event EventHandler Completion;
-
-		public event EventHandler<Android.Media.MediaPlayer.ErrorEventArgs> Error;
-
 		public void SetVideoURI (Android.Net.Uri uri)
 		{
 			VideoUri = uri;
@@ -219,10 +211,6 @@ namespace Android.Widget
 				Post (() => Prepared?.Invoke (this, EventArgs.Empty));
 		}
 
-		public void SetVideoPath (string path) => SetVideoURI (path == null ? null : Android.Net.Uri.Parse (path));
-
-		public void SetMediaController (MediaController controller) => MediaController = controller;
-
 		/// <summary>The stand-in's own: the media controller set, or null.</summary>
 		public MediaController MediaController { get; private set; }
 
@@ -231,16 +219,6 @@ namespace Android.Widget
 		public void Pause () => IsPlaying = false;
 
 		public void Resume () => IsPlaying = VideoUri != null;
-
-		public void SeekTo (int msec) => CurrentPosition = Math.Max (0, msec);
-
-		public void StopPlayback ()
-		{
-			IsPlaying = false;
-			Completion?.Invoke (this, EventArgs.Empty);
-		}
-
-		public bool CanPause () => true;
 	}
 
 	[Register ("android/widget/MediaController", DoNotGenerateAcw = true)]
@@ -256,34 +234,9 @@ namespace Android.Widget
 
 		public View Anchor { get; private set; }
 
-		public void SetAnchorView (View view) => Anchor = view;
-
 		public void Show () => Visibility = ViewStates.Visible;
 
 		public void Hide () => Visibility = ViewStates.Gone;
-	}
-}
-
-namespace Android.Media
-{
-	[Register ("android/media/MediaPlayer", DoNotGenerateAcw = true)]
-	public partial class MediaPlayer : Java.Lang.Object
-	{
-		public partial class ErrorEventArgs : EventArgs
-		{
-			public ErrorEventArgs (bool handled, MediaPlayer mp, int what, int extra)
-			{
-				Handled = handled;
-				Mp = mp;
-				What = what;
-				Extra = extra;
-			}
-
-			public bool Handled { get; set; }
-			public MediaPlayer Mp { get; }
-			public int What { get; }
-			public int Extra { get; }
-		}
 	}
 }
 

@@ -239,46 +239,20 @@ namespace Android.Widget
 
 		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
-		public void AddTextChangedListener (ITextWatcher watcher) => watchers.Add (watcher);
-
-		public void RemoveTextChangedListener (ITextWatcher watcher) => watchers.Remove (watcher);
-
 		readonly List<IInputFilter> filters = new List<IInputFilter> ();
-
-		public void SetFilters (IInputFilter[] filters)
-		{
-			this.filters.Clear ();
-			if (filters != null)
-				this.filters.AddRange (filters);
-		}
-
-		public IInputFilter[] GetFilters () => filters.ToArray ();
 
 		public int Length () => text.Length ();
 
 		public string Hint { get; set; }
-
-		public Java.Lang.ICharSequence HintFormatted {
-			get => Hint == null ? null : new Java.Lang.String (Hint);
-			set => Hint = value?.ToString ();
-		}
-
-		public void SetHint (int resid) => Hint = Resources.GetString (resid);
 
 		// Appearance
 
 		/// <summary>The stand-in's own: the text colour set, or null (the theme's).</summary>
 		public Color? TextColor { get; private set; }
 
-		public Color CurrentTextColor => TextColor ?? Color.Black;
-
 		public void SetTextColor (Color color) => TextColor = color;
 
 		public void SetTextColor (Android.Content.Res.ColorStateList colors) => TextColor = colors?.DefaultColor;
-
-		public void SetHintTextColor (Color color) => HintTextColor = color;
-
-		public Color? HintTextColor { get; private set; }
 
 		/// <summary>The text size in pixels.</summary>
 		public float TextSize {
@@ -322,35 +296,7 @@ namespace Android.Widget
 
 		public void SetLines (int lines) => MaxLines = lines;
 
-		public void SetMinLines (int minlines)
-		{
-		}
-
-		public TextUtils.TruncateAt Ellipsize { get; set; }
-
 		public void SetMinWidth (int minpixels) => SetMinimumWidth (minpixels);
-
-		public void SetMaxWidth (int maxpixels)
-		{
-		}
-
-		public void SetMinHeight (int minpixels) => SetMinimumHeight (minpixels);
-
-		public void SetTextIsSelectable (bool selectable)
-		{
-		}
-
-		public bool AllCaps { get; private set; }
-
-		public void SetAllCaps (bool allCaps) => AllCaps = allCaps;
-
-		public void SetLineSpacing (float add, float mult)
-		{
-		}
-
-		public void SetShadowLayer (float radius, float dx, float dy, Color color)
-		{
-		}
 
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 
@@ -381,23 +327,13 @@ namespace Android.Widget
 
 		public void SetCompoundDrawablesRelativeWithIntrinsicBounds (Drawable start, Drawable top, Drawable end, Drawable bottom) => SetCompoundDrawablesWithIntrinsicBounds (start, top, end, bottom);
 
-		public void SetCompoundDrawables (Drawable left, Drawable top, Drawable right, Drawable bottom) => SetCompoundDrawablesWithIntrinsicBounds (left, top, right, bottom);
-
-		public int CompoundDrawablePadding { get; set; }
-
 		// The IME action key
 
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
-		IOnEditorActionListener editorActionListener;
-
-		public void SetOnEditorActionListener (IOnEditorActionListener l) => editorActionListener = l;
-
 		/// <summary>The action key of the keyboard was pressed: listeners are told; true when one handled it.</summary>
 		public virtual bool OnEditorAction ([GeneratedEnum] ImeAction actionCode)
 		{
-			if (editorActionListener != null && editorActionListener.OnEditorAction (this, actionCode, null))
-				return true;
 			var handler = EditorAction;
 			if (handler == null)
 				return false;

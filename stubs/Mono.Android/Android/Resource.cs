@@ -26,16 +26,13 @@ namespace Android
 			public const int List = 16908298;
 			public const int Message = 16908299;
 			public const int Progress = 16908301;
-			public const int Summary = 16908304;
 			public const int Text1 = 16908308;
-			public const int Text2 = 16908309;
 			public const int Title = 16908310;
 		}
 
 		public sealed partial class Layout
 		{
 			public const int SimpleListItem1 = 17367043;
-			public const int SimpleListItem2 = 17367044;
 			public const int SimpleSpinnerDropDownItem = 17367049;
 			public const int SimpleSpinnerItem = 17367048;
 			public const int SelectDialogItem = 17367057;
@@ -43,10 +40,6 @@ namespace Android
 
 		public sealed partial class Style
 		{
-			public const int ThemeBlackNoTitleBarFullscreen = 16973831;
-			public const int ThemeDeviceDefaultLightDialogAlert = 16974545;
-			public const int ThemeHoloLightDialog = 16973939;
-			public const int ThemeMaterialLightDialogAlert = 16974394;
 		}
 
 		public sealed partial class Color
@@ -58,7 +51,6 @@ namespace Android
 
 		public sealed partial class Attribute
 		{
-			public const int SelectableItemBackground = 16843534;
 			public const int TextColor = 16842904;
 			public const int TextSize = 16842901;
 		}

@@ -31,19 +31,7 @@ namespace Java.IO
 
 		public bool Exists () => System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path);
 
-		public bool IsDirectory => System.IO.Directory.Exists (Path);
-
-		public bool IsFile => System.IO.File.Exists (Path);
-
 		public long Length () => System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0;
-
-		public bool Mkdirs ()
-		{
-			if (System.IO.Directory.Exists (Path))
-				return false;
-			System.IO.Directory.CreateDirectory (Path);
-			return true;
-		}
 
 		public bool Delete ()
 		{

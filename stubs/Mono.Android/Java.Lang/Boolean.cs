@@ -18,8 +18,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public bool BooleanValue () => value;
-
 		public override bool Equals (object obj) => obj is Boolean other && other.value == value;
 
 		public override int GetHashCode () => value ? 1 : 0;

@@ -48,7 +48,5 @@ namespace Java.Lang
 
 	public static partial class StringExtensions
 	{
-		/// <summary>Wraps a managed string as a Java char sequence (null stays null).</summary>
-		public static ICharSequence ToJavaString (this string value) => value == null ? null : new String (value);
 	}
 }

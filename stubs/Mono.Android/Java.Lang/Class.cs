@@ -17,8 +17,6 @@ namespace Java.Lang
 
 		public string Name => ManagedType.FullName;
 
-		public string SimpleName => ManagedType.Name;
-
 		public static Class FromType (System.Type type) => new Class (type ?? throw new ArgumentNullException (nameof (type)));
 
 		public override string ToString () => "class " + Name;

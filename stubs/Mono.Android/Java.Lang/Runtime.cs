@@ -16,18 +16,9 @@ namespace Java.Lang
 		public static Runtime GetRuntime () => runtime;
 
 		public int AvailableProcessors () => Environment.ProcessorCount;
-
-		public long MaxMemory () => GC.GetGCMemoryInfo ().TotalAvailableMemoryBytes;
-
-		public long TotalMemory () => GC.GetTotalMemory (false);
-
-		public long FreeMemory () => Math.Max (0, MaxMemory () - TotalMemory ());
 	}
 
 	public static partial class JavaSystem
 	{
-		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
-
-		public static void Gc () => GC.Collect ();
 	}
 }

@@ -30,15 +30,5 @@ namespace OkHttp.Okio
 				throw new ArgumentNullException(nameof(stream));
 			return new StreamSource(stream);
 		}
-
-		/// <summary>
-		/// A sink writing to the stream; closing it closes the stream.
-		/// </summary>
-		public static ISink Sink(Stream stream)
-		{
-			if (stream == null)
-				throw new ArgumentNullException(nameof(stream));
-			return new StreamSink(stream);
-		}
 	}
 }

@@ -24,8 +24,6 @@ namespace Android.Graphics.Drawables
 		public void ClearColorFilter () => ColorFilter = null;
 
 		public virtual int Alpha { get; set; } = 255;
-
-		public virtual void SetAlpha (int alpha) => Alpha = alpha;
 	}
 
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]

@@ -19,7 +19,6 @@ namespace Android.Views.Animations
 	{
 		public const int Infinite = -1;
 
-		IAnimationListener listener;
 		View target;
 
 		protected Animation ()
@@ -40,10 +39,6 @@ namespace Android.Views.Animations
 
 		public bool FillAfter { get; set; }
 
-		public bool FillBefore { get; set; } = true;
-
-		public bool FillEnabled { get; set; }
-
 		public int RepeatCount { get; set; }
 
 		public RepeatMode RepeatMode { get; set; } = RepeatMode.Restart;
@@ -58,29 +53,17 @@ namespace Android.Views.Animations
 
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
-		public event EventHandler<AnimationRepeatEventArgs> AnimationRepeat;
-
-		public void SetAnimationListener (IAnimationListener listener) => this.listener = listener;
-
-		public void SetInterpolator (Context context, int resID)
-		{
-		}
-
 		public virtual void Initialize (int width, int height, int parentWidth, int parentHeight)
 		{
 		}
 
 		public virtual bool WillChangeBounds () => true;
 
-		public virtual bool WillChangeTransformationMatrix () => true;
-
 		protected virtual void ApplyTransformation (float interpolatedTime, Transformation t)
 		{
 		}
 
 		public void Start () => HasStarted = false;
-
-		public void StartNow () => HasStarted = false;
 
 		public virtual void Reset ()
 		{
@@ -101,7 +84,6 @@ namespace Android.Views.Animations
 			HasStarted = true;
 			HasEnded = false;
 			Initialize (view.Width, view.Height, (view.Parent as View)?.Width ?? 0, (view.Parent as View)?.Height ?? 0);
-			listener?.OnAnimationStart (this);
 			AnimationStart?.Invoke (this, new AnimationStartEventArgs (this));
 			if (RepeatCount == Infinite)
 				return;
@@ -118,7 +100,6 @@ namespace Android.Views.Animations
 			if (HasEnded || !HasStarted)
 				return;
 			HasEnded = true;
-			listener?.OnAnimationEnd (this);
 			AnimationEnd?.Invoke (this, new AnimationEndEventArgs (this));
 		}
 
@@ -302,8 +283,6 @@ namespace Android.Views.Animations
 
 	public static partial class AnimationUtils
 	{
-		public static long CurrentAnimationTimeMillis () => Environment.TickCount64;
-
 		/// <summary>The animation of an anim resource: the app's anim/*.xml, or the framework's fades.</summary>
 		public static Animation LoadAnimation (Context context, int id)
 		{
