@@ -64,7 +64,7 @@ namespace DocumentApp.Tests.Jobs
         }
 
         [Fact]
-        public void Read_OpensOnPageOne_WithThePageCount_TurnsToPageThreeAndBack()
+        public void Read_OpensOnPageOne_WithThePageCount_TurnsToPageThreeAndBack_AndTheSliderPicksAPage()
         {
             using (var run = StartWithDownloadedCatalogue())
             {
@@ -81,11 +81,16 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Swipe("pdfView", 300, 0));
                 Assert.Equal(1, viewer.CurrentPage);
                 Assert.Equal("Page 1 Page from 3", PageLabel(run));
+
+                // The slider counts from 0.
+                run.Do(d => d.Run(() => ((SeekBar)d.FindView("pageSlider")).SetProgressFromUser(1)));
+                Assert.Equal(2, viewer.CurrentPage);
+                Assert.Equal("Page 2 Page from 3", PageLabel(run));
             }
         }
 
         [Fact]
-        public void Phone_ReadsAndBookmarksAPage_AndItsOverviewOpensTheBookmarkAtItsPage()
+        public void Phone_ReadsAndBookmarksAPage_ItsOverviewOpensTheBookmarkAtItsPage_AndThePageButtonRemovesIt()
         {
             using (var run = StartWithDownloadedCatalogue(phone: true))
             {
@@ -107,6 +112,9 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Tap("bookmarkThumbnail"));
                 viewer = ((PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl;
                 Assert.Equal(3, viewer.CurrentPage);
+
+                run.Do(d => d.Tap("bookmarkImageView"));
+                Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
             }
         }
 
@@ -294,6 +302,35 @@ namespace DocumentApp.Tests.Jobs
 
                 TapBookmark(run, 0);
                 run.Do(d => d.Tap("deleteSelectedButton"));
+                run.Do(d => d.Tap("android:button1"));
+                Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
+                Assert.Null(run.ViewModel<BookmarksViewModel>());
+            }
+        }
+
+        [Fact]
+        public void Overview_DeletesAWholeFolder_ThenAllBookmarksOfADocument_AndCloses()
+        {
+            using (var run = StartWithDownloadedCatalogue())
+            {
+                OpenCatalogue(run);
+                var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+                run.Do(d => d.Tap("closeButton"));
+                run.Do(d => d.Tap("showAllButton"));
+                run.Do(d => d.Tap("bookmarksButton"));
+                var overview = run.ViewModel<BookmarksViewModel>();
+
+                run.Do(d => d.Tap("selectBookmarkFolderButton"));
+                run.Do(d => d.ClickItem("bookmarkFoldersList", 0));
+                run.Do(d => d.Tap("btnTrash"));
+                run.Do(d => d.Tap("btnDeleteAll"));
+                run.Do(d => d.Tap("android:button1"));
+                Assert.DoesNotContain(Mvx.Resolve<IBookmarkFolderRepository>().GetAllAsync().Result, f => f.Name == "Tour");
+                Assert.Equal(new[] { ids[0] }, Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result.Select(b => b.Id).ToArray());
+                Assert.Equal("My Favorites", overview.SelectedFolder);
+
+                run.Do(d => d.Tap("btnTrash"));
+                run.Do(d => d.Tap("btnDelete"));
                 run.Do(d => d.Tap("android:button1"));
                 Assert.Empty(Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result);
                 Assert.Null(run.ViewModel<BookmarksViewModel>());
