@@ -247,6 +247,17 @@ namespace DocumentApp.Tests.Jobs
             }
         }
 
+        /// <summary>The bookmarks of <see cref="BookmarkPageTwoByName_ThenPageOneIntoANewFolder"/>, then the overview, from the grid.</summary>
+        private static int[] OpenTheOverviewOnABookmarkInEachOfTwoFolders(AppRun run)
+        {
+            OpenCatalogue(run);
+            var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+            run.Do(d => d.Tap("closeButton"));
+            run.Do(d => d.Tap("showAllButton"));
+            run.Do(d => d.Tap("bookmarksButton"));
+            return ids;
+        }
+
         /// <summary>The button of that id in the popup in front (the overview has one of the same id).</summary>
         private static void TapInFrontPopup(AppRun run, string idName)
         {
@@ -264,11 +275,7 @@ namespace DocumentApp.Tests.Jobs
         {
             using (var run = StartWithDownloadedCatalogue())
             {
-                OpenCatalogue(run);
-                var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
-                run.Do(d => d.Tap("closeButton"));
-                run.Do(d => d.Tap("showAllButton"));
-                run.Do(d => d.Tap("bookmarksButton"));
+                var ids = OpenTheOverviewOnABookmarkInEachOfTwoFolders(run);
 
                 var overview = run.ViewModel<BookmarksViewModel>();
                 Assert.NotNull(overview);
@@ -313,11 +320,7 @@ namespace DocumentApp.Tests.Jobs
         {
             using (var run = StartWithDownloadedCatalogue())
             {
-                OpenCatalogue(run);
-                var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
-                run.Do(d => d.Tap("closeButton"));
-                run.Do(d => d.Tap("showAllButton"));
-                run.Do(d => d.Tap("bookmarksButton"));
+                var ids = OpenTheOverviewOnABookmarkInEachOfTwoFolders(run);
                 var overview = run.ViewModel<BookmarksViewModel>();
 
                 run.Do(d => d.Tap("selectBookmarkFolderButton"));
