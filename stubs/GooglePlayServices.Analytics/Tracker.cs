@@ -17,8 +17,6 @@ namespace Android.Gms.Analytics
 			_fields["&tid"] = trackingId;
 		}
 
-		public string ScreenName => Get("&cd");
-
 		/// <summary>
 		/// Whether uncaught exceptions are reported as hits, as last set.
 		/// </summary>
@@ -71,12 +69,6 @@ namespace Android.Gms.Analytics
 				lock (_gate)
 					return _hits.ToArray();
 			}
-		}
-
-		string Get(string field)
-		{
-			lock (_gate)
-				return _fields.TryGetValue(field, out var value) ? value : null;
 		}
 
 		void Set(string field, string value)

@@ -46,11 +46,6 @@ namespace OkHttp
 			return _type;
 		}
 
-		public string Subtype()
-		{
-			return _subtype;
-		}
-
 		/// <summary>
 		/// The encoding the charset parameter names, or null when there is none or it is unknown.
 		/// </summary>

@@ -28,14 +28,6 @@ namespace OkHttp
 			return _method;
 		}
 
-		/// <summary>
-		/// The last value of the header, or null.
-		/// </summary>
-		public string Header(string name)
-		{
-			return _headers.LastOrDefault(h => string.Equals(h.Key, name, StringComparison.OrdinalIgnoreCase)).Value;
-		}
-
 		public IReadOnlyList<KeyValuePair<string, string>> Headers()
 		{
 			return _headers;
@@ -63,26 +55,11 @@ namespace OkHttp
 				return this;
 			}
 
-			/// <summary>
-			/// Sets the header, in place of any value it had.
-			/// </summary>
-			public Builder Header(string name, string value)
-			{
-				RemoveHeader(name);
-				return AddHeader(name, value);
-			}
-
 			public Builder AddHeader(string name, string value)
 			{
 				if (string.IsNullOrEmpty(name))
 					throw new ArgumentException("name is empty", nameof(name));
 				HeaderValues.Add(new KeyValuePair<string, string>(name, value ?? throw new ArgumentNullException(nameof(value))));
-				return this;
-			}
-
-			Builder RemoveHeader(string name)
-			{
-				HeaderValues.RemoveAll(h => string.Equals(h.Key, name, StringComparison.OrdinalIgnoreCase));
 				return this;
 			}
 

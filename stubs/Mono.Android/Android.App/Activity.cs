@@ -54,8 +54,6 @@ namespace Android.App
 
 		public bool IsFinishing { get; internal set; }
 
-		public bool IsDestroyed => LifecycleState == ActivityState.Destroyed;
-
 		public virtual Window Window => window ??= new Window (this);
 
 		public IWindowManager WindowManager => Device.WindowManager;
@@ -80,8 +78,6 @@ namespace Android.App
 				Device.OrientationRequested (this, value);
 			}
 		}
-
-		public ComponentName ComponentName => new ComponentName (this, GetType ());
 
 		// Lifecycle: the device calls these in Android's order.
 
@@ -132,10 +128,6 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnRestoreInstanceState (Bundle savedInstanceState)
-		{
-		}
-
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data)
 		{
 		}
@@ -145,10 +137,6 @@ namespace Android.App
 		}
 
 		public virtual void OnLowMemory ()
-		{
-		}
-
-		public virtual void OnAttachedToWindow ()
 		{
 		}
 
@@ -215,12 +203,6 @@ namespace Android.App
 			Window.SetContentView (view);
 		}
 
-		public virtual void AddContentView (View view, ViewGroup.LayoutParams @params)
-		{
-			view.LayoutParameters = @params;
-			Window.AddContentView (view);
-		}
-
 		public View FindViewById (int id)
 		{
 			return Window.FindViewById (id);
@@ -253,31 +235,9 @@ namespace Android.App
 			StartActivityForResult (new Intent (this, activityType), requestCode);
 		}
 
-		public void SetResult ([GeneratedEnum] Result resultCode)
-		{
-			ResultCode = resultCode;
-			ResultData = null;
-		}
-
-		public void SetResult ([GeneratedEnum] Result resultCode, Intent data)
-		{
-			ResultCode = resultCode;
-			ResultData = data;
-		}
-
 		public virtual void Finish ()
 		{
 			Device.Finish (this);
-		}
-
-		public bool MoveTaskToBack (bool nonRoot)
-		{
-			return Device.MoveTaskToBack ();
-		}
-
-		public virtual void Recreate ()
-		{
-			Device.Recreate (this);
 		}
 
 		public void OverridePendingTransition (int enterAnim, int exitAnim)

@@ -297,67 +297,6 @@ namespace Android.App
 			Destroy (activity);
 		}
 
-		/// <summary>The task goes behind the home screen: the top activity pauses and stops.</summary>
-		internal bool MoveTaskToBack ()
-		{
-			Post (() => {
-				var top = stack.LastOrDefault ();
-				if (top == null || top.LifecycleState != ActivityState.Resumed)
-					return;
-				top.PerformPause ();
-				top.PerformSaveInstanceState (new Bundle ());
-				top.PerformStop ();
-				top.LifecycleState = ActivityState.Stopped;
-			});
-			return true;
-		}
-
-		/// <summary>The user comes back to the app (from the home screen or another app): the top activity resumes.</summary>
-		public void BringToFront ()
-		{
-			Run (() => {
-				var top = stack.LastOrDefault ();
-				if (top == null || top.LifecycleState == ActivityState.Resumed)
-					return;
-				if (top.LifecycleState == ActivityState.Stopped) {
-					top.PerformRestart ();
-					top.PerformStart ();
-				}
-				top.PerformResume ();
-				top.LifecycleState = ActivityState.Resumed;
-			});
-		}
-
-		internal void Recreate (Activity activity)
-		{
-			Post (() => {
-				int index = stack.IndexOf (activity);
-				if (index < 0)
-					return;
-				var state = new Bundle ();
-				if (activity.LifecycleState == ActivityState.Resumed) {
-					activity.PerformPause ();
-					activity.LifecycleState = ActivityState.Paused;
-				}
-				activity.PerformSaveInstanceState (state);
-				activity.PerformStop ();
-				activity.LifecycleState = ActivityState.Stopped;
-				CloseWindowsOf (activity);
-				activity.PerformDestroy ();
-				activity.LifecycleState = ActivityState.Destroyed;
-				var fresh = (Activity) Activator.CreateInstance (activity.GetType (), true);
-				fresh.Attach (new DeviceContext ());
-				fresh.Intent = activity.Intent;
-				fresh.NoHistory = activity.NoHistory;
-				stack [index] = fresh;
-				fresh.PerformCreate (state);
-				fresh.PerformStart ();
-				fresh.PerformResume ();
-				fresh.LifecycleState = ActivityState.Resumed;
-				fresh.Window.Attached ();
-			});
-		}
-
 		// Orientation
 
 		internal void OrientationRequested (Activity activity, ScreenOrientation orientation)

@@ -113,8 +113,6 @@ namespace Android.App
 
 		public DeviceOptions Options { get; }
 
-		public DeviceFormFactor FormFactor => Options.FormFactor;
-
 		/// <summary>The folder the app's data lives under.</summary>
 		public string DataRoot { get; }
 
@@ -167,9 +165,6 @@ namespace Android.App
 		/// <summary>Intents the app started that another app on the device handles (browser, mail ...), in order.</summary>
 		public IReadOnlyList<Intent> SentIntents { get { lock (gate) return sentIntents.ToList (); } }
 
-		/// <summary>Broadcasts the app sent.</summary>
-		public IReadOnlyList<Intent> Broadcasts { get { lock (gate) return broadcasts.ToList (); } }
-
 		/// <summary>Exceptions the app let escape on the UI thread (each would have crashed the app on a device).</summary>
 		public IReadOnlyList<Exception> Crashes { get { lock (gate) return crashes.ToList (); } }
 
@@ -185,12 +180,6 @@ namespace Android.App
 			lock (gate)
 				sentIntents.Add (intent);
 			Android.Util.Log.Info ("ActivityManager", "START " + intent + " (another app)");
-		}
-
-		internal void SendBroadcast (Intent intent)
-		{
-			lock (gate)
-				broadcasts.Add (intent);
 		}
 
 		// The UI thread

@@ -50,7 +50,6 @@ namespace Android.App
 		public Dialog (Context context, int themeResId)
 		{
 			Context = context ?? throw new ArgumentNullException (nameof (context));
-			ThemeResId = themeResId;
 		}
 
 		protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -58,8 +57,6 @@ namespace Android.App
 		}
 
 		public Context Context { get; }
-
-		public int ThemeResId { get; }
 
 		public Window Window => window ??= new Window (Context);
 
@@ -69,15 +66,7 @@ namespace Android.App
 
 		public bool Cancelable { get; private set; } = true;
 
-		public Activity OwnerActivity => Context as Activity;
-
 		public string Title { get; private set; }
-
-		public event EventHandler DismissEvent;
-
-		public event EventHandler CancelEvent;
-
-		public event EventHandler ShowEvent;
 
 		bool created;
 
@@ -126,12 +115,6 @@ namespace Android.App
 			IsShowing = true;
 			Device.Current?.AddLayer (this);
 			Window.Attached ();
-			ShowEvent?.Invoke (this, EventArgs.Empty);
-		}
-
-		public virtual void Hide ()
-		{
-			Device.Current?.RemoveLayer (this);
 		}
 
 		public virtual void Dismiss ()
@@ -142,13 +125,11 @@ namespace Android.App
 			Device.Current?.RemoveLayer (this);
 			Window.Detached ();
 			OnStop ();
-			DismissEvent?.Invoke (this, EventArgs.Empty);
 		}
 
 		public virtual void Cancel ()
 		{
 			if (IsShowing)
-				CancelEvent?.Invoke (this, EventArgs.Empty);
 			Dismiss ();
 		}
 
@@ -212,8 +193,6 @@ namespace Android.App
 			itemsHandler = handler;
 		}
 
-		public ListView ListView => listView;
-
 		protected override void OnCreate (Android.OS.Bundle savedInstanceState)
 		{
 			var root = new LinearLayout (Context) { Orientation = Orientation.Vertical };
@@ -263,8 +242,6 @@ namespace Android.App
 			EventHandler<DialogClickEventArgs> itemsHandler;
 			readonly string[] buttonTexts = new string [3];
 			readonly EventHandler<DialogClickEventArgs>[] buttonHandlers = new EventHandler<DialogClickEventArgs> [3];
-			EventHandler dismissHandler;
-			View view;
 
 			public Builder (Context context) : this (context, 0)
 			{
@@ -287,8 +264,6 @@ namespace Android.App
 			public Builder SetMessage (Java.Lang.ICharSequence message) { this.message = message?.ToString (); return this; }
 			public Builder SetMessage (int messageId) { message = Context.Resources.GetString (messageId); return this; }
 			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
-			public Builder SetView (View view) { this.view = view; return this; }
-			public Builder SetView (int layoutResId) { view = LayoutInflater.From (Context).Inflate (layoutResId, null); return this; }
 
 			Builder Button (int index, string text, EventHandler<DialogClickEventArgs> handler)
 			{
@@ -301,8 +276,6 @@ namespace Android.App
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (0, Context.Resources.GetString (textId), handler);
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (1, text, handler);
 			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (1, Context.Resources.GetString (textId), handler);
-			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (2, text, handler);
-			public Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (2, Context.Resources.GetString (textId), handler);
 
 			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
 			{
@@ -316,8 +289,6 @@ namespace Android.App
 
 			public Builder SetItems (int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems (Context.Resources.GetStringArray (itemsId), handler);
 
-			public Builder SetOnDismissListener (EventHandler handler) { dismissHandler = handler; return this; }
-
 			public AlertDialog Create ()
 			{
 				var dialog = new AlertDialog (Context, ThemeResId);
@@ -330,10 +301,6 @@ namespace Android.App
 						dialog.SetButton (-i - 1, buttonTexts [i], buttonHandlers [i]);
 				if (items != null)
 					dialog.SetItems (items, itemsHandler);
-				if (dismissHandler != null)
-					dialog.DismissEvent += dismissHandler;
-				if (view != null)
-					dialog.customView = view;
 				return dialog;
 			}
 
@@ -342,19 +309,6 @@ namespace Android.App
 				var dialog = Create ();
 				dialog.Show ();
 				return dialog;
-			}
-		}
-
-		View customView;
-
-		public void SetView (View view) => customView = view;
-
-		public override void Show ()
-		{
-			base.Show ();
-			if (customView != null && customView.Parent == null) {
-				var root = (ViewGroup) Window.ContentView;
-				root.AddView (customView, root.ChildCount - (buttons [0] != null || buttons [1] != null || buttons [2] != null ? 1 : 0));
 			}
 		}
 	}

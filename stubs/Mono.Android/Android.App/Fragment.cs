@@ -41,11 +41,7 @@ namespace Android.App
 
 		public bool IsResumed { get; internal set; }
 
-		public FragmentManager FragmentManager => Activity?.FragmentManager;
-
 		public Android.Content.Res.Resources Resources => Activity?.Resources;
-
-		public string GetString (int resId) => Resources.GetString (resId);
 
 		public static Fragment Instantiate (Context context, string fname) => Instantiate (context, fname, null);
 
@@ -108,13 +104,6 @@ namespace Android.App
 		{
 		}
 
-		public virtual void OnSaveInstanceState (Bundle outState)
-		{
-		}
-
-		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
-		{
-		}
 	}
 
 	[Register ("android/app/FragmentManager", DoNotGenerateAcw = true)]

@@ -71,11 +71,8 @@ namespace Android.OS
 
 			internal WakeLock (WakeLockFlags flags, string tag)
 			{
-				Flags = flags;
 				Tag = tag;
 			}
-
-			public WakeLockFlags Flags { get; }
 
 			public string Tag { get; }
 
@@ -114,8 +111,6 @@ namespace Android.OS
 
 		public static string Manufacturer => Options.Manufacturer;
 
-		public static string Model => Options.Model;
-
 		public static string Hardware => Options.Hardware;
 
 		public static string Brand => Options.Manufacturer;
@@ -128,9 +123,6 @@ namespace Android.OS
 		{
 			public static BuildVersionCodes SdkInt => (BuildVersionCodes) Options.SdkInt;
 
-			public static string Release => ((int) SdkInt >= 28 ? "9" : "8.0");
-
-			public static string Sdk => Options.SdkInt.ToString ();
 		}
 	}
 
@@ -181,8 +173,6 @@ namespace Android.Net
 		}
 
 		public bool IsConnected => connected;
-
-		public bool IsAvailable => connected;
 
 		public ConnectivityType Type => ConnectivityType.Wifi;
 	}

@@ -12,8 +12,6 @@ namespace Android.Content.Res
 			DefaultColor = new Color (colors != null && colors.Length > 0 ? colors [colors.Length - 1] : 0);
 		}
 
-		public static ColorStateList ValueOf (Color color) => new ColorStateList (new[] { new int [0] }, new[] { color.ToArgb () });
-
 		public Color DefaultColor { get; }
 	}
 }

@@ -44,8 +44,6 @@ namespace Android.Content.Res
 
 		public float FontScale { get; set; } = 1f;
 
-		public KeyboardHidden KeyboardHidden { get; set; } = KeyboardHidden.Yes;
-
 		/// <summary>The stand-in's own: the device's language.</summary>
 		public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture;
 

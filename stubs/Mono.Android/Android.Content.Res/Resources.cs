@@ -228,19 +228,7 @@ namespace Android.Content.Res
 			});
 		}
 
-		public Java.Lang.ICharSequence GetText (int id) => new Java.Lang.String (GetString (id));
-
 		public string[] GetStringArray (int id) => ((string[]) ValueOf (id, "array")).Select (s => Unescape (ResolveText (s))).ToArray ();
-
-		public int GetInteger (int id) => XmlAttributeSet.ParseInt ((string) ValueOf (id, "integer"), 0);
-
-		public bool GetBoolean (int id) => XmlAttributeSet.ParseBool ((string) ValueOf (id, "bool"), false);
-
-		public float GetDimension (int id) => XmlAttributeSet.ParseDimension ((string) ValueOf (id, "dimen"), 0);
-
-		public int GetDimensionPixelSize (int id) => (int) Math.Round (GetDimension (id));
-
-		public int GetDimensionPixelOffset (int id) => (int) GetDimension (id);
 
 		public Color GetColor (int id) => ParseColor ((string) ValueOf (id, "color"));
 
@@ -272,8 +260,6 @@ namespace Android.Content.Res
 			using (var stream = ResourceFiles.Open (type, name) ?? throw new NotFoundException ("File res/" + type + "/" + name + ".xml not found in the app's resources."))
 				return XDocument.Load (stream);
 		}
-
-		public static Resources System => global::Android.App.Device.Current?.Resources;
 
 		[Register ("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
 		public sealed partial class Theme : Java.Lang.Object
@@ -309,12 +295,9 @@ namespace Android.Content.Res
 	{
 		public ResourceDrawable (int id, string name, string file)
 		{
-			ResourceId = id;
 			Name = name;
 			File = file;
 		}
-
-		public int ResourceId { get; }
 
 		public string Name { get; }
 

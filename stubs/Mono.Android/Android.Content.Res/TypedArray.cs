@@ -28,10 +28,6 @@ namespace Android.Content.Res
 
 		public Resources Resources => resources;
 
-		public int Length () => styleable.Length;
-
-		public int GetIndex (int at) => Enumerable.Range (0, styleable.Length).Where (HasValue).ElementAt (at);
-
 		string AttributeName (int index) => ResourceIdManager.StyleableAttribute (styleable, index)
 			?? (index >= 0 && index < styleable.Length ? ResourceIdManager.NameOf (styleable [index])?.Name : null);
 
@@ -58,8 +54,6 @@ namespace Android.Content.Res
 			return result;
 		}
 
-		public bool HasValue (int index) => Raw (index) != null;
-
 		public int GetInt (int index, int defValue)
 		{
 			var raw = Raw (index);
@@ -68,70 +62,12 @@ namespace Android.Content.Res
 			return EnumValue (index, raw) ?? XmlAttributeSet.ParseInt (raw, defValue);
 		}
 
-		public int GetInteger (int index, int defValue) => GetInt (index, defValue);
-
 		public bool GetBoolean (int index, bool defValue)
 		{
 			var raw = Raw (index);
 			return raw == null ? defValue : XmlAttributeSet.ParseBool (raw, defValue);
 		}
 
-		public float GetFloat (int index, float defValue)
-		{
-			var raw = Raw (index);
-			return raw != null && float.TryParse (raw, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : defValue;
-		}
-
-		public string GetString (int index)
-		{
-			var raw = Raw (index);
-			return raw == null ? null : resources.ResolveText (raw);
-		}
-
-		public Java.Lang.ICharSequence GetText (int index)
-		{
-			var s = GetString (index);
-			return s == null ? null : new Java.Lang.String (s);
-		}
-
-		public float GetDimension (int index, float defValue) => XmlAttributeSet.ParseDimension (Raw (index), defValue);
-
-		public int GetDimensionPixelSize (int index, int defValue) => (int) Math.Round (GetDimension (index, defValue));
-
-		public int GetDimensionPixelOffset (int index, int defValue) => (int) GetDimension (index, defValue);
-
-		public int GetLayoutDimension (int index, int defValue) => (int) GetDimension (index, defValue);
-
-		public Color GetColor (int index, Color defValue)
-		{
-			var raw = Raw (index);
-			return raw == null ? defValue : resources.ParseColor (raw);
-		}
-
-		public int GetColor (int index, int defValue)
-		{
-			var raw = Raw (index);
-			return raw == null ? defValue : resources.ParseColor (raw).ToArgb ();
-		}
-
-		public int GetResourceId (int index, int defValue)
-		{
-			var raw = Raw (index);
-			if (raw == null)
-				return defValue;
-			int id = XmlAttributeSet.ResolveReference (raw);
-			return id == 0 ? defValue : id;
-		}
-
-		public Android.Graphics.Drawables.Drawable GetDrawable (int index)
-		{
-			int id = GetResourceId (index, 0);
-			return id == 0 ? null : resources.GetDrawable (id);
-		}
-
-		public void Recycle ()
-		{
-		}
 	}
 
 	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]

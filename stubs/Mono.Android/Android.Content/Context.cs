@@ -48,11 +48,7 @@ namespace Android.Content
 
 		public virtual ContentResolver ContentResolver => Device.ContentResolver;
 
-		public virtual Android.OS.Looper MainLooper => Device.MainLooper;
-
 		public virtual Java.IO.File FilesDir => Device.Folder ("files");
-
-		public virtual Java.IO.File CacheDir => Device.Folder ("cache");
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
@@ -85,35 +81,6 @@ namespace Android.Content
 			StartActivity (new Intent (this, type));
 		}
 
-		public string GetString (int resId)
-		{
-			return Resources.GetString (resId);
-		}
-
-		public string GetString (int resId, params Java.Lang.Object[] formatArgs)
-		{
-			return Resources.GetString (resId, formatArgs);
-		}
-
-		public Java.Lang.ICharSequence GetText (int resId)
-		{
-			return Resources.GetText (resId);
-		}
-
-		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs)
-		{
-			return Theme.ObtainStyledAttributes (set, attrs, 0, 0);
-		}
-
-		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
-		{
-			return Theme.ObtainStyledAttributes (set, attrs, defStyleAttr, defStyleRes);
-		}
-
-		public virtual void SendBroadcast (Intent intent)
-		{
-			Device.SendBroadcast (intent);
-		}
 	}
 
 	/// <summary>The device's root context: the base context of the application and of each activity.</summary>

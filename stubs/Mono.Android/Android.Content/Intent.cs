@@ -74,8 +74,6 @@ namespace Android.Content
 
 		public string DataString => Data?.ToString ();
 
-		public string Scheme => Data?.Scheme;
-
 		public string Type { get; private set; }
 
 		public ComponentName Component { get; private set; }

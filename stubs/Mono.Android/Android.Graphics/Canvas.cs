@@ -15,15 +15,7 @@ namespace Android.Graphics
 		/// <summary>A canvas drawing into a bitmap (which keeps its size; nothing is drawn).</summary>
 		public Canvas (Bitmap bitmap)
 		{
-			Bitmap = bitmap;
 		}
-
-		/// <summary>The stand-in's own: the bitmap drawn into, or null.</summary>
-		public Bitmap Bitmap { get; }
-
-		public int Width => Bitmap?.Width ?? 0;
-
-		public int Height => Bitmap?.Height ?? 0;
 
 		public void DrawColor (Color color)
 		{
@@ -46,10 +38,6 @@ namespace Android.Graphics
 		}
 
 		public int Save () => 1;
-
-		public void Restore ()
-		{
-		}
 
 		protected Canvas (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{

@@ -35,22 +35,7 @@ namespace Android.Graphics
 
 		public bool Contains (Rect r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
 
-		public bool IsEmpty => Left >= Right || Top >= Bottom;
-
-		public void Set (int left, int top, int right, int bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
-
 		public override string ToString () => "Rect(" + Left + ", " + Top + " - " + Right + ", " + Bottom + ")";
-
-		public int Width ()
-		{
-			return Right - Left;
-		}
 
 		public int Height ()
 		{

@@ -62,12 +62,6 @@ namespace Android.Graphics
 
 		public int Y { get; set; }
 
-		public void Set (int x, int y)
-		{
-			X = x;
-			Y = y;
-		}
-
 		public override string ToString () => "Point(" + X + ", " + Y + ")";
 	}
 
@@ -103,27 +97,6 @@ namespace Android.Graphics
 
 		public PaintFlags Flags { get; set; }
 
-		public Color Color { get; set; } = Color.Black;
-
-		public int Alpha { get; set; } = 255;
-
-		public float TextSize { get; set; } = 12f;
-
-		public bool AntiAlias { get; set; }
-
-		public Typeface Typeface { get; private set; }
-
-		public Typeface SetTypeface (Typeface typeface)
-		{
-			Typeface = typeface;
-			return typeface;
-		}
-
-		public void SetStyle (Style style) => PaintStyle = style;
-
-		/// <summary>The style set with SetStyle.</summary>
-		public Style PaintStyle { get; private set; }
-
 		[Register ("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
 		public sealed partial class Style : Java.Lang.Object
 		{
@@ -131,7 +104,6 @@ namespace Android.Graphics
 			{
 			}
 
-			public static Style Fill { get; } = new Style ();
 		}
 	}
 
@@ -156,9 +128,7 @@ namespace Android.Graphics
 				this.name = name;
 			}
 
-			public static Mode Clear { get; } = new Mode ("CLEAR");
 			public static Mode SrcIn { get; } = new Mode ("SRC_IN");
-			public static Mode Screen { get; } = new Mode ("SCREEN");
 
 			public override string ToString () => name;
 		}

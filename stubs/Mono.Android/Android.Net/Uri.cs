@@ -30,7 +30,6 @@ namespace Android.Net
 			string rest = SchemeSpecificPart;
 			int hash = text.IndexOf ('#');
 			if (hash >= 0) {
-				Fragment = Decode (text.Substring (hash + 1));
 				if (colon > 0 && hash > colon) {
 					SchemeSpecificPart = text.Substring (colon + 1, hash - colon - 1);
 				} else if (colon <= 0) {
@@ -76,11 +75,6 @@ namespace Android.Net
 			return new StringUri (uriString);
 		}
 
-		public static Uri FromFile (Java.IO.File file)
-		{
-			return new StringUri ("file://" + file.AbsolutePath);
-		}
-
 		public string Scheme { get; }
 
 		public string SchemeSpecificPart { get; }
@@ -88,8 +82,6 @@ namespace Android.Net
 		public bool IsHierarchical { get; }
 
 		public string EncodedAuthority { get; }
-
-		public string Authority => Decode (EncodedAuthority);
 
 		/// <summary>The host, without user info and port; null when there is no authority.</summary>
 		public string Host {
@@ -111,42 +103,11 @@ namespace Android.Net
 			}
 		}
 
-		public int Port {
-			get {
-				var a = EncodedAuthority;
-				if (a == null)
-					return -1;
-				int at = a.LastIndexOf ('@');
-				if (at >= 0)
-					a = a.Substring (at + 1);
-				int colon = a.LastIndexOf (':');
-				if (colon < 0 || a.IndexOf (']') > colon)
-					return -1;
-				return int.TryParse (a.Substring (colon + 1), out var port) ? port : -1;
-			}
-		}
-
 		public string EncodedPath { get; }
 
 		public string Path => Decode (EncodedPath);
 
 		public string EncodedQuery { get; }
-
-		public string Query => Decode (EncodedQuery);
-
-		public string Fragment { get; }
-
-		IEnumerable<KeyValuePair<string, string>> QueryPairs ()
-		{
-			if (string.IsNullOrEmpty (EncodedQuery))
-				yield break;
-			foreach (var part in EncodedQuery.Split ('&')) {
-				int eq = part.IndexOf ('=');
-				yield return eq < 0
-					? new KeyValuePair<string, string> (Decode (part), "")
-					: new KeyValuePair<string, string> (Decode (part.Substring (0, eq)), Decode (part.Substring (eq + 1)));
-			}
-		}
 
 		public static string Encode (string s) => s == null ? null : System.Uri.EscapeDataString (s);
 

@@ -53,14 +53,5 @@ namespace Android.OS
 			return true;
 		}
 
-		public void RemoveCallbacks (Java.Lang.IRunnable r)
-		{
-			Looper.Queue.Remove (m => ReferenceEquals (m.Token, r));
-		}
-
-		public void RemoveCallbacks (Action action)
-		{
-			Looper.Queue.Remove (m => m.Callback == action);
-		}
 	}
 }

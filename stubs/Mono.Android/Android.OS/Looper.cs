@@ -111,14 +111,6 @@ namespace Android.OS
 			}
 		}
 
-		public void Remove (Func<Message, bool> match)
-		{
-			lock (gate) {
-				messages.RemoveAll (m => match (m));
-				Monitor.PulseAll (gate);
-			}
-		}
-
 		/// <summary>The next due message, waiting for it; null once the queue quits.</summary>
 		public Message Next ()
 		{

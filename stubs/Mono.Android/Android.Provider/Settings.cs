@@ -8,8 +8,6 @@ namespace Android.Provider
 		{
 			public const string AndroidId = "android_id";
 
-			public static string GetString (Android.Content.ContentResolver resolver, string name) =>
-				name == AndroidId ? global::Android.App.Device.Current?.PackageName?.GetHashCode ().ToString ("x16") : null;
 		}
 	}
 }

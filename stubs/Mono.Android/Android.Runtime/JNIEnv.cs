@@ -330,9 +330,6 @@ namespace Android.Runtime
 		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).F; }
 		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
 		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).F; }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).F; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).F; }
 
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).D; }
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).D; }
@@ -340,9 +337,6 @@ namespace Android.Runtime
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).D; }
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
 		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).D; }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).D; }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).D; }
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).L; }
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).L; }

@@ -32,7 +32,6 @@ namespace Android.Runtime
 		public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
 
 		public bool Z => z;
-		public sbyte B => b;
 		public char C => c;
 		public short S => s;
 		public int I => i;

@@ -71,9 +71,6 @@ namespace Android.Text
 		public Java.Lang.Object[] GetSpans (int start, int end, Java.Lang.Class type) =>
 			spans.Where (s => s.End >= start && s.Start <= end && (type == null || type.ManagedType.IsInstanceOfType (s.What))).Select (s => s.What).ToArray ();
 
-		/// <summary>The stand-in's own: every span with its range.</summary>
-		public IReadOnlyList<(Java.Lang.Object What, int Start, int End, SpanTypes Flags)> Spans => spans;
-
 		public int GetSpanStart (Java.Lang.Object tag) => spans.Where (s => s.What == tag).Select (s => s.Start).DefaultIfEmpty (-1).First ();
 
 		public int GetSpanEnd (Java.Lang.Object tag) => spans.Where (s => s.What == tag).Select (s => s.End).DefaultIfEmpty (-1).First ();
@@ -126,18 +123,15 @@ namespace Android.Text
 
 		public SpannableStringBuilder Append (Java.Lang.ICharSequence text) => Append (text?.ToString ());
 
-		public void Clear () => Value = "";
 	}
 
-	/// <summary>HTML source kept with the text Html.FromHtml made of it.</summary>
+	/// <summary>The text Html.FromHtml made of HTML.</summary>
 	internal sealed class HtmlSpanned : SpannedText
 	{
 		public HtmlSpanned (string text, string html) : base (text)
 		{
-			Html = html;
 		}
 
-		public string Html { get; }
 	}
 
 	public static partial class Html
@@ -253,10 +247,6 @@ namespace Android.Text
 
 	public static partial class TextUtils
 	{
-		public static bool IsEmpty (string str) => string.IsNullOrEmpty (str);
-
-		public static bool IsEmpty (Java.Lang.ICharSequence str) => str == null || str.Length () == 0;
-
 		public enum TruncateAt
 		{
 			None = -1,
@@ -278,7 +268,6 @@ namespace Android.Text.Method
 	[Register ("android/text/method/LinkMovementMethod", DoNotGenerateAcw = true)]
 	public partial class LinkMovementMethod : Java.Lang.Object, IMovementMethod
 	{
-		public static IMovementMethod Instance { get; } = new LinkMovementMethod ();
 	}
 
 	[Register ("android/text/method/ScrollingMovementMethod", DoNotGenerateAcw = true)]
@@ -299,10 +288,8 @@ namespace Android.Text.Style
 	{
 		public StyleSpan ([GeneratedEnum] Android.Graphics.TypefaceStyle style)
 		{
-			Style = style;
 		}
 
-		public Android.Graphics.TypefaceStyle Style { get; }
 	}
 
 	[Register ("android/text/style/ForegroundColorSpan", DoNotGenerateAcw = true)]
@@ -310,14 +297,12 @@ namespace Android.Text.Style
 	{
 		public ForegroundColorSpan (Android.Graphics.Color color)
 		{
-			ForegroundColor = color;
 		}
 
 		public ForegroundColorSpan (int color) : this (new Android.Graphics.Color (color))
 		{
 		}
 
-		public Android.Graphics.Color ForegroundColor { get; }
 	}
 
 	[Register ("android/text/style/UnderlineSpan", DoNotGenerateAcw = true)]
@@ -330,9 +315,7 @@ namespace Android.Text.Style
 	{
 		public RelativeSizeSpan (float proportion)
 		{
-			SizeChange = proportion;
 		}
 
-		public float SizeChange { get; }
 	}
 }

@@ -69,8 +69,6 @@ namespace Android.Util
 
 		public int Data { get; set; }
 
-		public int ResourceId { get; set; }
-
 		public static float ApplyDimension ([GeneratedEnum] ComplexUnitType unit, float value, DisplayMetrics metrics)
 		{
 			switch (unit) {

@@ -10,11 +10,6 @@ namespace Android.Util
 		static readonly Queue<string> lines = new Queue<string> ();
 		static readonly bool echo = Environment.GetEnvironmentVariable ("ANDROID_LOG") != null;
 
-		/// <summary>The stand-in's own: the last lines logged.</summary>
-		public static IReadOnlyList<string> Lines {
-			get { lock (lines) return lines.ToArray (); }
-		}
-
 		static int Write (char level, string tag, string msg)
 		{
 			var line = level + "/" + tag + ": " + msg;
@@ -28,13 +23,9 @@ namespace Android.Util
 			return line.Length;
 		}
 
-		public static int Debug (string tag, string msg) => Write ('D', tag, msg);
 		public static int Info (string tag, string msg) => Write ('I', tag, msg);
-		public static int Warn (string tag, string msg) => Write ('W', tag, msg);
 		public static int Error (string tag, string msg) => Write ('E', tag, msg);
-		public static int Debug (string tag, string format, params object[] args) => Write ('D', tag, string.Format (format, args));
 		public static int Info (string tag, string format, params object[] args) => Write ('I', tag, string.Format (format, args));
-		public static int Warn (string tag, string format, params object[] args) => Write ('W', tag, string.Format (format, args));
 		public static int Error (string tag, string format, params object[] args) => Write ('E', tag, string.Format (format, args));
 	}
 }

@@ -26,9 +26,6 @@ namespace Android.Util
 			PositionDescription = source + ": <" + element.Name.LocalName + ">";
 		}
 
-		/// <summary>The XML element the attributes belong to.</summary>
-		public XElement Element => element;
-
 		static bool IsAppNamespace (string ns) => ns != AndroidNamespace && (ns == AutoNamespace || ns.StartsWith ("http://schemas.android.com/apk/res/"));
 
 		XAttribute Find (string namespaceURI, string name)

@@ -90,9 +90,6 @@ namespace Android.Views
 
 			public virtual bool OnSingleTapUp (MotionEvent e) => false;
 
-			public virtual bool OnDoubleTap (MotionEvent e) => false;
-
-			public virtual bool OnSingleTapConfirmed (MotionEvent e) => false;
 		}
 	}
 }

@@ -72,9 +72,6 @@ namespace Android.Views
 
 		public float GetY (int pointerIndex) => y;
 
-		public void Recycle ()
-		{
-		}
 	}
 
 	[Flags]

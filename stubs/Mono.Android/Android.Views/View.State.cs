@@ -24,8 +24,6 @@ namespace Android.Views
 
 		public Android.Content.Res.Resources Resources => Context?.Resources ?? Android.App.Device.Current?.Resources;
 
-		public Android.OS.Handler Handler => attached ? Android.App.Device.Current?.MainHandler : null;
-
 		// State
 
 		public bool Clickable { get; set; }
@@ -36,25 +34,11 @@ namespace Android.Views
 
 		public float Alpha { get; set; } = 1f;
 
-		public float TranslationX { get; set; }
-
-		public float TranslationY { get; set; }
-
-		public float ScaleX { get; set; } = 1f;
-
-		public float ScaleY { get; set; } = 1f;
-
-		public float Rotation { get; set; }
-
-		public float Elevation { get; set; }
-
 		public OverScrollMode OverScrollMode { get; set; }
 
 		public bool VerticalScrollBarEnabled { get; set; } = true;
 
 		public bool HorizontalScrollBarEnabled { get; set; } = true;
-
-		public bool KeepScreenOn { get; set; }
 
 		public string ContentDescription { get; set; }
 
@@ -316,25 +300,9 @@ namespace Android.Views
 
 		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) => PostDelayed (action.Run, delayMillis);
 
-		public bool RemoveCallbacks (Action action)
-		{
-			Android.App.Device.Current?.MainHandler.RemoveCallbacks (action);
-			return true;
-		}
-
 		// Focus
 
 		public virtual bool IsFocused => Android.App.Device.Current?.FocusedView == this;
-
-		public virtual bool HasFocus {
-			get {
-				var f = Android.App.Device.Current?.FocusedView;
-				for (; f != null; f = f.Parent as View)
-					if (f == this)
-						return true;
-				return false;
-			}
-		}
 
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
 

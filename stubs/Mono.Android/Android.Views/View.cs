@@ -96,8 +96,6 @@ namespace Android.Views
 
 		public int Top => top;
 
-		public int Right => right;
-
 		public int Bottom => bottom;
 
 		public int Width => right - left;

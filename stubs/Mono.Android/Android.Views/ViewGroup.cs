@@ -33,8 +33,6 @@ namespace Android.Views
 
 		public int ChildCount => children.Count;
 
-		public DescendantFocusability DescendantFocusability { get; set; } = DescendantFocusability.BeforeDescendants;
-
 		public View GetChildAt (int index)
 		{
 			return index >= 0 && index < children.Count ? children [index] : null;

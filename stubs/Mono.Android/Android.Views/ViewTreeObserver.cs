@@ -10,7 +10,6 @@ namespace Android.Views
 	public sealed partial class ViewTreeObserver : Java.Lang.Object
 	{
 		readonly List<IOnGlobalLayoutListener> globalLayoutListeners = new List<IOnGlobalLayoutListener> ();
-		EventHandler globalLayout;
 
 		internal ViewTreeObserver ()
 		{
@@ -18,13 +17,6 @@ namespace Android.Views
 
 		internal ViewTreeObserver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
-		}
-
-		public bool IsAlive => true;
-
-		public event EventHandler GlobalLayout {
-			add => globalLayout += value;
-			remove => globalLayout -= value;
 		}
 
 		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) => globalLayoutListeners.Add (listener);
@@ -37,7 +29,6 @@ namespace Android.Views
 		{
 			foreach (var l in globalLayoutListeners.ToArray ())
 				l.OnGlobalLayout ();
-			globalLayout?.Invoke (this, EventArgs.Empty);
 		}
 
 		[Register ("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "Android.Views.ViewTreeObserver+IOnGlobalLayoutListenerInvoker")]
@@ -65,12 +56,6 @@ namespace Android.Views
 			this.view = view;
 		}
 
-		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
-		public ViewPropertyAnimator TranslationX (float value) { view.TranslationX = value; return this; }
-		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
-		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
-		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
-		public ViewPropertyAnimator Rotation (float value) { view.Rotation = value; return this; }
 
 		public void Start ()
 		{

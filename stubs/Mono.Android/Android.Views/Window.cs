@@ -41,9 +41,6 @@ namespace Android.Views
 			decor.AddView (content, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
 		}
 
-		/// <summary>The stand-in's own: the content view set with SetContentView, or null.</summary>
-		public View ContentView => content != null && content.ChildCount > 0 ? content.GetChildAt (0) : null;
-
 		public LayoutInflater LayoutInflater => LayoutInflater.From (Context);
 
 		public View CurrentFocus {
@@ -72,12 +69,6 @@ namespace Android.Views
 			content.RemoveAllViews ();
 			var lp = view.LayoutParameters ?? new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			content.AddView (view, lp);
-		}
-
-		public virtual void AddContentView (View view)
-		{
-			EnsureDecor ();
-			content.AddView (view, view.LayoutParameters ?? new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
 		}
 
 		/// <summary>The device puts the window on screen: the decor is attached and laid out.</summary>
@@ -113,16 +104,6 @@ namespace Android.Views
 			Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
 		}
 
-		public void AddFlags ([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags |= flags;
-
-		public void SetBackgroundDrawable (Drawable drawable) => Background = drawable;
-
-		/// <summary>The stand-in's own: the window background set, or null.</summary>
-		public Drawable Background { get; private set; }
-
-		public void SetGravity ([GeneratedEnum] GravityFlags gravity) => Attributes.Gravity = gravity;
-
-		public void SetTitle (Java.Lang.ICharSequence title) => Attributes.Title = title?.ToString ();
 	}
 
 	[Register ("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]
@@ -135,14 +116,6 @@ namespace Android.Views
 		public float Alpha { get; set; } = 1f;
 
 		public WindowManagerFlags Flags { get; set; }
-
-		public SoftInput SoftInputMode { get; set; }
-
-		public GravityFlags Gravity { get; set; }
-
-		public int X { get; set; }
-
-		public int Y { get; set; }
 
 		public string Title { get; set; }
 	}
@@ -181,12 +154,6 @@ namespace Android.Views
 		}
 
 		Android.Util.DisplayMetrics Metrics => device.Resources.DisplayMetrics;
-
-		public int Width => Metrics.WidthPixels;
-
-		public int Height => Metrics.HeightPixels;
-
-		public SurfaceOrientation Rotation => device.Resources.IsLandscape ? SurfaceOrientation.Rotation90 : SurfaceOrientation.Rotation0;
 
 		public void GetMetrics (Android.Util.DisplayMetrics outMetrics) => outMetrics.SetTo (Metrics);
 

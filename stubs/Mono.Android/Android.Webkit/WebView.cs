@@ -1,9 +1,8 @@
 // Stands in for Android.Webkit.WebView, WebSettings, WebViewClient, WebChromeClient, CacheModes and IValueCallback
 // of Mono.Android: a view showing a web page. Nothing is fetched or drawn: the view keeps what it was asked to
-// show (the URL of LoadUrl, or the data of LoadData), its history (GoBack/CanGoBack) and its settings, and tells
+// show (the URL of LoadUrl, or the data of LoadData) and its settings, and tells
 // its clients that the page started and finished loading, as the device's WebView does, after the current
-// message. EvaluateJavascript has no engine to run the script: its callback gets "null", as for a script with no
-// result.
+// message.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -106,26 +105,6 @@ namespace Android.Webkit
 			});
 		}
 
-		public bool CanGoBack () => current > 0;
-
-		public void GoBack ()
-		{
-			if (!CanGoBack ())
-				return;
-			current--;
-			Loaded (Url);
-		}
-
-		public void Reload ()
-		{
-			if (Url != null)
-				Loaded (Url);
-		}
-
-		public void ClearCache (bool includeDiskFiles)
-		{
-		}
-
 		public void OnPause () => IsPaused = true;
 
 		public void OnResume () => IsPaused = false;
@@ -136,11 +115,6 @@ namespace Android.Webkit
 			(Parent as ViewGroup)?.RemoveView (this);
 		}
 
-		public void EvaluateJavascript (string script, IValueCallback resultCallback)
-		{
-			if (resultCallback != null)
-				Post (() => resultCallback.OnReceiveValue (new Java.Lang.String ("null")));
-		}
 	}
 
 	[Register ("android/webkit/ValueCallback", "", "Android.Webkit.IValueCallbackInvoker")]
@@ -203,7 +177,6 @@ namespace Android.Webkit
 		{
 			RenderPriority () { }
 			public static RenderPriority Normal { get; } = new RenderPriority ();
-			public static RenderPriority High { get; } = new RenderPriority ();
 			public static RenderPriority Low { get; } = new RenderPriority ();
 		}
 	}

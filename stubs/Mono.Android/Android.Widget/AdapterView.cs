@@ -163,28 +163,17 @@ namespace Android.Widget
 
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
-		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
-
-		IOnItemClickListener itemClickListener;
-
-		public IOnItemClickListener OnItemClickListener {
-			get => itemClickListener;
-			set => itemClickListener = value;
-		}
-
 		/// <summary>Raises ItemClick as a tap on the item's view does; false when nobody listens.</summary>
 		public virtual bool PerformItemClick (View view, int position, long id)
 		{
 			var handler = ItemClick;
-			var listener = itemClickListener;
-			if (handler == null && listener == null)
+			if (handler == null)
 				return false;
-			handler?.Invoke (this, new ItemClickEventArgs (this, view, position, id));
-			listener?.OnItemClick (this, view, position, id);
+			handler (this, new ItemClickEventArgs (this, view, position, id));
 			return true;
 		}
 
-		/// <summary>Selects a position; ItemSelected (or NothingSelected) is raised when it changes.</summary>
+		/// <summary>Selects a position; ItemSelected is raised when it changes to an item.</summary>
 		protected void SelectPosition (int position)
 		{
 			if (position == selectedPosition)
@@ -192,8 +181,6 @@ namespace Android.Widget
 			selectedPosition = position;
 			if (position >= 0 && position < Count)
 				ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, ItemViewAt (position), position, RawAdapterForDevice.GetItemId (position)));
-			else
-				NothingSelected?.Invoke (this, new NothingSelectedEventArgs (this));
 		}
 
 		public partial class ItemClickEventArgs : EventArgs

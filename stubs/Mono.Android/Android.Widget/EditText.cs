@@ -1,6 +1,6 @@
 // Stands in for Android.Widget.EditText, Button, ImageButton, CompoundButton, CheckBox, Switch and RadioButton of
 // Mono.Android: an editable text field (focusable, with a cursor/selection), and the button family (clickable;
-// the compound ones keep their checked state, toggled by a click, and raise CheckedChange).
+// the compound ones keep their checked state, toggled by a click).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -147,7 +147,6 @@ namespace Android.Widget
 				if (isChecked == value)
 					return;
 				isChecked = value;
-				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
 			}
 		}
 
@@ -159,8 +158,6 @@ namespace Android.Widget
 			base.PerformClick ();
 			return true;
 		}
-
-		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
 		public partial class CheckedChangeEventArgs : EventArgs
 		{

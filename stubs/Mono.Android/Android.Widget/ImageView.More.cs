@@ -19,15 +19,6 @@ namespace Android.Widget
 			ImageResourceId = resId;
 		}
 
-		public virtual void SetImageURI (Android.Net.Uri uri)
-		{
-			ImageResourceId = 0;
-			ImageUri = uri;
-		}
-
-		/// <summary>The stand-in's own: the URI last set with SetImageURI, or null.</summary>
-		public Android.Net.Uri ImageUri { get; private set; }
-
 		ScaleType scaleType = ScaleType.FitCenter;
 
 		[Register ("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
@@ -42,21 +33,9 @@ namespace Android.Widget
 
 			public static ScaleType Matrix { get; } = new ScaleType ("MATRIX");
 			public static ScaleType FitCenter { get; } = new ScaleType ("FIT_CENTER");
-			public static ScaleType Center { get; } = new ScaleType ("CENTER");
 
 			public override string ToString () => name;
 		}
 
-		public void SetColorFilter (Color color)
-		{
-		}
-
-		public void SetColorFilter (Color color, PorterDuff.Mode mode)
-		{
-		}
-
-		public void ClearColorFilter ()
-		{
-		}
 	}
 }

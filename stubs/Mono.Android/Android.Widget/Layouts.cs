@@ -99,8 +99,6 @@ namespace Android.Widget
 
 		public GravityFlags Gravity { get; private set; }
 
-		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
-
 		public float WeightSum { get; set; } = -1;
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => Orientation == Orientation.Horizontal
@@ -360,9 +358,6 @@ namespace Android.Widget
 		{
 		}
 
-		public bool FillViewport { get; set; }
-
-		public void SmoothScrollTo (int x, int y) => ScrollTo (x, y);
 	}
 
 	[Register ("android/widget/HorizontalScrollView", DoNotGenerateAcw = true)]
@@ -380,8 +375,5 @@ namespace Android.Widget
 		{
 		}
 
-		public bool FillViewport { get; set; }
-
-		public void SmoothScrollTo (int x, int y) => ScrollTo (x, y);
 	}
 }

@@ -1,6 +1,6 @@
 // Stands in for Android.Widget.AbsListView, ListView, GridView, AbsSpinner, Spinner, BaseAdapter, ArrayAdapter and
-// ISpinnerAdapter of Mono.Android: lists and grids of adapter rows (scroll position, selection, choice mode,
-// scroll state listeners), a spinner whose selection raises ItemSelected, and the adapters the app derives from
+// ISpinnerAdapter of Mono.Android: lists and grids of adapter rows (scroll position, selection, choice mode),
+// a spinner whose selection raises ItemSelected, and the adapters the app derives from
 // (BaseAdapter tells its data set observers when the data changes).
 using System;
 using System.Collections.Generic;
@@ -54,43 +54,7 @@ namespace Android.Widget
 				checkedPositions.Remove (position);
 		}
 
-		public bool IsItemChecked (int position) => checkedPositions.Contains (position);
-
-		public void ClearChoices () => checkedPositions.Clear ();
-
-		public bool SmoothScrollbarEnabled { get; set; } = true;
-
-		public bool ScrollingCacheEnabled { get; set; } = true;
-
-		public Android.Graphics.Drawables.Drawable Selector { get; private set; }
-
-		public void SetSelector (int resID) => Selector = Resources.GetDrawable (resID);
-
-		public void SetSelector (Android.Graphics.Drawables.Drawable sel) => Selector = sel;
-
-		public void SmoothScrollToPosition (int position) => Scroll (position);
-
-		void Scroll (int position)
-		{
-			TellScrollState (ScrollState.TouchScroll);
-			ShowFrom (position);
-			TellScrollState (ScrollState.Idle);
-		}
-
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
-
-		IOnScrollListener scrollListener;
-
-		public void SetOnScrollListener (IOnScrollListener l) => scrollListener = l;
-
-		void TellScrollState (ScrollState state)
-		{
-			scrollListener?.OnScrollStateChanged (this, state);
-			ScrollStateChanged?.Invoke (this, new ScrollStateChangedEventArgs (this, state));
-			if (state == ScrollState.Idle) {
-				scrollListener?.OnScroll (this, FirstVisiblePosition, Math.Min (MaxRowsShown, Count - FirstVisiblePosition), Count);
-			}
-		}
 
 		public partial class ScrollStateChangedEventArgs : EventArgs
 		{
@@ -172,10 +136,6 @@ namespace Android.Widget
 		readonly List<View> headers = new List<View> ();
 		readonly List<View> footers = new List<View> ();
 
-		public int HeaderViewsCount => headers.Count;
-
-		public int FooterViewsCount => footers.Count;
-
 		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
 			int used = 0, across = 0;
@@ -243,9 +203,6 @@ namespace Android.Widget
 
 		public int VerticalSpacing { get; private set; }
 
-		public StretchMode StretchMode { get; set; }
-
-		public GravityFlags Gravity { get; set; }
 	}
 
 	public enum StretchMode
@@ -296,7 +253,6 @@ namespace Android.Widget
 			ShowFrom (Math.Max (position, 0));
 		}
 
-		public void SetSelection (int position, bool animate) => SetSelection (position);
 	}
 
 	[Register ("android/widget/Spinner", DoNotGenerateAcw = true)]
@@ -427,10 +383,6 @@ namespace Android.Widget
 		public override Java.Lang.Object GetItem (int position) => items [position] as Java.Lang.Object ?? new Java.Lang.String (items [position]?.ToString () ?? "");
 
 		public override long GetItemId (int position) => position;
-
-		public void Add (Java.Lang.Object item) { items.Add (item); NotifyDataSetChanged (); }
-
-		public void Clear () { items.Clear (); NotifyDataSetChanged (); }
 
 		public override View GetView (int position, View convertView, ViewGroup parent) => Row (resource, position, convertView, parent);
 

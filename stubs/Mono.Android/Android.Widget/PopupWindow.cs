@@ -83,10 +83,6 @@ namespace Android.Widget
 
 		public bool OutsideTouchable { get; set; }
 
-		public float Elevation { get; set; }
-
-		public SoftInput SoftInputMode { get; set; }
-
 		public Drawable Background { get; private set; }
 
 		public void SetBackgroundDrawable (Drawable background) => Background = background;

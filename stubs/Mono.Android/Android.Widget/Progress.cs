@@ -103,26 +103,17 @@ namespace Android.Widget
 
 		public void SetOnSeekBarChangeListener (IOnSeekBarChangeListener l) => listener = l;
 
-		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
-
-		public event EventHandler<StartTrackingTouchEventArgs> StartTrackingTouch;
-
-		public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
-
 		private protected override void OnProgressChanged (bool fromUser)
 		{
 			listener?.OnProgressChanged (this, Progress, fromUser);
-			ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (this, Progress, fromUser));
 		}
 
 		/// <summary>The stand-in's own: a person drags the thumb to a value (start, change, stop tracking).</summary>
 		public void SetProgressFromUser (int value)
 		{
 			listener?.OnStartTrackingTouch (this);
-			StartTrackingTouch?.Invoke (this, new StartTrackingTouchEventArgs (this));
 			SetProgress (value, true);
 			listener?.OnStopTrackingTouch (this);
-			StopTrackingTouch?.Invoke (this, new StopTrackingTouchEventArgs (this));
 		}
 
 		[Register ("android/widget/SeekBar$OnSeekBarChangeListener", "", "Android.Widget.SeekBar+IOnSeekBarChangeListenerInvoker")]
@@ -198,8 +189,6 @@ namespace Android.Widget
 
 		public int CurrentPosition { get; private set; }
 
-		public int Duration => VideoUri == null ? -1 : 0;
-
 		public event EventHandler Prepared;
 
 		public void SetVideoURI (Android.Net.Uri uri)
@@ -211,14 +200,8 @@ namespace Android.Widget
 				Post (() => Prepared?.Invoke (this, EventArgs.Empty));
 		}
 
-		/// <summary>The stand-in's own: the media controller set, or null.</summary>
-		public MediaController MediaController { get; private set; }
-
 		public void Start () => IsPlaying = VideoUri != null;
 
-		public void Pause () => IsPlaying = false;
-
-		public void Resume () => IsPlaying = VideoUri != null;
 	}
 
 	[Register ("android/widget/MediaController", DoNotGenerateAcw = true)]
@@ -232,11 +215,6 @@ namespace Android.Widget
 		{
 		}
 
-		public View Anchor { get; private set; }
-
-		public void Show () => Visibility = ViewStates.Visible;
-
-		public void Hide () => Visibility = ViewStates.Gone;
 	}
 }
 

@@ -1,6 +1,6 @@
 // Stands in for Android.Widget.TextView of Mono.Android: a view showing text. It keeps the text (plain or styled),
 // hint, colour, size, typeface, gravity, input type and IME options, compound drawables; setting the text tells
-// the text watchers (BeforeTextChanged, TextChanged, AfterTextChanged) as on the device, and the IME action key
+// the text watchers (TextChanged) as on the device, and the IME action key
 // raises EditorAction. From the layout it reads android:text, hint, textColor, textSize, gravity, inputType,
 // imeOptions, singleLine, maxLines.
 using System;
@@ -171,7 +171,6 @@ namespace Android.Widget
 			var now = replacement.ToString ();
 			foreach (var w in watchers.ToArray ())
 				w.BeforeTextChanged (text, 0, old.Length, now.Length);
-			BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (text, 0, old.Length, now.Length));
 			text = replacement;
 			OnTextSet ();
 			OnTextChanged (text, 0, old.Length, now.Length);
@@ -181,7 +180,6 @@ namespace Android.Widget
 			var editable = new SpannableStringBuilder (now);
 			foreach (var w in watchers.ToArray ())
 				w.AfterTextChanged (editable);
-			AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs (editable));
 			RequestLayout ();
 		}
 
@@ -212,7 +210,6 @@ namespace Android.Widget
 			var before = text;
 			foreach (var w in watchers.ToArray ())
 				w.BeforeTextChanged (before, start, end - start, inserted.Length);
-			BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (before, start, end - start, inserted.Length));
 			text = new Java.Lang.String (now);
 			MoveCursor (start + inserted.Length);
 			OnTextChanged (text, start, end - start, inserted.Length);
@@ -222,7 +219,6 @@ namespace Android.Widget
 			var editable = new SpannableStringBuilder (now);
 			foreach (var w in watchers.ToArray ())
 				w.AfterTextChanged (editable);
-			AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs (editable));
 		}
 
 		private protected virtual void MoveCursor (int position)
@@ -233,15 +229,9 @@ namespace Android.Widget
 		{
 		}
 
-		public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
-
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 
-		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
-
 		readonly List<IInputFilter> filters = new List<IInputFilter> ();
-
-		public int Length () => text.Length ();
 
 		public string Hint { get; set; }
 
@@ -278,8 +268,6 @@ namespace Android.Widget
 
 		public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
 
-		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
-
 		public InputTypes InputType { get; set; } = InputTypes.ClassText;
 
 		public ImeAction ImeOptions { get; set; }
@@ -297,12 +285,6 @@ namespace Android.Widget
 		public void SetLines (int lines) => MaxLines = lines;
 
 		public void SetMinWidth (int minpixels) => SetMinimumWidth (minpixels);
-
-		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
-
-		public Android.Text.ITransformationMethod TransformationMethod { get; set; }
-
-		public int PaintFlags { get; set; }
 
 		// Compound drawables: left, top, right, bottom (resource ids or drawables).
 

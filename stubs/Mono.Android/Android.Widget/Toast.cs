@@ -35,14 +35,6 @@ namespace Android.Widget
 
 		public static Toast MakeText (Context context, int resId, [GeneratedEnum] ToastLength duration) => MakeText (context, context.Resources.GetString (resId), duration);
 
-		public void SetText (string s) => Text = s;
-
-		public void SetText (int resId) => Text = Context.Resources.GetString (resId);
-
-		public void SetGravity ([GeneratedEnum] Android.Views.GravityFlags gravity, int xOffset, int yOffset)
-		{
-		}
-
 		public virtual void Show ()
 		{
 			IsShown = true;

@@ -23,15 +23,7 @@ namespace Java.IO
 
 		public string Path { get; }
 
-		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
-
 		public string Name => System.IO.Path.GetFileName (Path);
-
-		public string Parent => System.IO.Path.GetDirectoryName (Path);
-
-		public bool Exists () => System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path);
-
-		public long Length () => System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0;
 
 		public bool Delete ()
 		{

@@ -21,8 +21,6 @@ namespace Java.Lang
 
 		public int IntValue () => value;
 
-		public static Integer ValueOf (int i) => new Integer (i);
-
 		public override bool Equals (object obj) => obj is Integer other && other.value == value;
 
 		public override int GetHashCode () => value;

@@ -18,8 +18,6 @@ namespace Java.Util
 
 		internal CultureInfo Culture { get; }
 
-		public static Locale Default => new Locale (CultureInfo.CurrentCulture);
-
 		public string Language => Culture.TwoLetterISOLanguageName;
 
 		public string Country => Culture.Name.Contains ("-") ? Culture.Name.Substring (Culture.Name.IndexOf ('-') + 1) : "";

@@ -11,11 +11,6 @@ namespace OkHttp.Okio
 			_delegate = @delegate ?? throw new System.ArgumentNullException(nameof(@delegate));
 		}
 
-		public ISource Delegate()
-		{
-			return _delegate;
-		}
-
 		public virtual long Read(OkBuffer sink, long byteCount)
 		{
 			return _delegate.Read(sink, byteCount);

@@ -21,14 +21,5 @@ namespace OkHttp.Okio
 			return new RealBufferedSink(sink);
 		}
 
-		/// <summary>
-		/// A source reading the stream; closing it closes the stream.
-		/// </summary>
-		public static ISource Source(Stream stream)
-		{
-			if (stream == null)
-				throw new ArgumentNullException(nameof(stream));
-			return new StreamSource(stream);
-		}
 	}
 }

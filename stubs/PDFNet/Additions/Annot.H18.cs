@@ -13,12 +13,6 @@ namespace pdftron.PDF
             e_Unknown = 28
         }
 
-        /// <summary>The kind of annotation (hides object.GetType, as the SDK's Annot does).</summary>
-        public new Type GetType()
-        {
-            return Impl?.Annotation.Type == AnnotationType.Link ? Type.e_Link : Type.e_Unknown;
-        }
-
         /// <summary>The annotation's rectangle in PDF points of its page (origin bottom left); null for an invalid Annot.</summary>
         public Rect GetRect()
         {

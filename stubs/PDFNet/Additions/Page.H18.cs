@@ -32,7 +32,7 @@ namespace pdftron.PDF
             var annotations = Annotations;
             if (index < 0 || index >= annotations.Count)
                 return new Annot(System.IntPtr.Zero);
-            var native = new Annot.Native(Doc, Index, annotations[index]);
+            var native = new Annot.Native(Doc, annotations[index]);
             return new Annot(NativeHandles.Of(native));
         }
     }

@@ -21,9 +21,6 @@ namespace Android.Graphics.Drawables
 
 		public void SetColorFilter (Color color, PorterDuff.Mode mode) => ColorFilter = (color, mode);
 
-		public void ClearColorFilter () => ColorFilter = null;
-
-		public virtual int Alpha { get; set; } = 255;
 	}
 
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]

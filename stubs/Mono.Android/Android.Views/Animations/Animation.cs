@@ -1,6 +1,6 @@
 // Stands in for Android.Views.Animations (Animation, AlphaAnimation, TranslateAnimation, ScaleAnimation,
 // RotateAnimation, AnimationSet, Transformation, AnimationUtils, interpolators) of Mono.Android. Nothing moves on
-// this device: an animation started on a view tells AnimationStart, applies its end state (ApplyTransformation
+// this device: an animation started on a view applies its end state (ApplyTransformation
 // at 1) and tells AnimationEnd after the current message; one that repeats forever runs until it is cancelled
 // or cleared. AnimationUtils reads the app's anim/*.xml (set, alpha, translate, scale, rotate with duration,
 // repeatCount, fillAfter, startOffset).
@@ -41,15 +41,9 @@ namespace Android.Views.Animations
 
 		public int RepeatCount { get; set; }
 
-		public RepeatMode RepeatMode { get; set; } = RepeatMode.Restart;
-
-		public IInterpolator Interpolator { get; set; }
-
 		public bool HasStarted { get; private set; }
 
 		public bool HasEnded { get; private set; }
-
-		public event EventHandler<AnimationStartEventArgs> AnimationStart;
 
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
@@ -84,7 +78,6 @@ namespace Android.Views.Animations
 			HasStarted = true;
 			HasEnded = false;
 			Initialize (view.Width, view.Height, (view.Parent as View)?.Width ?? 0, (view.Parent as View)?.Height ?? 0);
-			AnimationStart?.Invoke (this, new AnimationStartEventArgs (this));
 			if (RepeatCount == Infinite)
 				return;
 			ApplyTransformation (1f, new Transformation ());
@@ -151,11 +144,8 @@ namespace Android.Views.Animations
 	[Register ("android/view/animation/Transformation", DoNotGenerateAcw = true)]
 	public partial class Transformation : Java.Lang.Object
 	{
-		public float Alpha { get; set; } = 1f;
-
 		public Android.Graphics.Matrix Matrix { get; } = new Android.Graphics.Matrix ();
 
-		public void Clear () => Alpha = 1f;
 	}
 
 	[Register ("android/view/animation/AlphaAnimation", DoNotGenerateAcw = true)]
@@ -163,13 +153,7 @@ namespace Android.Views.Animations
 	{
 		public AlphaAnimation (float fromAlpha, float toAlpha)
 		{
-			FromAlpha = fromAlpha;
-			ToAlpha = toAlpha;
 		}
-
-		public float FromAlpha { get; }
-
-		public float ToAlpha { get; }
 
 		public override bool WillChangeBounds () => false;
 	}
@@ -179,10 +163,6 @@ namespace Android.Views.Animations
 	{
 		public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta)
 		{
-			FromXDelta = fromXDelta;
-			ToXDelta = toXDelta;
-			FromYDelta = fromYDelta;
-			ToYDelta = toYDelta;
 		}
 
 		public TranslateAnimation ([GeneratedEnum] Dimension fromXType, float fromXValue, [GeneratedEnum] Dimension toXType, float toXValue,
@@ -191,10 +171,6 @@ namespace Android.Views.Animations
 		{
 		}
 
-		public float FromXDelta { get; }
-		public float ToXDelta { get; }
-		public float FromYDelta { get; }
-		public float ToYDelta { get; }
 	}
 
 	[Register ("android/view/animation/ScaleAnimation", DoNotGenerateAcw = true)]
@@ -202,10 +178,6 @@ namespace Android.Views.Animations
 	{
 		public ScaleAnimation (float fromX, float toX, float fromY, float toY)
 		{
-			FromX = fromX;
-			ToX = toX;
-			FromY = fromY;
-			ToY = toY;
 		}
 
 		public ScaleAnimation (float fromX, float toX, float fromY, float toY, [GeneratedEnum] Dimension pivotXType, float pivotXValue, [GeneratedEnum] Dimension pivotYType, float pivotYValue)
@@ -213,10 +185,6 @@ namespace Android.Views.Animations
 		{
 		}
 
-		public float FromX { get; }
-		public float ToX { get; }
-		public float FromY { get; }
-		public float ToY { get; }
 	}
 
 	[Register ("android/view/animation/RotateAnimation", DoNotGenerateAcw = true)]
@@ -224,8 +192,6 @@ namespace Android.Views.Animations
 	{
 		public RotateAnimation (float fromDegrees, float toDegrees)
 		{
-			FromDegrees = fromDegrees;
-			ToDegrees = toDegrees;
 		}
 
 		public RotateAnimation (float fromDegrees, float toDegrees, [GeneratedEnum] Dimension pivotXType, float pivotXValue, [GeneratedEnum] Dimension pivotYType, float pivotYValue)
@@ -233,8 +199,6 @@ namespace Android.Views.Animations
 		{
 		}
 
-		public float FromDegrees { get; }
-		public float ToDegrees { get; }
 	}
 
 	[Register ("android/view/animation/AnimationSet", DoNotGenerateAcw = true)]
@@ -245,8 +209,6 @@ namespace Android.Views.Animations
 		public AnimationSet (bool shareInterpolator)
 		{
 		}
-
-		public IList<Animation> Animations => animations;
 
 		public void AddAnimation (Animation a)
 		{

@@ -14,12 +14,6 @@ namespace MvvmCross.Core.Platform
 	{
 		public IMvxApplication App { get; private set; }
 
-		public virtual void Initialize()
-		{
-			InitializePrimary();
-			InitializeSecondary();
-		}
-
 		public virtual void InitializePrimary()
 		{
 			MvxSimpleIoCContainer.Initialize();

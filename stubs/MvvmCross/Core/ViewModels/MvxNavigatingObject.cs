@@ -17,17 +17,6 @@ namespace MvvmCross.Core.ViewModels
 			get { return Mvx.Resolve<IMvxViewDispatcher>(); }
 		}
 
-		/// <summary>
-		/// Shows TViewModel, started with the public properties of parameterValuesObject (or the entries of a
-		/// string dictionary, or the data of a bundle) as text values.
-		/// </summary>
-		protected bool ShowViewModel<TViewModel>(object parameterValuesObject = null, IMvxBundle presentationBundle = null)
-			where TViewModel : IMvxViewModel
-		{
-			var request = new MvxViewModelRequest(typeof(TViewModel), new MvxBundle(ToSimplePropertyDictionary(parameterValuesObject)), presentationBundle);
-			return ViewDispatcher.ShowViewModel(request);
-		}
-
 		protected bool ChangePresentation(MvxPresentationHint hint)
 		{
 			return ViewDispatcher.ChangePresentation(hint);
@@ -38,32 +27,5 @@ namespace MvvmCross.Core.ViewModels
 			return ChangePresentation(new MvxClosePresentationHint(viewModel));
 		}
 
-		private static IDictionary<string, string> ToSimplePropertyDictionary(object input)
-		{
-			if (input == null)
-			{
-				return new Dictionary<string, string>();
-			}
-
-			var dictionary = input as IDictionary<string, string>;
-			if (dictionary != null)
-			{
-				return new Dictionary<string, string>(dictionary);
-			}
-
-			var bundle = input as IMvxBundle;
-			if (bundle != null)
-			{
-				return new Dictionary<string, string>(bundle.Data);
-			}
-
-			return input.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-				.Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
-				.Select(p => new { p.Name, Value = p.GetValue(input) })
-				.Where(p => p.Value != null)
-				.ToDictionary(p => p.Name, p => p.Value is IFormattable
-					? ((IFormattable)p.Value).ToString(null, CultureInfo.InvariantCulture)
-					: p.Value.ToString());
-		}
 	}
 }

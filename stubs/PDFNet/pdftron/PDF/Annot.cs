@@ -7,19 +7,16 @@ namespace pdftron.PDF
 {
     public partial class Annot
     {
-        /// <summary>The native annotation a handle names: the page it is on and what PdfPig read of it.</summary>
+        /// <summary>The native annotation a handle names: its document and what PdfPig read of it.</summary>
         internal sealed class Native
         {
-            public Native(PDFDoc doc, int pageNumber, Annotation annotation)
+            public Native(PDFDoc doc, Annotation annotation)
             {
                 Doc = doc;
-                PageNumber = pageNumber;
                 Annotation = annotation;
             }
 
             public PDFDoc Doc { get; }
-
-            public int PageNumber { get; }
 
             public Annotation Annotation { get; }
         }
