@@ -284,15 +284,4 @@ namespace Android.App
 		FirstUser = 1,
 		Ok = -1,
 	}
-
-	public enum TrimMemory
-	{
-		Complete = 80,
-		Moderate = 60,
-		Background = 40,
-		UiHidden = 20,
-		RunningCritical = 15,
-		RunningLow = 10,
-		RunningModerate = 5,
-	}
 }

@@ -31,13 +31,6 @@ namespace Android.App
 		public int Which { get; }
 	}
 
-	public enum DialogButtonType
-	{
-		Positive = -1,
-		Negative = -2,
-		Neutral = -3,
-	}
-
 	[Register ("android/app/Dialog", DoNotGenerateAcw = true)]
 	public partial class Dialog : Java.Lang.Object, IDialogInterface
 	{

@@ -103,7 +103,6 @@ namespace Android.App
 		public virtual void OnHiddenChanged (bool hidden)
 		{
 		}
-
 	}
 
 	[Register ("android/app/FragmentManager", DoNotGenerateAcw = true)]

@@ -122,7 +122,6 @@ namespace Android.OS
 		public static partial class VERSION
 		{
 			public static BuildVersionCodes SdkInt => (BuildVersionCodes) Options.SdkInt;
-
 		}
 	}
 

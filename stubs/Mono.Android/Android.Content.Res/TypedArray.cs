@@ -67,7 +67,6 @@ namespace Android.Content.Res
 			var raw = Raw (index);
 			return raw == null ? defValue : XmlAttributeSet.ParseBool (raw, defValue);
 		}
-
 	}
 
 	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]

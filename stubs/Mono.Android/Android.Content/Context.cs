@@ -80,7 +80,6 @@ namespace Android.Content
 		{
 			StartActivity (new Intent (this, type));
 		}
-
 	}
 
 	/// <summary>The device's root context: the base context of the application and of each activity.</summary>

@@ -103,7 +103,6 @@ namespace Android.Graphics
 			Style ()
 			{
 			}
-
 		}
 	}
 

@@ -52,6 +52,5 @@ namespace Android.OS
 			Looper.Queue.Enqueue (r.Run, delayMillis, r);
 			return true;
 		}
-
 	}
 }

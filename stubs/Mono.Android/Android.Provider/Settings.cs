@@ -7,7 +7,6 @@ namespace Android.Provider
 		public sealed partial class Secure
 		{
 			public const string AndroidId = "android_id";
-
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stands in for Android.Text of Mono.Android: styled text (ISpanned, SpannableString, SpannableStringBuilder,
 // SpannedString, spans kept with their ranges), text watchers and their event args, input filters, InputTypes,
-// TextUtils, and Html.FromHtml, which keeps the text of the HTML (tags dropped, <br> and </p> as line breaks,
-// entities decoded) and keeps the HTML source for whoever reads the span back.
+// and Html.FromHtml, which keeps the text of the HTML (tags dropped, <br> and </p> as line breaks, entities
+// decoded).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -122,16 +122,14 @@ namespace Android.Text
 		}
 
 		public SpannableStringBuilder Append (Java.Lang.ICharSequence text) => Append (text?.ToString ());
-
 	}
 
 	/// <summary>The text Html.FromHtml made of HTML.</summary>
 	internal sealed class HtmlSpanned : SpannedText
 	{
-		public HtmlSpanned (string text, string html) : base (text)
+		public HtmlSpanned (string text) : base (text)
 		{
 		}
-
 	}
 
 	public static partial class Html
@@ -147,7 +145,7 @@ namespace Android.Text
 			s = System.Net.WebUtility.HtmlDecode (s);
 			s = Regex.Replace (s, @" *\n *", "\n").Trim (' ');
 			s = Regex.Replace (s, @"\n{3,}", "\n\n").TrimEnd ('\n');
-			return new HtmlSpanned (s, source);
+			return new HtmlSpanned (s);
 		}
 
 		public static ISpanned FromHtml (string source, [GeneratedEnum] FromHtmlOptions flags) => FromHtml (source);
@@ -239,23 +237,6 @@ namespace Android.Text
 	{
 		Java.Lang.ICharSequence FilterFormatted (Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
 	}
-
-	[Register ("android/text/method/TransformationMethod", "", "Android.Text.ITransformationMethodInvoker")]
-	public partial interface ITransformationMethod : IJavaObject
-	{
-	}
-
-	public static partial class TextUtils
-	{
-		public enum TruncateAt
-		{
-			None = -1,
-			Start = 0,
-			Middle = 1,
-			End = 2,
-			Marquee = 3,
-		}
-	}
 }
 
 namespace Android.Text.Method
@@ -289,7 +270,6 @@ namespace Android.Text.Style
 		public StyleSpan ([GeneratedEnum] Android.Graphics.TypefaceStyle style)
 		{
 		}
-
 	}
 
 	[Register ("android/text/style/ForegroundColorSpan", DoNotGenerateAcw = true)]
@@ -302,7 +282,6 @@ namespace Android.Text.Style
 		public ForegroundColorSpan (int color) : this (new Android.Graphics.Color (color))
 		{
 		}
-
 	}
 
 	[Register ("android/text/style/UnderlineSpan", DoNotGenerateAcw = true)]
@@ -316,6 +295,5 @@ namespace Android.Text.Style
 		public RelativeSizeSpan (float proportion)
 		{
 		}
-
 	}
 }

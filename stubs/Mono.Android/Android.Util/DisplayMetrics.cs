@@ -66,7 +66,6 @@ namespace Android.Util
 	[Register ("android/util/TypedValue", DoNotGenerateAcw = true)]
 	public partial class TypedValue : Java.Lang.Object
 	{
-
 		public int Data { get; set; }
 
 		public static float ApplyDimension ([GeneratedEnum] ComplexUnitType unit, float value, DisplayMetrics metrics)

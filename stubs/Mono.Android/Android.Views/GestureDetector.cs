@@ -89,7 +89,6 @@ namespace Android.Views
 			}
 
 			public virtual bool OnSingleTapUp (MotionEvent e) => false;
-
 		}
 	}
 }

@@ -71,7 +71,6 @@ namespace Android.Views
 		public float GetX (int pointerIndex) => x;
 
 		public float GetY (int pointerIndex) => y;
-
 	}
 
 	[Flags]

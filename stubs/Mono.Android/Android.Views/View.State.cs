@@ -366,12 +366,6 @@ namespace Android.Views
 			(Parent as ViewGroup)?.BringChildToFront (this);
 		}
 
-		[Register ("android/view/View$OnClickListener", "", "Android.Views.View+IOnClickListenerInvoker")]
-		public partial interface IOnClickListener : IJavaObject
-		{
-			void OnClick (View v);
-		}
-
 		[Register ("android/view/View$OnTouchListener", "", "Android.Views.View+IOnTouchListenerInvoker")]
 		public partial interface IOnTouchListener : IJavaObject
 		{
@@ -410,13 +404,6 @@ namespace Android.Views
 		Always = 0,
 		IfContentScrolls = 1,
 		Never = 2,
-	}
-
-	public enum LayerType
-	{
-		None = 0,
-		Software = 1,
-		Hardware = 2,
 	}
 
 	public enum FocusSearchDirection

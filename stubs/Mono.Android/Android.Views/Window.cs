@@ -103,7 +103,6 @@ namespace Android.Views
 		{
 			Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
 		}
-
 	}
 
 	[Register ("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]
@@ -164,13 +163,5 @@ namespace Android.Views
 			outSize.X = Metrics.WidthPixels;
 			outSize.Y = Metrics.HeightPixels;
 		}
-	}
-
-	public enum SurfaceOrientation
-	{
-		Rotation0 = 0,
-		Rotation90 = 1,
-		Rotation180 = 2,
-		Rotation270 = 3,
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for Android.Webkit.WebView, WebSettings, WebViewClient, WebChromeClient, CacheModes and IValueCallback
+// Stands in for Android.Webkit.WebView, WebSettings, WebViewClient, WebChromeClient and CacheModes
 // of Mono.Android: a view showing a web page. Nothing is fetched or drawn: the view keeps what it was asked to
 // show (the URL of LoadUrl, or the data of LoadData) and its settings, and tells
 // its clients that the page started and finished loading, as the device's WebView does, after the current
@@ -114,13 +114,6 @@ namespace Android.Webkit
 			IsDestroyed = true;
 			(Parent as ViewGroup)?.RemoveView (this);
 		}
-
-	}
-
-	[Register ("android/webkit/ValueCallback", "", "Android.Webkit.IValueCallbackInvoker")]
-	public partial interface IValueCallback : IJavaObject
-	{
-		void OnReceiveValue (Java.Lang.Object value);
 	}
 
 	[Register ("android/webkit/WebSettings", DoNotGenerateAcw = true)]
@@ -190,13 +183,6 @@ namespace Android.Webkit
 		CacheOnly = 3,
 	}
 
-	public enum MixedContentHandling
-	{
-		AlwaysAllow = 0,
-		NeverAllow = 1,
-		CompatibilityMode = 2,
-	}
-
 	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
 	public partial class WebViewClient : Java.Lang.Object
 	{
@@ -215,14 +201,6 @@ namespace Android.Webkit
 		public virtual void OnPageFinished (WebView view, string url)
 		{
 		}
-	}
-
-	public enum ClientError
-	{
-		Unknown = -1,
-		HostLookup = -2,
-		Connect = -6,
-		Timeout = -8,
 	}
 
 	[Register ("android/webkit/WebChromeClient", DoNotGenerateAcw = true)]

@@ -230,12 +230,6 @@ namespace Android.Widget
 
 			public AdapterView Parent { get; private set; }
 		}
-
-		[Register ("android/widget/AdapterView$OnItemClickListener", "", "Android.Widget.AdapterView+IOnItemClickListenerInvoker")]
-		public partial interface IOnItemClickListener : IJavaObject
-		{
-			void OnItemClick (AdapterView parent, View view, int position, long id);
-		}
 	}
 
 	[Register ("android/widget/AdapterView", DoNotGenerateAcw = true)]

@@ -36,6 +36,5 @@ namespace Android.Widget
 
 			public override string ToString () => name;
 		}
-
 	}
 }

@@ -357,7 +357,6 @@ namespace Android.Widget
 		protected ScrollView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
 	}
 
 	[Register ("android/widget/HorizontalScrollView", DoNotGenerateAcw = true)]
@@ -374,6 +373,5 @@ namespace Android.Widget
 		protected HorizontalScrollView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
 	}
 }

@@ -202,15 +202,6 @@ namespace Android.Widget
 		public int HorizontalSpacing { get; private set; }
 
 		public int VerticalSpacing { get; private set; }
-
-	}
-
-	public enum StretchMode
-	{
-		NoStretch = 0,
-		StretchSpacing = 1,
-		StretchColumnWidth = 2,
-		StretchSpacingUniform = 3,
 	}
 
 	[Register ("android/widget/SpinnerAdapter", "", "Android.Widget.ISpinnerAdapterInvoker")]
@@ -252,7 +243,6 @@ namespace Android.Widget
 			SelectPosition (position);
 			ShowFrom (Math.Max (position, 0));
 		}
-
 	}
 
 	[Register ("android/widget/Spinner", DoNotGenerateAcw = true)]

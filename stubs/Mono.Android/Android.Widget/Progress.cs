@@ -201,7 +201,6 @@ namespace Android.Widget
 		}
 
 		public void Start () => IsPlaying = VideoUri != null;
-
 	}
 
 	[Register ("android/widget/MediaController", DoNotGenerateAcw = true)]
@@ -214,7 +213,6 @@ namespace Android.Widget
 		protected MediaController (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
 	}
 }
 

@@ -354,11 +354,5 @@ namespace Android.Widget
 
 			public KeyEvent Event { get; private set; }
 		}
-
-		[Register ("android/widget/TextView$OnEditorActionListener", "", "Android.Widget.TextView+IOnEditorActionListenerInvoker")]
-		public partial interface IOnEditorActionListener : IJavaObject
-		{
-			bool OnEditorAction (TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
-		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for Java.Lang.Runtime and JavaSystem of Mono.Android: facts about the running machine.
+// Stands in for Java.Lang.Runtime of Mono.Android: facts about the running machine.
 using System;
 using Android.Runtime;
 
@@ -16,9 +16,5 @@ namespace Java.Lang
 		public static Runtime GetRuntime () => runtime;
 
 		public int AvailableProcessors () => Environment.ProcessorCount;
-	}
-
-	public static partial class JavaSystem
-	{
 	}
 }

@@ -20,6 +20,5 @@ namespace OkHttp.Okio
 				throw new ArgumentNullException(nameof(sink));
 			return new RealBufferedSink(sink);
 		}
-
 	}
 }

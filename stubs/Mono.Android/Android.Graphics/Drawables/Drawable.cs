@@ -20,7 +20,6 @@ namespace Android.Graphics.Drawables
 		public (Color Color, PorterDuff.Mode Mode)? ColorFilter { get; private set; }
 
 		public void SetColorFilter (Color color, PorterDuff.Mode mode) => ColorFilter = (color, mode);
-
 	}
 
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]

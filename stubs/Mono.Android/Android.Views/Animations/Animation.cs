@@ -96,16 +96,6 @@ namespace Android.Views.Animations
 			AnimationEnd?.Invoke (this, new AnimationEndEventArgs (this));
 		}
 
-		[Register ("android/view/animation/Animation$AnimationListener", "", "Android.Views.Animations.Animation+IAnimationListenerInvoker")]
-		public partial interface IAnimationListener : IJavaObject
-		{
-			void OnAnimationEnd (Animation animation);
-
-			void OnAnimationRepeat (Animation animation);
-
-			void OnAnimationStart (Animation animation);
-		}
-
 		public partial class AnimationStartEventArgs : EventArgs
 		{
 			public AnimationStartEventArgs (Animation animation) { Animation = animation; }
@@ -128,12 +118,6 @@ namespace Android.Views.Animations
 		}
 	}
 
-	public enum RepeatMode
-	{
-		Restart = 1,
-		Reverse = 2,
-	}
-
 	public enum Dimension
 	{
 		Absolute = 0,
@@ -145,7 +129,6 @@ namespace Android.Views.Animations
 	public partial class Transformation : Java.Lang.Object
 	{
 		public Android.Graphics.Matrix Matrix { get; } = new Android.Graphics.Matrix ();
-
 	}
 
 	[Register ("android/view/animation/AlphaAnimation", DoNotGenerateAcw = true)]
@@ -170,7 +153,6 @@ namespace Android.Views.Animations
 			: this (fromXValue, toXValue, fromYValue, toYValue)
 		{
 		}
-
 	}
 
 	[Register ("android/view/animation/ScaleAnimation", DoNotGenerateAcw = true)]
@@ -184,7 +166,6 @@ namespace Android.Views.Animations
 			: this (fromX, toX, fromY, toY)
 		{
 		}
-
 	}
 
 	[Register ("android/view/animation/RotateAnimation", DoNotGenerateAcw = true)]
@@ -198,7 +179,6 @@ namespace Android.Views.Animations
 			: this (fromDegrees, toDegrees)
 		{
 		}
-
 	}
 
 	[Register ("android/view/animation/AnimationSet", DoNotGenerateAcw = true)]

@@ -26,6 +26,5 @@ namespace MvvmCross.Core.ViewModels
 		{
 			return ChangePresentation(new MvxClosePresentationHint(viewModel));
 		}
-
 	}
 }
