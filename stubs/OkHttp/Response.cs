@@ -26,11 +26,6 @@ namespace OkHttp
 			_exchange = builder.Exchange;
 		}
 
-		public Request Request()
-		{
-			return _request;
-		}
-
 		/// <summary>
 		/// The HTTP status code.
 		/// </summary>
@@ -47,20 +42,6 @@ namespace OkHttp
 		public string Message()
 		{
 			return _message;
-		}
-
-		/// <summary>
-		/// The last value of the header, or null.
-		/// </summary>
-		public string Header(string name)
-		{
-			return Header(name, null);
-		}
-
-		public string Header(string name, string defaultValue)
-		{
-			var found = _headers.LastOrDefault(h => string.Equals(h.Key, name, StringComparison.OrdinalIgnoreCase));
-			return found.Key != null ? found.Value : defaultValue;
 		}
 
 		public ResponseBody Body()

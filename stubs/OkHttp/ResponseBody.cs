@@ -33,15 +33,6 @@ namespace OkHttp
 			}
 		}
 
-		/// <summary>
-		/// The body as text, decoded with its charset (UTF-8 when it names none).
-		/// </summary>
-		public string String()
-		{
-			var encoding = ContentType()?.Charset() ?? Encoding.UTF8;
-			return encoding.GetString(Bytes());
-		}
-
 		public void Close()
 		{
 			Source().Close();

@@ -93,8 +93,6 @@ namespace Android.Database
 			columns = columnNames ?? throw new ArgumentNullException (nameof (columnNames));
 		}
 
-		public void AddRow (Java.Lang.Object[] columnValues) => rows.Add (columnValues.Select (v => v?.ToString ()).ToArray ());
-
 		internal void AddRow (string[] columnValues) => rows.Add (columnValues);
 
 		public int Count => rows.Count;

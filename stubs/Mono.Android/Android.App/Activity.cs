@@ -255,11 +255,6 @@ namespace Android.App
 				Device.Post (action);
 		}
 
-		public void RunOnUiThread (Java.Lang.IRunnable action)
-		{
-			RunOnUiThread (action.Run);
-		}
-
 		public override string ToString ()
 		{
 			return GetType ().FullName + " (" + LifecycleState + ")";

@@ -10,7 +10,7 @@
 //
 // It runs one dedicated UI thread (the main Looper; a SynchronizationContext on it brings `await` continuations
 // back), keeps the activity stack (Device.Activities.cs), the windows shown over it (dialogs, popups), what the
-// app hands to the outside (toasts, intents for other apps, broadcasts), the device's services, and the app's
+// app hands to the outside (toasts, intents for other apps), the device's services, and the app's
 // data folders under DataRoot. Everything that touches the app's objects runs on the UI thread: the input
 // methods and Run post their work there and wait for it.
 using System;
@@ -38,7 +38,6 @@ namespace Android.App
 		readonly List<Exception> crashes = new List<Exception> ();
 		readonly List<Toast> toasts = new List<Toast> ();
 		readonly List<Intent> sentIntents = new List<Intent> ();
-		readonly List<Intent> broadcasts = new List<Intent> ();
 		readonly Dictionary<string, ISharedPreferences> preferences = new Dictionary<string, ISharedPreferences> ();
 		int crashesSeen;
 

@@ -83,8 +83,6 @@ namespace Android.App
 
 		public void SetCancelable (bool flag) => Cancelable = flag;
 
-		public void SetContentView (int layoutResID) => Window.SetContentView (layoutResID);
-
 		public void SetContentView (View view) => Window.SetContentView (view);
 
 		public View FindViewById (int id) => Window.FindViewById (id);
@@ -156,15 +154,6 @@ namespace Android.App
 
 		/// <summary>The stand-in's own: the items of a list dialog, or null.</summary>
 		public string[] Items => items;
-
-		public void SetMessage (string message)
-		{
-			Message = message;
-			if (messageView != null)
-				messageView.Text = message;
-		}
-
-		public void SetMessage (Java.Lang.ICharSequence message) => SetMessage (message?.ToString ());
 
 		public override void SetTitle (Java.Lang.ICharSequence title)
 		{
@@ -251,11 +240,7 @@ namespace Android.App
 			public int ThemeResId { get; }
 
 			public Builder SetTitle (string title) { this.title = title; return this; }
-			public Builder SetTitle (Java.Lang.ICharSequence title) { this.title = title?.ToString (); return this; }
-			public Builder SetTitle (int titleId) { title = Context.Resources.GetString (titleId); return this; }
 			public Builder SetMessage (string message) { this.message = message; return this; }
-			public Builder SetMessage (Java.Lang.ICharSequence message) { this.message = message?.ToString (); return this; }
-			public Builder SetMessage (int messageId) { message = Context.Resources.GetString (messageId); return this; }
 			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
 
 			Builder Button (int index, string text, EventHandler<DialogClickEventArgs> handler)
@@ -266,9 +251,7 @@ namespace Android.App
 			}
 
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (0, text, handler);
-			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (0, Context.Resources.GetString (textId), handler);
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (1, text, handler);
-			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => Button (1, Context.Resources.GetString (textId), handler);
 
 			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
 			{
@@ -276,11 +259,6 @@ namespace Android.App
 				itemsHandler = handler;
 				return this;
 			}
-
-			public Builder SetItems (Java.Lang.ICharSequence[] items, EventHandler<DialogClickEventArgs> handler) =>
-				SetItems (Array.ConvertAll (items, i => i?.ToString ()), handler);
-
-			public Builder SetItems (int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems (Context.Resources.GetStringArray (itemsId), handler);
 
 			public AlertDialog Create ()
 			{

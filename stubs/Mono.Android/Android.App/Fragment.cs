@@ -1,5 +1,5 @@
 // Stands in for Android.App.Fragment, FragmentManager and FragmentTransaction of Mono.Android: parts of an
-// activity's screen with their own lifecycle. A transaction (add, replace, remove, show, hide) runs after the
+// activity's screen with their own lifecycle. A transaction (add, remove, show, hide) runs after the
 // current message when committed, or at once through ExecutePendingTransactions: an added fragment is attached,
 // created, makes its view (OnCreateView), which goes into its container, and is started and resumed.
 using System;
@@ -42,8 +42,6 @@ namespace Android.App
 		public bool IsResumed { get; internal set; }
 
 		public Android.Content.Res.Resources Resources => Activity?.Resources;
-
-		public static Fragment Instantiate (Context context, string fname) => Instantiate (context, fname, null);
 
 		/// <summary>Makes a fragment of the class with that name (the managed type's full name, any case).</summary>
 		public static Fragment Instantiate (Context context, string fname, Bundle args)
@@ -116,8 +114,6 @@ namespace Android.App
 		{
 			this.activity = activity;
 		}
-
-		public IList<Fragment> Fragments => fragments.ToList ();
 
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
@@ -201,25 +197,9 @@ namespace Android.App
 			this.manager = manager;
 		}
 
-		public FragmentTransaction Add (int containerViewId, Fragment fragment) => Add (containerViewId, fragment, null);
-
 		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag)
 		{
 			operations.Add (() => manager.Add (containerViewId, fragment, tag));
-			return this;
-		}
-
-		public FragmentTransaction Add (Fragment fragment, string tag) => Add (0, fragment, tag);
-
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment) => Replace (containerViewId, fragment, null);
-
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag)
-		{
-			operations.Add (() => {
-				foreach (var f in manager.Fragments.Where (f => f.Id == containerViewId))
-					manager.Remove (f);
-				manager.Add (containerViewId, fragment, tag);
-			});
 			return this;
 		}
 

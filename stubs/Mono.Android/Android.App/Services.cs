@@ -82,8 +82,6 @@ namespace Android.OS
 
 			public void Acquire () => count = ReferenceCounted ? count + 1 : 1;
 
-			public void Acquire (long timeout) => Acquire ();
-
 			public void Release ()
 			{
 				if (count == 0)

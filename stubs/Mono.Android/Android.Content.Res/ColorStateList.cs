@@ -1,5 +1,4 @@
-// Stands in for Android.Content.Res.ColorStateList of Mono.Android: colours by view state; here its default colour.
-using Android.Graphics;
+// Stands in for Android.Content.Res.ColorStateList of Mono.Android: colours by view state (none kept: nothing is drawn).
 using Android.Runtime;
 
 namespace Android.Content.Res
@@ -9,9 +8,6 @@ namespace Android.Content.Res
 	{
 		public ColorStateList (int[][] states, int[] colors)
 		{
-			DefaultColor = new Color (colors != null && colors.Length > 0 ? colors [colors.Length - 1] : 0);
 		}
-
-		public Color DefaultColor { get; }
 	}
 }

@@ -209,30 +209,7 @@ namespace Android.Content.Res
 			return v == null ? null : Unescape (v);
 		}
 
-		public string GetString (int id, params Java.Lang.Object[] formatArgs)
-		{
-			return JavaFormat (GetString (id), formatArgs);
-		}
-
-		/// <summary>Java's String.format for the common %s, %d, %1$s forms.</summary>
-		internal static string JavaFormat (string format, object[] args)
-		{
-			if (args == null || args.Length == 0)
-				return format;
-			int next = 0;
-			return global::System.Text.RegularExpressions.Regex.Replace (format, @"%(?:(\d+)\$)?([sdf%])", m => {
-				if (m.Groups [2].Value == "%")
-					return "%";
-				int index = m.Groups [1].Success ? int.Parse (m.Groups [1].Value) - 1 : next++;
-				return index < args.Length ? Convert.ToString (args [index], global::System.Globalization.CultureInfo.CurrentCulture) : m.Value;
-			});
-		}
-
-		public string[] GetStringArray (int id) => ((string[]) ValueOf (id, "array")).Select (s => Unescape (ResolveText (s))).ToArray ();
-
 		public Color GetColor (int id) => ParseColor ((string) ValueOf (id, "color"));
-
-		public Color GetColor (int id, Theme theme) => GetColor (id);
 
 		/// <summary>"#rgb", "#argb", "#rrggbb", "#aarrggbb" or "@color/x".</summary>
 		internal Color ParseColor (string v)
@@ -252,8 +229,6 @@ namespace Android.Content.Res
 			return new ResourceDrawable (id, type + "/" + name, ResourceFiles.Find (type, name));
 		}
 
-		public Drawable GetDrawable (int id, Theme theme) => GetDrawable (id);
-
 		public XDocument GetXml (int id)
 		{
 			var (type, name) = Name (id);
@@ -272,8 +247,6 @@ namespace Android.Content.Res
 			}
 
 			public Resources Resources => resources;
-
-			public TypedArray ObtainStyledAttributes (int[] attrs) => new TypedArray (resources, null, attrs);
 
 			public TypedArray ObtainStyledAttributes (IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray (resources, set as XmlAttributeSet, attrs);
 		}

@@ -110,15 +110,5 @@ namespace Android.Content.Res
 			}
 			throw new Java.IO.FileNotFoundException (fileName);
 		}
-
-		public string[] List (string path)
-		{
-			var prefix = "Assets/" + (string.IsNullOrEmpty (path) ? "" : path.TrimEnd ('/') + "/");
-			return AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic)
-				.SelectMany (a => { try { return a.GetManifestResourceNames (); } catch (Exception) { return new string [0]; } })
-				.Select (n => n.Replace ('\\', '/'))
-				.Where (n => n.StartsWith (prefix, StringComparison.OrdinalIgnoreCase))
-				.Select (n => n.Substring (prefix.Length).Split ('/') [0]).Distinct ().ToArray ();
-		}
 	}
 }

@@ -75,11 +75,6 @@ namespace Android.Content
 		{
 			StartActivity (intent);
 		}
-
-		public void StartActivity (Type type)
-		{
-			StartActivity (new Intent (this, type));
-		}
 	}
 
 	/// <summary>The device's root context: the base context of the application and of each activity.</summary>

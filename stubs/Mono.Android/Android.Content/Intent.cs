@@ -123,12 +123,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent SetClassName (Context packageContext, string className)
-		{
-			Component = new ComponentName (packageContext?.PackageName, className);
-			return this;
-		}
-
 		public Intent SetClassName (string packageName, string className)
 		{
 			Component = new ComponentName (packageName, className);
@@ -144,33 +138,12 @@ namespace Android.Content
 			return info == null ? null : new ComponentName (info.ActivityInfo.PackageName, info.ActivityInfo.Name);
 		}
 
-		public static Intent CreateChooser (Intent target, string title)
-		{
-			var chooser = new Intent (ActionChooser);
-			chooser.PutExtra (ExtraIntent, target);
-			if (title != null)
-				chooser.PutExtra (ExtraTitle, title);
-			return chooser;
-		}
-
-		public static Intent CreateChooser (Intent target, Java.Lang.ICharSequence title)
-		{
-			return CreateChooser (target, title?.ToString ());
-		}
-
 		// Extras
 
 		Bundle ExtrasForWriting => Extras ??= new Bundle ();
 
 		public Intent PutExtra (string name, string value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, string[] value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, bool value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, int value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, long value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, float value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, double value) { ExtrasForWriting.Put (name, value); return this; }
 		public Intent PutExtra (string name, Java.Lang.ICharSequence value) { ExtrasForWriting.Put (name, value); return this; }
-		public Intent PutExtra (string name, Bundle value) { ExtrasForWriting.Put (name, value); return this; }
 		public Intent PutExtra (string name, IParcelable value) { ExtrasForWriting.Put (name, value); return this; }
 
 		public string GetStringExtra (string name) => Extras?.GetString (name);

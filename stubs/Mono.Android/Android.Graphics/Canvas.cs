@@ -21,23 +21,9 @@ namespace Android.Graphics
 		{
 		}
 
-		public void DrawColor (Color color, PorterDuff.Mode mode)
-		{
-		}
-
 		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint)
 		{
 		}
-
-		public void DrawBitmap (Bitmap bitmap, Rect src, Rect dst, Paint paint)
-		{
-		}
-
-		public void DrawBitmap (Bitmap bitmap, Matrix matrix, Paint paint)
-		{
-		}
-
-		public int Save () => 1;
 
 		protected Canvas (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{

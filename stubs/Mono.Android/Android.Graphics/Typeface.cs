@@ -21,8 +21,6 @@ namespace Android.Graphics
 
 		public static Typeface Default { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
 
-		public static Typeface Create (string familyName, [GeneratedEnum] TypefaceStyle style) => new Typeface (familyName ?? "sans-serif", style);
-
 		public static Typeface Create (Typeface family, [GeneratedEnum] TypefaceStyle style) => new Typeface (family?.Family ?? "sans-serif", style);
 
 		/// <summary>A font from the app's assets (the file must be there, as on the device).</summary>

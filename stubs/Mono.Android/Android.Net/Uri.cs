@@ -1,6 +1,6 @@
 // Stands in for Android.Net.Uri of Mono.Android: an immutable URI reference (RFC 2396 style) as Android parses
-// it: scheme, scheme-specific part, authority, host, port, path and its segments, query and its parameters,
-// fragment. Parse never fails: text without a scheme is a relative reference.
+// it: scheme, scheme-specific part, authority, host and path. Parse never fails: text without a scheme is a
+// relative reference.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,10 +42,8 @@ namespace Android.Net
 			if (!IsHierarchical)
 				return;
 			int q = rest.IndexOf ('?');
-			if (q >= 0) {
-				EncodedQuery = rest.Substring (q + 1);
+			if (q >= 0)
 				rest = rest.Substring (0, q);
-			}
 			if (rest.StartsWith ("//")) {
 				int slash = rest.IndexOf ('/', 2);
 				EncodedAuthority = slash < 0 ? rest.Substring (2) : rest.Substring (2, slash - 2);
@@ -106,8 +104,6 @@ namespace Android.Net
 		public string EncodedPath { get; }
 
 		public string Path => Decode (EncodedPath);
-
-		public string EncodedQuery { get; }
 
 		public static string Encode (string s) => s == null ? null : System.Uri.EscapeDataString (s);
 

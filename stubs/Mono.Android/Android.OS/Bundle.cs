@@ -29,8 +29,6 @@ namespace Android.OS
 
 		public ICollection<string> KeySet () => new List<string> (values.Keys);
 
-		public int Size () => values.Count;
-
 		public bool IsEmpty => values.Count == 0;
 
 		public void PutAll (Bundle bundle)
@@ -42,9 +40,6 @@ namespace Android.OS
 		public void PutString (string key, string value) => Put (key, value);
 
 		public string GetString (string key) => Get (key) is Java.Lang.ICharSequence cs ? cs.ToString () : GetValue<string> (key, null);
-		public string GetString (string key, string defaultValue) => GetString (key) ?? defaultValue;
-		public long GetLong (string key) => GetLong (key, 0L);
-		public long GetLong (string key, long defaultValue) => values.TryGetValue (key, out var v) ? (v is long l ? l : v is int i ? i : defaultValue) : defaultValue;
 		public Java.Lang.ICharSequence GetCharSequence (string key) => Get (key) is string s ? new Java.Lang.String (s) : GetValue<Java.Lang.ICharSequence> (key, null);
 
 		public override string ToString () => "Bundle[" + string.Join (", ", values) + "]";

@@ -28,18 +28,13 @@ namespace Android.OS
 			return PostDelayed (action, 0);
 		}
 
-		public bool Post (Java.Lang.IRunnable r)
-		{
-			return PostDelayed (r, 0);
-		}
-
 		public bool PostDelayed (Action action, long delayMillis)
 		{
 			if (action == null)
 				throw new ArgumentNullException (nameof (action));
 			if (Looper.Queue.IsQuitting)
 				return false;
-			Looper.Queue.Enqueue (action, delayMillis, this);
+			Looper.Queue.Enqueue (action, delayMillis);
 			return true;
 		}
 
@@ -49,7 +44,7 @@ namespace Android.OS
 				throw new ArgumentNullException (nameof (r));
 			if (Looper.Queue.IsQuitting)
 				return false;
-			Looper.Queue.Enqueue (r.Run, delayMillis, r);
+			Looper.Queue.Enqueue (r.Run, delayMillis);
 			return true;
 		}
 	}

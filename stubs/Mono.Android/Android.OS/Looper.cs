@@ -82,27 +82,24 @@ namespace Android.OS
 		internal sealed class Message
 		{
 			public long Due;
-			public long Sequence;
 			public Action Callback;
-			public object Token;
 		}
 
 		readonly object gate = new object ();
 		readonly List<Message> messages = new List<Message> ();
-		long sequence;
 		bool quitting;
 		bool running;
 
 		public static long Now => Environment.TickCount64;
 
-		public void Enqueue (Action callback, long delayMillis, object token)
+		public void Enqueue (Action callback, long delayMillis)
 		{
 			if (callback == null)
 				throw new ArgumentNullException (nameof (callback));
 			lock (gate) {
 				if (quitting)
 					return;
-				var message = new Message { Due = Now + Math.Max (0, delayMillis), Sequence = ++sequence, Callback = callback, Token = token };
+				var message = new Message { Due = Now + Math.Max (0, delayMillis), Callback = callback };
 				int i = messages.Count;
 				while (i > 0 && messages [i - 1].Due > message.Due)
 					i--;

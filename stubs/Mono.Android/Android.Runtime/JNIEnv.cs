@@ -190,11 +190,6 @@ namespace Android.Runtime
 			return NewInstance (FindClass (jniClassName));
 		}
 
-		public static unsafe IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* parms)
-		{
-			return NewInstance (FindClass (jniClassName));
-		}
-
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
 		{
 			return NewInstance (jclass);
@@ -291,7 +286,6 @@ namespace Android.Runtime
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { InvokeNonvirtual (jobject, jclass, jmethod, parms); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { InvokeNonvirtual (jobject, jclass, jmethod, parms); }
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Invoke (jclass, jmethod, (JValue[]) null); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jclass, jmethod, parms); }
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jclass, jmethod, parms); }
 
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).Z; }
@@ -301,7 +295,6 @@ namespace Android.Runtime
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).Z; }
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).Z; }
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).Z; }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).Z; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).Z; }
 
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).I; }
@@ -310,9 +303,7 @@ namespace Android.Runtime
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).I; }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).I; }
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).I; }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).I; }
 		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).I; }
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).I; }
 
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).J; }
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).J; }
@@ -320,22 +311,14 @@ namespace Android.Runtime
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).J; }
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).J; }
 		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).J; }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) { return Invoke (jclass, jmethod, (JValue[]) null).J; }
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Invoke (jclass, jmethod, parms).J; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Invoke (jclass, jmethod, parms).J; }
 
 		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).F; }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).F; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).F; }
 		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).F; }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).F; }
 
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).D; }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Invoke (jobject, jmethod, parms).D; }
 		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Invoke (jobject, jmethod, parms).D; }
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return InvokeNonvirtual (jobject, jclass, jmethod, (JValue[]) null).D; }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
 		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return InvokeNonvirtual (jobject, jclass, jmethod, parms).D; }
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) { return Invoke (jobject, jmethod, (JValue[]) null).L; }

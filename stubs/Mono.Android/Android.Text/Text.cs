@@ -114,14 +114,6 @@ namespace Android.Text
 		public SpannableStringBuilder (Java.Lang.ICharSequence text) : base (text?.ToString ())
 		{
 		}
-
-		public SpannableStringBuilder Append (string text)
-		{
-			Value += text;
-			return this;
-		}
-
-		public SpannableStringBuilder Append (Java.Lang.ICharSequence text) => Append (text?.ToString ());
 	}
 
 	/// <summary>The text Html.FromHtml made of HTML.</summary>

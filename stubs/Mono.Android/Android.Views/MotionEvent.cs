@@ -19,11 +19,6 @@ namespace Android.Views
 		{
 		}
 
-		public static MotionEvent Obtain (long downTime, long eventTime, [GeneratedEnum] MotionEventActions action, float x, float y, int metaState)
-		{
-			return new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, x = x, y = y, rawX = x, rawY = y };
-		}
-
 		/// <summary>A touch aimed at the centre of a view.</summary>
 		internal static MotionEvent Obtain (MotionEventActions action, View target)
 		{
@@ -67,10 +62,6 @@ namespace Android.Views
 		public float GetX () => x;
 
 		public float GetY () => y;
-
-		public float GetX (int pointerIndex) => x;
-
-		public float GetY (int pointerIndex) => y;
 	}
 
 	[Flags]

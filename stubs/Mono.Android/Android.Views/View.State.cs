@@ -287,8 +287,6 @@ namespace Android.Views
 			return true;
 		}
 
-		public bool Post (Java.Lang.IRunnable action) => Post (action.Run);
-
 		public bool PostDelayed (Action action, long delayMillis)
 		{
 			var device = Android.App.Device.Current;
@@ -297,8 +295,6 @@ namespace Android.Views
 			device.PostDelayed (action, delayMillis);
 			return true;
 		}
-
-		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) => PostDelayed (action.Run, delayMillis);
 
 		// Focus
 
@@ -313,8 +309,6 @@ namespace Android.Views
 			Android.App.Device.Current?.SetFocus (this);
 			return true;
 		}
-
-		public bool RequestFocus (FocusSearchDirection direction) => RequestFocus ();
 
 		public virtual void ClearFocus ()
 		{

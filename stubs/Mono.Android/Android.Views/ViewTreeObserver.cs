@@ -43,28 +43,4 @@ namespace Android.Views
 			void OnTouchModeChanged (bool isInTouchMode);
 		}
 	}
-
-	/// <summary>Stands in for Android.Views.ViewPropertyAnimator: property animations, which end at once here.</summary>
-	[Register ("android/view/ViewPropertyAnimator", DoNotGenerateAcw = true)]
-	public partial class ViewPropertyAnimator : Java.Lang.Object
-	{
-		readonly View view;
-		Action endAction;
-
-		internal ViewPropertyAnimator (View view)
-		{
-			this.view = view;
-		}
-
-
-		public void Start ()
-		{
-			var end = endAction;
-			endAction = null;
-			if (end != null)
-				view.Post (end);
-		}
-
-		public void Cancel () => endAction = null;
-	}
 }

@@ -55,8 +55,6 @@ namespace Android.Widget
 			SelectionEnd = stop;
 		}
 
-		public void SelectAll () => SetSelection (0, Text.Length);
-
 		private protected override void OnTextSet () => SelectionStart = SelectionEnd = Text.Length;
 
 		private protected override void MoveCursor (int position) => SelectionStart = SelectionEnd = position;

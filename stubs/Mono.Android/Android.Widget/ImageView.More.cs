@@ -1,6 +1,5 @@
 // Stands in for Android.Widget.ImageView of Mono.Android (more of it, beside Graphics.More/ImageView.cs): an image
-// from the app's drawable resources (the resource id is kept, so the screen can tell which image is shown), the
-// scale type and adjustViewBounds.
+// from the app's drawable resources (the resource id is kept, so the screen can tell which image is shown).
 using System;
 using Android.Graphics;
 using Android.Runtime;
@@ -17,24 +16,6 @@ namespace Android.Widget
 			ImageResourceId = resId;
 			SetImageDrawable (resId == 0 ? null : Resources.GetDrawable (resId));
 			ImageResourceId = resId;
-		}
-
-		ScaleType scaleType = ScaleType.FitCenter;
-
-		[Register ("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
-		public sealed partial class ScaleType : Java.Lang.Object
-		{
-			readonly string name;
-
-			ScaleType (string name)
-			{
-				this.name = name;
-			}
-
-			public static ScaleType Matrix { get; } = new ScaleType ("MATRIX");
-			public static ScaleType FitCenter { get; } = new ScaleType ("FIT_CENTER");
-
-			public override string ToString () => name;
 		}
 	}
 }

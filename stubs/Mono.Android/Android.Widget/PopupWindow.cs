@@ -104,9 +104,9 @@ namespace Android.Widget
 
 		public void SetOnDismissListener (IOnDismissListener onDismissListener) => dismissListener = onDismissListener;
 
-		View.IOnTouchListener touchInterceptor;
-
-		public void SetTouchInterceptor (View.IOnTouchListener l) => touchInterceptor = l;
+		public void SetTouchInterceptor (View.IOnTouchListener l)
+		{
+		}
 
 		public virtual void ShowAsDropDown (View anchor) => ShowAsDropDown (anchor, 0, 0);
 

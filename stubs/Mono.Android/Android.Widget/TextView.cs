@@ -159,11 +159,6 @@ namespace Android.Widget
 			SetText (new Java.Lang.String (value ?? ""), BufferType.Normal);
 		}
 
-		public void SetText (int resid)
-		{
-			SetText (Resources.GetString (resid));
-		}
-
 		public void SetText (Java.Lang.ICharSequence value, BufferType type)
 		{
 			var old = text.ToString ();
@@ -242,8 +237,6 @@ namespace Android.Widget
 
 		public void SetTextColor (Color color) => TextColor = color;
 
-		public void SetTextColor (Android.Content.Res.ColorStateList colors) => TextColor = colors?.DefaultColor;
-
 		/// <summary>The text size in pixels.</summary>
 		public float TextSize {
 			get => textSize;
@@ -273,8 +266,6 @@ namespace Android.Widget
 		public ImeAction ImeOptions { get; set; }
 
 		public bool SingleLine { get; private set; }
-
-		public void SetSingleLine () => SetSingleLine (true);
 
 		public void SetSingleLine (bool singleLine) => SingleLine = singleLine;
 
@@ -306,8 +297,6 @@ namespace Android.Widget
 		}
 
 		public void SetCompoundDrawablesRelativeWithIntrinsicBounds (int start, int top, int end, int bottom) => SetCompoundDrawablesWithIntrinsicBounds (start, top, end, bottom);
-
-		public void SetCompoundDrawablesRelativeWithIntrinsicBounds (Drawable start, Drawable top, Drawable end, Drawable bottom) => SetCompoundDrawablesWithIntrinsicBounds (start, top, end, bottom);
 
 		// The IME action key
 

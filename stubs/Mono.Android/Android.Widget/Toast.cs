@@ -31,10 +31,6 @@ namespace Android.Widget
 			return new Toast (context) { Text = text, Duration = duration };
 		}
 
-		public static Toast MakeText (Context context, Java.Lang.ICharSequence text, [GeneratedEnum] ToastLength duration) => MakeText (context, text?.ToString (), duration);
-
-		public static Toast MakeText (Context context, int resId, [GeneratedEnum] ToastLength duration) => MakeText (context, context.Resources.GetString (resId), duration);
-
 		public virtual void Show ()
 		{
 			IsShown = true;

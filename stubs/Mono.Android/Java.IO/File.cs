@@ -25,19 +25,6 @@ namespace Java.IO
 
 		public string Name => System.IO.Path.GetFileName (Path);
 
-		public bool Delete ()
-		{
-			if (System.IO.File.Exists (Path)) {
-				System.IO.File.Delete (Path);
-				return true;
-			}
-			if (System.IO.Directory.Exists (Path) && System.IO.Directory.GetFileSystemEntries (Path).Length == 0) {
-				System.IO.Directory.Delete (Path);
-				return true;
-			}
-			return false;
-		}
-
 		public override string ToString () => Path;
 	}
 }

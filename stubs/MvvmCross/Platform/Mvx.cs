@@ -18,19 +18,9 @@ namespace MvvmCross.Platform
 			return Ioc.CanResolve(typeof(TService));
 		}
 
-		public static bool CanResolve(Type serviceType)
-		{
-			return Ioc.CanResolve(serviceType);
-		}
-
 		public static TService Resolve<TService>() where TService : class
 		{
 			return (TService)Ioc.Resolve(typeof(TService));
-		}
-
-		public static object Resolve(Type serviceType)
-		{
-			return Ioc.Resolve(serviceType);
 		}
 
 		public static bool TryResolve<TService>(out TService service) where TService : class
@@ -57,11 +47,6 @@ namespace MvvmCross.Platform
 		public static void RegisterSingleton<TInterface>(Func<TInterface> serviceConstructor) where TInterface : class
 		{
 			Ioc.RegisterSingleton(typeof(TInterface), () => serviceConstructor());
-		}
-
-		public static void RegisterSingleton(Type tInterface, object service)
-		{
-			Ioc.RegisterSingleton(tInterface, service);
 		}
 
 		public static void RegisterSingleton(Type tInterface, Func<object> serviceConstructor)
@@ -107,11 +92,6 @@ namespace MvvmCross.Platform
 			Ioc.RegisterType(typeof(TInterface), () => constructor());
 		}
 
-		public static void RegisterType(Type tInterface, Type tType)
-		{
-			Ioc.RegisterType(tInterface, tType);
-		}
-
 		public static T IocConstruct<T>() where T : class
 		{
 			return (T)Ioc.IoCConstruct(typeof(T));
@@ -125,11 +105,6 @@ namespace MvvmCross.Platform
 		public static void Trace(string message, params object[] args)
 		{
 			MvxTrace.Trace(MvxTraceLevel.Diagnostic, message, args);
-		}
-
-		public static void Trace(MvxTraceLevel level, string message, params object[] args)
-		{
-			MvxTrace.Trace(level, message, args);
 		}
 
 		public static void Warning(string message, params object[] args)

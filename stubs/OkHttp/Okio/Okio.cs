@@ -13,12 +13,5 @@ namespace OkHttp.Okio
 				throw new ArgumentNullException(nameof(source));
 			return new RealBufferedSource(source);
 		}
-
-		public static IBufferedSink Buffer(ISink sink)
-		{
-			if (sink == null)
-				throw new ArgumentNullException(nameof(sink));
-			return new RealBufferedSink(sink);
-		}
 	}
 }

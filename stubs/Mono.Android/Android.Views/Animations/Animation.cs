@@ -57,8 +57,6 @@ namespace Android.Views.Animations
 		{
 		}
 
-		public void Start () => HasStarted = false;
-
 		public virtual void Reset ()
 		{
 			HasStarted = false;

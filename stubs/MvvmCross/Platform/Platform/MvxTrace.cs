@@ -12,11 +12,6 @@ namespace MvvmCross.Platform.Platform
 		[ThreadStatic]
 		private static bool _tracing;
 
-		public static void Trace(string message, params object[] args)
-		{
-			Trace(MvxTraceLevel.Diagnostic, message, args);
-		}
-
 		public static void Warning(string message, params object[] args)
 		{
 			Trace(MvxTraceLevel.Warning, message, args);

@@ -11,9 +11,6 @@ namespace pdftron.PDF
         private int _width;
         private int _height;
         private bool _preserveAspectRatio = true;
-        private bool _imageSmoothing = true;
-        private bool _drawAnnotations = true;
-        private bool _printMode;
 
         public PDFDraw()
         {
@@ -21,17 +18,14 @@ namespace pdftron.PDF
 
         public void SetImageSmoothing(bool smoothing_enabled)
         {
-            _imageSmoothing = smoothing_enabled;
         }
 
         public void SetDrawAnnotations(bool render_annots)
         {
-            _drawAnnotations = render_annots;
         }
 
         public void SetPrintMode(bool is_printing)
         {
-            _printMode = is_printing;
         }
 
         /// <summary>The size of the bitmaps GetBitmap makes; with preserve_aspect_ratio the page fits inside it.</summary>
