@@ -15,7 +15,7 @@ namespace DocumentApp.Host
 {
     public static class Program
     {
-        private const string Help = "commands: tap <id> | longtap <id> | type <id> <text> | ime <id> | item <id> <row> | swipe <id> left|right | back | open <uri> | screen | quit";
+        private const string Help = "commands: tap <id> [n] | longtap <id> [n] | type <id> [n] <text> | ime <id> | item <id> <row> | scroll <id> <row> | swipe <id> left|right | back | open <uri> | screen | quit";
 
         // The screen goes to standard output; what the app writes to the console is its log (logcat on a device),
         // shown on standard error when ANDROID_LOG is set, as the device's own log is.
@@ -62,18 +62,23 @@ namespace DocumentApp.Host
                 var parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
                 var command = parts.Length > 0 ? parts[0] : "";
                 var id = parts.Length > 1 ? parts[1] : null;
+                // tap, longtap and type take an optional n after the id: the n-th (from 0) shown view with that id, as printed
+                var rest = parts.Length == 3 ? parts[2].Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+                var n = rest.Length > 0 && int.TryParse(rest[0], out var number) && number >= 0 && (command != "type" || rest.Length == 2) ? number : -1;
                 if (command == "quit")
                     break;
                 if (command == "tap" && id != null)
-                    Step(device, () => device.Tap(id));
+                    Step(device, () => device.Tap(id, n));
                 else if (command == "longtap" && id != null)
-                    Step(device, () => device.LongTap(id));
+                    Step(device, () => device.LongTap(id, n));
                 else if (command == "type" && parts.Length == 3)
-                    Step(device, () => device.Type(id, parts[2]));
+                    Step(device, () => device.Type(id, n < 0 ? parts[2] : rest[1], index: n));
                 else if (command == "ime" && id != null)
                     Step(device, () => device.PressImeAction(id));
                 else if (command == "item" && parts.Length == 3 && int.TryParse(parts[2], out var row))
                     Step(device, () => device.ClickItem(id, row));
+                else if (command == "scroll" && parts.Length == 3 && int.TryParse(parts[2], out var top))
+                    Step(device, () => device.Scroll(id, top));
                 else if (command == "swipe" && parts.Length == 3 && (parts[2] == "left" || parts[2] == "right"))
                     Step(device, () => device.Swipe(id, parts[2] == "left" ? -300 : 300, 0));
                 else if (command == "back" && id == null)
@@ -162,7 +167,7 @@ namespace DocumentApp.Host
                     var value = intent.Extras.Get(key);
                     sb.Append("\n    ").Append(key).Append(" = ").Append(
                         value is Intent inner ? Describe(inner)
-                        : value is IEnumerable list && !(value is string) ? string.Join(", ", list.Cast<object>())
+                        : value is IEnumerable list && !(value is string || value is Java.Lang.ICharSequence) ? string.Join(", ", list.Cast<object>())
                         : value);
                 }
             }

@@ -26,10 +26,22 @@ namespace DocumentApp.Core.Services
                 .ConfigureAwait(false);
         }
 
+        /// <summary>
+        /// The document, or null when the server does not have it or refuses it (a deep link to an
+        /// unknown id). Network failures and timeouts are thrown.
+        /// </summary>
         public async Task<Document> GetDocumentByIdAsync(int documentId)
         {
-            return await base.GetAsync<Document>(DOCUMENT_URL.FormatWith(documentId))
-                .ConfigureAwait(false);
+            try
+            {
+                return await base.GetAsync<Document>(DOCUMENT_URL.FormatWith(documentId))
+                    .ConfigureAwait(false);
+            }
+            catch (ServerException ex)
+            {
+                this.Warning("No document {0}".FormatWith(documentId), ex);
+                return null;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using DocumentApp.Core.Enums;
 using DocumentApp.Core.ViewModels;
+using PRITEVIK.Mobile.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -99,5 +100,10 @@ namespace DocumentApp.Core.Services
         /// Gets or sets a value to filter the initial documents that are found with the search factory - <see cref="IInitialFiltersFactory"/>
         /// </summary>
         int? InitialFilterBrandId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cached document items, before filter and search.
+        /// </summary>
+        ConcurrentList<DocumentItemViewModel> OriginalItems { get; set; }
     }
 }

@@ -1,6 +1,8 @@
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.Repositories.Contracts;
+using DocumentApp.Core.ViewModels;
 using PRITEVIK.Mobile.Attributes;
+using PRITEVIK.Mobile.Collections;
 using PRITEVIK.Mobile.IO;
 using System.Linq;
 using SVec = System.Collections.Generic.List<DocumentApp.Core.Models.BookmarkFolder>;
@@ -67,8 +69,9 @@ namespace DocumentApp.Core.Services
                 await _documentRepo.DeleteAllAsync().ConfigureAwait(false);
             }
 
-            // Filter and search state still point at the deleted documents, so they are reset
-            // after the tables are emptied.
+            // Filter and search state and the cached items still point at the deleted documents,
+            // so they are reset after the tables are emptied; the next sync fills the cache anew.
+            _documentsProvider.OriginalItems = new ConcurrentList<DocumentItemViewModel>();
             _documentsProvider.ResetFilter();
             _documentsProvider.ResetSearch();
             _documentsProvider.InitialFilterBrandId = null;

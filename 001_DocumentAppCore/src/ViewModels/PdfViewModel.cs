@@ -342,7 +342,7 @@ namespace DocumentApp.Core.ViewModels
             {
                 // Published as an add. This instance also subscribes to the message, so
                 // AddBookmarkForPage updates the local lists.
-                var m = new BookmarkMessage(this, true) { Page = fav.Page, BookmarkExists = true };
+                var m = new BookmarkMessage(this, true) { Page = fav.Page, BookmarkId = id, BookmarkExists = true };
                 PublishMessage(m);
             }
             return id;
@@ -376,10 +376,10 @@ namespace DocumentApp.Core.ViewModels
                 return;
             }
             // Adds the page locally only if this folder has no bookmark for it yet, so repeated
-            // messages do not create duplicates. The local entry carries only the page and folder.
+            // messages do not create duplicates. The local entry carries the id, page and folder.
             if (!Bookmarks.Any(b => b.Page == message.Page && b.FolderId == BookmarkFolderId))
             {
-                var bookmark = new Bookmark { Page = message.Page, FolderId = BookmarkFolderId };
+                var bookmark = new Bookmark { Id = message.BookmarkId, Page = message.Page, FolderId = BookmarkFolderId };
                 Bookmarks.Add(bookmark);
                 _allBookmarksForDocument.Add(bookmark);
             }

@@ -3,8 +3,9 @@
 // way a touch does on the device: down and up through the activity's DispatchTouchEvent (or the dialog's or
 // popup's window) along the view tree to the view, whose OnTouchEvent clicks it; a tap on a view that is not
 // shown is refused. Typing inserts one character at a time (TextChanged for each), the IME action key raises
-// EditorAction, an item tap raises the adapter view's ItemClick, the back key goes to the front dialog or popup,
-// else to the top activity. DescribeScreen prints the screen as text.
+// EditorAction, an item tap raises the adapter view's ItemClick (unless the row holds a focusable view), a scroll
+// shows a list's rows from a position on, the back key goes to the front dialog or popup, else to the top activity.
+// DescribeScreen prints the screen as text.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,12 +37,15 @@ namespace Android.App
 		}
 
 		/// <summary>The view on screen with that id name, front window first, shown views before hidden ones; or null.</summary>
-		public View FindView (string idName)
+		public View FindView (string idName) => FindView (idName, -1);
+
+		/// <summary>With an index (from 0): the index-th shown view with that id name in screen order, as printed; or null.</summary>
+		public View FindView (string idName, int index)
 		{
 			int id = IdOf (idName);
 			if (id == 0)
 				throw new ArgumentException ("No view id is named " + idName);
-			return FindView (id);
+			return index < 0 ? FindView (id) : Run (() => ScreenRoots.SelectMany (r => r.FindViewsWithId (id)).Where (v => v.IsShown).ElementAtOrDefault (index));
 		}
 
 		public View FindView (int id)
@@ -52,9 +56,9 @@ namespace Android.App
 			});
 		}
 
-		View Required (string idName) => FindView (idName) ?? throw new InvalidOperationException ("No view " + idName + " is on screen.");
+		View Required (string idName, int index = -1) => FindView (idName, index) ?? throw new InvalidOperationException ("No view " + idName + (index < 0 ? "" : " " + index) + " is on screen.");
 
-		public void Tap (string idName) => Tap (Required (idName));
+		public void Tap (string idName, int index = -1) => Tap (Required (idName, index));
 
 		/// <summary>Taps the view: a touch down and up delivered along the view tree, as a finger does.</summary>
 		public void Tap (View view)
@@ -78,16 +82,20 @@ namespace Android.App
 
 		public void Swipe (string idName, float dx, float dy) => Swipe (Required (idName), dx, dy);
 
-		/// <summary>A finger drags across the view by (dx, dy) pixels in 100 ms: down, move, up along the view tree.</summary>
+		/// <summary>
+		/// A finger drags across the view by (dx, dy) pixels in 100 ms: down, move, up along the view tree. It starts at
+		/// the view's centre, a drag to the left at its right edge and one to the right at its left edge.
+		/// </summary>
 		public void Swipe (View view, float dx, float dy)
 		{
 			Run (() => {
 				if (!view.IsShown)
 					throw new InvalidOperationException ("The view " + Describe (view) + " is not shown and cannot be swiped.");
+				float x = dx < 0 ? view.Width / 2f - 1 : dx > 0 ? -view.Width / 2f : 0;
 				var events = new[] {
-					MotionEvent.Obtain (MotionEventActions.Down, view),
-					MotionEvent.Obtain (MotionEventActions.Move, view, dx / 2, dy / 2, 50),
-					MotionEvent.Obtain (MotionEventActions.Up, view, dx, dy, 100),
+					MotionEvent.Obtain (MotionEventActions.Down, view, x, 0, 0),
+					MotionEvent.Obtain (MotionEventActions.Move, view, x + dx / 2, dy / 2, 50),
+					MotionEvent.Obtain (MotionEventActions.Up, view, x + dx, dy, 100),
 				};
 				var activity = stack.LastOrDefault ();
 				foreach (var e in events) {
@@ -99,7 +107,7 @@ namespace Android.App
 			});
 		}
 
-		public void LongTap (string idName) => LongTap (Required (idName));
+		public void LongTap (string idName, int index = -1) => LongTap (Required (idName, index));
 
 		public bool LongTap (View view)
 		{
@@ -110,7 +118,7 @@ namespace Android.App
 			});
 		}
 
-		public void Type (string idName, string text, bool replace = false) => Type ((TextView) Required (idName), text, replace);
+		public void Type (string idName, string text, bool replace = false, int index = -1) => Type ((TextView) Required (idName, index), text, replace);
 
 		/// <summary>Types text into a text field (focusing it, the keyboard up), one character at a time.</summary>
 		public void Type (TextView view, string text, bool replace = false)
@@ -159,12 +167,27 @@ namespace Android.App
 				var item = view.ItemViewAt (position);
 				if (view is Spinner spinner)
 					spinner.SetSelection (position);
-				else
+				else if (!HasFocusable (item))
 					view.PerformItemClick (item, position, adapter.GetItemId (position));
 			});
 		}
 
+		// As a list does on a device: a row holding a shown focusable view (a button) takes no item click.
+		static bool HasFocusable (View view) => view.Visibility == ViewStates.Visible
+			&& (view.Focusable || view is ViewGroup group && Enumerable.Range (0, group.ChildCount).Any (i => HasFocusable (group.GetChildAt (i))));
+
 		public void SelectItem (string idName, int position) => ClickItem (idName, position);
+
+		/// <summary>A finger scrolls a list or grid so that the row at that position is the first shown.</summary>
+		public void Scroll (string idName, int position)
+		{
+			var view = (AdapterView) Required (idName);
+			Run (() => {
+				if (!view.IsShown)
+					throw new InvalidOperationException ("The view " + Describe (view) + " is not shown.");
+				view.ShowFrom (position);
+			});
+		}
 
 		/// <summary>The back key: closes the keyboard, else the front dialog or popup, else goes to the top activity.</summary>
 		public void Back ()
@@ -174,7 +197,7 @@ namespace Android.App
 					KeyboardShown = false;
 					return;
 				}
-				var front = layers.LastOrDefault ();
+				var front = layers.LastOrDefault (OnScreen);
 				if (front is Dialog dialog) {
 					if (dialog.Cancelable)
 						dialog.Cancel ();

@@ -1,6 +1,6 @@
 // The stand-in's own: the windows the device shows over the activity (part of Android.App.Device): dialogs and
-// popup windows, in the order shown (the last one is in front), the view that has focus, and whether the soft
-// keyboard is up.
+// popup windows, in the order shown (the last one is in front; a popup is behind while another activity covers its
+// own), the view that has focus, and whether the soft keyboard is up.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,12 +40,15 @@ namespace Android.App
 			}
 		}
 
+		/// <summary>Whether a dialog or popup is on screen: a popup belongs to its activity's window, behind any activity on top.</summary>
+		bool OnScreen (object layer) => !(layer is PopupWindow p && p.OwnerActivity != null && p.OwnerActivity != stack.LastOrDefault ());
+
 		/// <summary>The root views of what is on screen, front first: dialogs and popups, then the top activity.</summary>
 		public IReadOnlyList<View> ScreenRoots => Run (() => {
 			var roots = new List<View> ();
 			for (int i = layers.Count - 1; i >= 0; i--) {
 				var root = layers [i] is Dialog d ? d.Window.DecorView : (layers [i] as PopupWindow)?.ContentView;
-				if (root != null)
+				if (root != null && OnScreen (layers [i]))
 					roots.Add (root);
 			}
 			var top = stack.LastOrDefault ();

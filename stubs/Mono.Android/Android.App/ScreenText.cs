@@ -1,7 +1,7 @@
-// The stand-in's own: the screen as text (Device.DescribeScreen). Windows front first (dialogs, popups, then the
-// top activity); in each, one line per view shown, indented by depth: its type, "#id" (the id's name), its text
-// or image, and its state ([gone] views are left out with their children, [invisible], [disabled], [checked],
-// [focused], progress, rows of a list as its children).
+// The stand-in's own: the screen as text (Device.DescribeScreen). Windows front first (dialogs, popups but those
+// of a covered activity, then the top activity); in each, one line per view shown, indented by depth: its type,
+// "#id" (the id's name), its text or image, and its state ([gone] views are left out with their children,
+// [invisible], [disabled], [checked], [focused], progress, rows of a list as its children).
 using System.Linq;
 using System.Text;
 using Android.Views;

@@ -1,6 +1,6 @@
 // Stands in for Android.Views.MotionEvent, KeyEvent and their enums of Mono.Android: a touch on the screen and a
 // key press. The device makes them for the input a person gives (Device.Tap, Device.Back); a touch carries the
-// view it was aimed at (the stand-in's hit test), at that view's centre.
+// view it was aimed at (the stand-in's hit test), at that view's centre (a swipe sideways starts at an edge).
 using System;
 using Android.Runtime;
 

@@ -1,7 +1,7 @@
 // Stands in for Android.Views.View of Mono.Android (the rest of it, beside View.cs): background, alpha and
 // transforms, animation, focus, touch dispatch (a touch reaches Touch listeners, then OnTouchEvent, which clicks a
-// clickable view when the finger lifts), posting work to the UI thread, finding views by id in the tree, and
-// being attached to a window (OnAttachedToWindow/OnDetachedFromWindow, WindowToken, ViewTreeObserver).
+// clickable view when the finger that pressed it lifts), posting work to the UI thread, finding views by id in the
+// tree, and being attached to a window (OnAttachedToWindow/OnDetachedFromWindow, WindowToken, ViewTreeObserver).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -345,12 +345,16 @@ namespace Android.Views
 			return OnTouchEvent (e);
 		}
 
-		/// <summary>A clickable view takes the touch; when the finger lifts it is clicked (if enabled).</summary>
+		bool pressed;
+
+		/// <summary>A clickable view takes the touch; a down presses it, and when the finger lifts a pressed view is clicked (if enabled).</summary>
 		public virtual bool OnTouchEvent (MotionEvent e)
 		{
 			if (!Clickable && !LongClickable)
 				return false;
-			if (Enabled && e.Action == MotionEventActions.Up && Clickable)
+			bool wasPressed = pressed;
+			pressed = e.Action == MotionEventActions.Down || pressed && e.Action == MotionEventActions.Move;
+			if (Enabled && e.Action == MotionEventActions.Up && Clickable && wasPressed)
 				PerformClick ();
 			return true;
 		}

@@ -137,7 +137,7 @@ namespace Android.Widget
 		}
 
 		/// <summary>Scrolls so the row at the position is the first shown.</summary>
-		protected void ShowFrom (int position)
+		protected internal void ShowFrom (int position)
 		{
 			FirstVisiblePosition = Math.Max (0, position);
 			SchedulePopulate ();

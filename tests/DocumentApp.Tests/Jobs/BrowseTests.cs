@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using Android.Views;
+using Android.Gms.Analytics;
 using Android.Widget;
+using DocumentApp.Core;
 using DocumentApp.Core.ViewModels;
+using DocumentApp.Droid.Controls.ListViews;
+using Mediathek.Core.ViewModels;
 using Xunit;
 
 namespace DocumentApp.Tests.Jobs
@@ -59,6 +63,11 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal(0u, grid.CartItemsCount);
                 Assert.False(run.Device.Run(() => run.Device.FindView("bookmarksButton").IsShown));
                 Assert.False(run.Device.Run(() => run.Device.FindView("lblCartCount").IsShown));
+
+                // The tablet's list: a fling to the left from the screen's right edge opens the filter.
+                Assert.IsType<DocumentsCategoryListView>(run.Device.FindView("documentCategoryList"));
+                run.Do(d => d.Swipe("documentCategoryList", -300, 0));
+                Assert.NotNull(run.ViewModel<FilterNavigationViewModel>());
             }
         }
 
@@ -70,9 +79,25 @@ namespace DocumentApp.Tests.Jobs
                 run.ChooseFirstCountry();
                 run.Do(d => d.Tap("showAllButton"));
 
+                int ListScreens() => GoogleAnalytics.GetInstance(null).Trackers.SelectMany(t => t.Hits)
+                    .Count(h => h.TryGetValue("&cd", out var screen) && screen == TrackingName.ScreenName.ListView);
+                var listScreens = ListScreens();
                 run.Do(d => d.Tap("listOrGridButton"));
-                Assert.IsType<DocumentsListViewModel>(run.ViewModel<DocumentsGridViewModel>());
+                Assert.Equal(listScreens + 1, ListScreens());
+                var list = Assert.IsType<DocumentsListViewModel>(run.ViewModel<DocumentsGridViewModel>());
                 Assert.Equal(SampleByType, Shown(run, "listView", "ListCategoryTitle", "title"));
+
+                // A row opens its document as the grid's thumbnail does; a type's header row does nothing.
+                run.Do(d => d.ClickItem("listView", 2));
+                Assert.Same(list, run.ViewModel<DocumentsGridViewModel>());
+                run.Do(d => d.ClickItem("listView", 3));
+                Assert.True(run.Device.WaitFor(() => list.Items.First(i => i.Title == "Product Catalogue").Downloaded));
+                run.Do(d => d.ClickItem("listView", 3));
+                Assert.NotNull(run.ViewModel<PdfViewModel>());
+                run.Do(d => d.Back());
+                run.Do(d => d.ClickItem("listView", 7));
+                Assert.NotNull(run.ViewModel<SimpleUrlViewModel>());
+                run.Do(d => d.Back());
 
                 run.Do(d => d.Tap("listOrGridButton"));
                 Assert.Equal("DocumentsGridView", run.Device.TopActivity.GetType().Name);
@@ -81,7 +106,7 @@ namespace DocumentApp.Tests.Jobs
         }
 
         /// <summary>The texts of the shown views with those ids under a list, in screen order.</summary>
-        private static string[] Shown(AppRun run, string listId, params string[] textIds)
+        internal static string[] Shown(AppRun run, string listId, params string[] textIds)
         {
             var list = run.Device.FindView(listId);
             var ids = textIds.Select(run.Device.IdOf).ToArray();

@@ -215,6 +215,26 @@ namespace DocumentApp.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void Search_OnThePhone_TakesTheWordInTheListsHeaderRow_AndItsCancelBringsAllBack()
+        {
+            using (var run = AppRun.Start(phone: true))
+            {
+                run.ChooseFirstCountry();
+                var grid = run.ViewModel<DocumentsGridViewModel>();
+                var all = HitIds(grid);
+                Assert.Null(run.Device.FindView("searchBox"));
+
+                run.Do(d => d.Scroll("documentCategoryList", 0));
+                Search(run, "guide");
+                Assert.Equal(new[] { 2 }, HitIds(grid));
+                Assert.False(run.Device.Run(() => run.Device.FindView("imgSpinner").IsShown));
+
+                run.Do(d => d.Tap("imgCancel"));
+                Assert.Equal(all, HitIds(grid));
+            }
+        }
+
         private static void DownloadFirstTopDocument(AppRun run, DocumentItemViewModel item)
         {
             run.Do(d => d.Tap("documentCell"));

@@ -121,6 +121,11 @@ namespace DocumentApp.Tests.Jobs
                 // The link starts the app that is not running.
                 using (var second = AppRun.Start(launch: false, previous: run))
                 {
+                    // An id the server does not know leaves the app where it is.
+                    second.Do(d => d.Open("hagermediathek://docId/999"));
+                    Assert.Empty(second.Device.Crashes);
+                    Assert.NotNull(second.ViewModel<DocumentsGridViewModel>());
+
                     second.Do(d => d.Open("hagermediathek://docId/5"));
 
                     Assert.Equal(VideoUrl, second.ViewModel<VideoViewModel>().URL);
@@ -181,6 +186,13 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal(0, Mvx.Resolve<IBookmarkFolderRepository>().GetCountAsync().Result);
                 Assert.Equal(0u, Mvx.Resolve<IDocumentCartRepository>().CountItemsAsync().Result);
                 Assert.False(Directory.Exists(downloads) && Directory.GetFiles(downloads, "*", SearchOption.AllDirectories).Any());
+
+                // The catalogue downloaded before the change is to be downloaded again, and then opens with its pages.
+                run.Do(d => d.Tap("documentCell"));
+                var top = run.ViewModel<TopDocumentsViewModel>();
+                Assert.True(run.Device.WaitFor(() => top.Items[0].Downloaded));
+                run.Do(d => d.Tap("documentCell"));
+                Assert.Equal(3, ((DocumentApp.Droid.Views.PdfViewBase)run.Device.TopActivity).CurrentPDFViewCtrl.GetPageCount());
             }
         }
 

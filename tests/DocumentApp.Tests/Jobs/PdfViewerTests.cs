@@ -193,6 +193,7 @@ namespace DocumentApp.Tests.Jobs
                 Assert.True(run.Device.Run(() => viewer.IsShown));
 
                 run.Do(d => d.Tap("show_outline"));
+                Assert.Equal(new[] { "Contacts" }, BrowseTests.Shown(run, "outline_list_view", "title"));
                 run.Do(d => d.ClickItem("outline_list_view", 0));
                 Assert.Equal(3, viewer.CurrentPage);
 
@@ -243,7 +244,12 @@ namespace DocumentApp.Tests.Jobs
             using (var run = StartWithDownloadedCatalogue())
             {
                 OpenCatalogue(run);
-                BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+                var ids = BookmarkPageTwoByName_ThenPageOneIntoANewFolder(run);
+
+                // The same button on the same page, in the same session, removes that bookmark and its thumbnail.
+                run.Do(d => d.Tap("bookmarkLeftOrSingleButton"));
+                Assert.Equal(new[] { ids[0] }, Mvx.Resolve<IBookmarkRepository>().GetAllAsync().Result.Select(b => b.Id).ToArray());
+                Assert.False(File.Exists(Mvx.Resolve<IBookmarkService>().GetThumbnailFileName(ids[1])));
             }
         }
 
@@ -281,6 +287,7 @@ namespace DocumentApp.Tests.Jobs
                 Assert.NotNull(overview);
                 Assert.Equal("My Favorites", overview.SelectedFolder);
                 Assert.Equal(new[] { ids[0] }, overview.Items.Single().Bookmarks.Select(b => b.Id.Value).ToArray());
+                Assert.Equal("Product Catalogue", BrowseTests.Shown(run, "documentBookmarksList", "title").First());
 
                 run.Do(d => d.Tap("selectBookmarkFolderButton"));
                 run.Do(d => d.ClickItem("bookmarkFoldersList", 0));

@@ -9,6 +9,7 @@ namespace DocumentApp.Core.ViewModels.Messages
 	{
 		public bool IsAdd { get; set; }
 		public uint Page { get; set; }
+		public int BookmarkId { get; set; }
 		public bool BookmarkExists { get; set; }
 		public BookmarkMessage(object sender, bool isAdd = false) : base(sender)
 		{
