@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Android.App;
+using DocumentApp.Core.Contracts;
+using DocumentApp.Core.ViewModels;
 using DocumentApp.Server;
 using MvvmCross.Core.Views;
+using MvvmCross.Platform;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -41,11 +44,16 @@ namespace DocumentApp.Tests
             options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
             run.Device = Device.Start(options);
             if (launch)
-            {
-                run.Device.Launch();
-                run.Settle();
-            }
+                run.Launch();
             return run;
+        }
+
+        /// <summary>Starts the app and waits until its setup, behind the launch screen, has shown a screen with its view model.</summary>
+        public void Launch()
+        {
+            Device.Launch();
+            Device.WaitFor(() => ViewModel<object>() is not (null or SplashDelayViewModel), 60000);
+            Settle();
         }
 
         /// <summary>Gives the app the time a person would: until the UI thread is idle and the screen stands still.</summary>
@@ -87,6 +95,14 @@ namespace DocumentApp.Tests
             Do(d => d.SelectItem("selectCountrySpinner", 0));
             Do(d => d.Tap("nextScreen"));
             Do(d => d.Tap("android:button1"));
+            AwaitDocuments();
+        }
+
+        /// <summary>Waits until the sync of a chosen country, behind the splash, has ended and the documents show.</summary>
+        public void AwaitDocuments()
+        {
+            Device.WaitFor(() => Mvx.Resolve<IAppSettings>().IsApplicationReady && ViewModel<object>() is TopDocumentsViewModel or DocumentsGridViewModel, 60000);
+            Settle();
         }
 
         public void Dispose()

@@ -83,6 +83,7 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.SelectItem("selectLanguageSpinner", 0));   // Northline
                 run.Do(d => d.Tap("nextScreen"));
                 run.Do(d => d.Tap("android:button1"));
+                run.AwaitDocuments();
                 run.Do(d => d.Tap("showAllButton"));
                 Assert.Equal(new[] { 1, 4, 5, 8 }, GridDocumentIds(run));
 
@@ -138,8 +139,7 @@ namespace DocumentApp.Tests.Jobs
                 using (var second = AppRun.Start(launch: false, previous: run))
                 {
                     CrossSettings.Current.AddOrUpdateValue("LastDocumentsSynchronization", (DateTime?)DateTime.Now.AddHours(-10));
-                    second.Device.Launch();
-                    second.Settle();
+                    second.Launch();
                     second.Do(d => d.Tap("showAllButton"));
                     Assert.True(second.Device.WaitFor(() => GridTitles(second).Contains("Service Web Page"), 20000));
                     Assert.DoesNotContain("Reference Project on Vimeo", GridTitles(second));
@@ -158,8 +158,7 @@ namespace DocumentApp.Tests.Jobs
                 var port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
                 CrossSettings.Current.AddOrUpdateValue("ApiUrl", "http://127.0.0.1:" + port + "/api/");
-                run.Device.Launch();
-                run.Settle();
+                run.Launch();
                 run.Do(d => d.SelectItem("selectCountrySpinner", 0));
                 run.Do(d => d.Tap("nextScreen"));
                 run.Device.Tap("android:button1");

@@ -123,10 +123,12 @@ namespace DocumentApp.Tests.Jobs
                 {
                     // An id the server does not know leaves the app where it is.
                     second.Do(d => d.Open("hagermediathek://docId/999"));
+                    second.Device.WaitFor(() => second.ViewModel<DocumentsGridViewModel>() != null, 60000);
                     Assert.Empty(second.Device.Crashes);
                     Assert.NotNull(second.ViewModel<DocumentsGridViewModel>());
 
                     second.Do(d => d.Open("hagermediathek://docId/5"));
+                    second.Device.WaitFor(() => second.ViewModel<VideoViewModel>() != null);
 
                     Assert.Equal(VideoUrl, second.ViewModel<VideoViewModel>().URL);
                 }
@@ -153,7 +155,7 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.LongTap("syncDate"));
 
                 Assert.Contains(run.Device.Toasts, t => t.Text == "Synchronization started.");
-                Assert.True(settings.LastDocumentsSynchronization.Value > firstSync);
+                Assert.True(run.Device.WaitFor(() => settings.LastDocumentsSynchronization.Value > firstSync));
             }
         }
 
@@ -177,6 +179,7 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.SelectItem("selectCountrySpinner", 1));
                 run.Do(d => d.Tap("nextScreen"));
                 run.Do(d => d.Tap("android:button1"));
+                run.AwaitDocuments();
 
                 var settings = Mvx.Resolve<IAppSettings>();
                 Assert.Equal(DocumentApp.Core.Enums.Country.CH, settings.Country);
