@@ -196,8 +196,9 @@ namespace DocumentApp.Tests.Jobs
         {
             using (var run = AppRun.Start())
             {
-                OpenCartWithTwo(run);
+                var cart = OpenCartWithTwo(run);
                 run.Do(d => d.ClickItem("cart_list", 0));
+                Assert.True(run.Device.WaitFor(() => cart.Items[0].Downloaded));
                 run.Do(d => d.ClickItem("cart_list", 0));
                 Assert.NotNull(run.ViewModel<PdfViewModel>());
                 run.Do(d => d.Tap("mailButton"));
