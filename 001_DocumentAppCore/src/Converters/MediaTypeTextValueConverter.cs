@@ -18,8 +18,8 @@ namespace DocumentApp.Core.Converters
             object parameter,
             CultureInfo culture)
         {
-            // Video types share one label. OtherVideo is not listed, so like PDF and any other
-            // value it falls through to the PDF label.
+            // Video types share one label. PDF and any other value
+            // fall through to the PDF label.
             switch (value)
             {
                 case MediaType.MobileApp:
@@ -28,6 +28,7 @@ namespace DocumentApp.Core.Converters
                     return Localization.WebLink;
                 case MediaType.Youtube:
                 case MediaType.Vimeo:
+                case MediaType.OtherVideo:
                     return Localization.Video;
             }
 
