@@ -144,8 +144,11 @@ namespace DocumentApp.Core.CountrySettings
                         countryCode = Country.UK.ToString();
                     }
 
-                    // A failed TryParse leaves NotDefined, so the language fallback below runs.
-                    Enum.TryParse(countryCode, out country);
+                    // A failed or undefined parse leaves NotDefined, so the language fallback below runs.
+                    if (!Enum.TryParse(countryCode, out country) || !Enum.IsDefined(typeof(Country), country))
+                    {
+                        country = Country.NotDefined;
+                    }
                 }
 
                 if (country == Country.NotDefined)
