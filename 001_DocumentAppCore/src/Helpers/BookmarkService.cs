@@ -131,7 +131,7 @@ namespace DocumentApp.Core.Helpers
                     // If the target folder already has a bookmark for the same document and page,
                     // this one is deleted instead of moved, so no duplicate arises. Its thumbnail
                     // file is kept.
-                    if (bookmarks.Any(e => e.DocumentId == bookmark.DocumentId && e.Page == bookmark.Page && e.FolderId == bookmarkFolderId))
+                    if (bookmarks.Any(e => e.Id != bookmark.Id && e.DocumentId == bookmark.DocumentId && e.Page == bookmark.Page && e.FolderId == bookmarkFolderId))
                     {
                         await _bookmarkRepository.DeleteAsync(bookmarkId);
                     }
