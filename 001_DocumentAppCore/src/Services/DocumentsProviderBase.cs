@@ -157,7 +157,8 @@ namespace DocumentApp.Core.Services
                 // filter from settings.
                 var documents = await GetFilteredDocuments(OriginalItems.ToList()).ConfigureAwait(false);
 
-                _items = new ConcurrentList<DocumentItemViewModel>(documents.Where(i => ids.Contains(i.Id)));
+                _items = new ConcurrentList<DocumentItemViewModel>(documents.Where(i => ids.Contains(i.Id) &&
+                    (!isSearch || _filteredIds == null || _filteredIds.Length == 0 || _filteredIds.Contains(i.Id))));
 
                 IsFiltered = !isSearch;
 
