@@ -104,6 +104,11 @@ namespace DocumentApp.Core.Services
         {
             // Set for the whole hash pass so IsSyncRequired reports false and a sync started
             // meanwhile is refused.
+            if (_synchronizing)
+            {
+                this.Warning("Can't compute hashes: we are already synchronizing.");
+                return;
+            }
             _synchronizing = true;
             try
             {
