@@ -284,10 +284,12 @@ namespace DocumentApp.Core.ViewModels
 			}
 			catch (RequestTimedOutException)
 			{
+				base.IsLoading = false;
 				ShowAlert("", FrameworkLocalization.ErrorRequestTimedOut, FrameworkLocalization.OK);
 			}
 			catch (Exception ex)
 			{
+				base.IsLoading = false;
 				Mvx.Resolve<PRITEVIK.Mobile.Infrastructure.ILogger>().Fatal("Exception caught while loading search results", GetType(), ex, "Search");
 			}
 		}
