@@ -109,7 +109,7 @@ namespace DocumentApp.Core.ViewModels.Pdf
 			get
 			{
                 // The command can run only while a folder is selected; CanExecute is reevaluated
-                // only when the binding asks for it.
+                // whenever the selection changes.
                 _activateBookmarkFolderCommand = _activateBookmarkFolderCommand ?? new MvxCommand(ActivateBookmarkFolder, CanActivateBookmarkFolder);
 				return _activateBookmarkFolderCommand;
 			}
@@ -141,6 +141,12 @@ namespace DocumentApp.Core.ViewModels.Pdf
 
                 if (hasChanged)
                 {
+                    var activateCommand = _activateBookmarkFolderCommand as MvxCommand;
+                    if (activateCommand != null)
+                    {
+                        activateCommand.RaiseCanExecuteChanged();
+                    }
+
                     if (value != null)
 					{
 						value.IsSelected = true;
