@@ -277,7 +277,7 @@ namespace DocumentApp.Core.ViewModels
 
         public async override Task Init()
         {
-            var res = InitAsync().Result;
+            var res = await InitAsync();
             await base.Init();
         }
 
@@ -297,6 +297,7 @@ namespace DocumentApp.Core.ViewModels
             else
             {
                 // A document with no stored bookmarks gets an empty list.
+                _allBookmarksForDocument = new List<Bookmark>();
                 Bookmarks = new List<Bookmark>();
             }
             if (_appSettings.AppVersion == AppVersion.References)
