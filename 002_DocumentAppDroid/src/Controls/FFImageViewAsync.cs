@@ -37,9 +37,9 @@ namespace DocumentApp.Droid.Controls
                 }
                 else
                 {
-                    // Without a predefined size the raw measure specs are passed as dimensions,
-                    // mode bits included.
-                    base.SetMeasuredDimension(widthMeasureSpec, heightMeasureSpec);
+                    // Without a predefined size the sizes carried by the measure specs are used as dimensions,
+                    // with the mode bits removed.
+                    base.SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), MeasureSpec.GetSize(heightMeasureSpec));
                 }
             }
             else
