@@ -77,9 +77,10 @@ namespace DocumentApp.Droid.Controls
             {
                 if (ViewModel != null && ViewModel.Selected)
                 {
-                    // Alpha is not reset here, so a cell going straight from disabled to selected
-                    // on a phone keeps alpha 0.4.
+                    // Alpha is reset here, so a cell going straight from disabled to selected
+                    // on a phone does not keep alpha 0.4.
                     _lblTitle.SetTextColor(BaseAppearances<Fonts, Colors>.Colors.FilterSelectedItem);
+                    _lblTitle.Alpha = 1.0f;
                 }
                 else
                 {
