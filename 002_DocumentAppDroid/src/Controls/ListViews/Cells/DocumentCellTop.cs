@@ -74,9 +74,8 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             var thumbnailType = ThumbnailType.Big;
 
             var thumbnailSize = Mvx.Resolve<IThumbnailSize>();
-            // This reads the _thumbnailType field, not the local thumbnailType declared above; the
-            // field is never assigned in this class, so it holds the enum's default value.
-            _thumbnailPadding = thumbnailSize.GetPadding(_thumbnailType);
+            // Padding is looked up for the local thumbnailType declared above.
+            _thumbnailPadding = thumbnailSize.GetPadding(thumbnailType);
 
             AddSettingsAndAdjustments (thumbnailType);
 
