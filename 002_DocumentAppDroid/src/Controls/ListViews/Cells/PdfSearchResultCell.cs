@@ -112,7 +112,15 @@ namespace DocumentApp.Droid.Controls.ListViews.Cells
             }
         }
 
-        public int Page => _pageNumber;
+        public int Page
+        {
+            get => _pageNumber;
+            set
+            {
+                _pageNumber = value;
+                _pageNumberText.Text = value.ToString();
+            }
+        }
 
         public string Text { get; set; }
 
