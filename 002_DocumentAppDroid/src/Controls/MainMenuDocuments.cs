@@ -370,7 +370,7 @@ namespace DocumentApp.Droid.Controls
                     // finished.
                     anim.AnimationEnd += (s, o) => this._searchBox.RequestFocusOnTextBox();
 
-                    System.Threading.Tasks.Task.Factory.StartNew(() => this._searchBox.StartAnimation(anim));
+                    this._searchBox.StartAnimation(anim);
                 };
             }
 
