@@ -386,7 +386,7 @@ namespace DocumentApp.Droid.Controls
             //Even though we're now on the UI-Thread, there might still have been a Task posted to add new search results to this activity
             //which we need to stop now.
             this.Info("Search canceled.");
-            _searchCanceled = true;
+            CancelSearch();
 
             _hostActivity.RunOnUiThread(() =>
             {
