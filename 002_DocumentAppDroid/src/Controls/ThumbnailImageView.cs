@@ -86,6 +86,7 @@ namespace DocumentApp.Droid.Controls
                     if (bitmap != null)
                     {
                         SetImageBitmap(bitmap);
+                        Visibility = ViewStates.Visible;
 
                         if (ScaleRatio != 0.0f)
                         {
