@@ -71,11 +71,12 @@ namespace DocumentApp.Droid.Helpers
             new Handler().Post(async () =>
             {
                 Cancel();
-                _tokenSource = new CancellationTokenSource();
+                var tokenSource = new CancellationTokenSource();
+                _tokenSource = tokenSource;
                 var bitmapDrawable = await GetBitmapDrawable(path);
                 // A newer SetImage call cancels this source, so a stale result is never shown over
                 // a newer one.
-                if (IsCanceled)
+                if (tokenSource.IsCancellationRequested || bitmapDrawable == null)
                 {
                     return;
                 }
