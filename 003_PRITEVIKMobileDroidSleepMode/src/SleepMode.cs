@@ -22,6 +22,7 @@ namespace PRITEVIK.Mobile.Droid.SleepMode
             {
                 // Created lazily once and reused, so every call works on the same lock.
                 _wakeLock = pm.NewWakeLock(Android.OS.WakeLockFlags.Partial, "MobileFrameworkWL");
+                _wakeLock.SetReferenceCounted(false);
             }
 
             if(activateAutoSleepMode)

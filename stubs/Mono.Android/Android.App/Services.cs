@@ -78,6 +78,8 @@ namespace Android.OS
 
 			public bool ReferenceCounted { get; private set; } = true;
 
+			public void SetReferenceCounted (bool value) => ReferenceCounted = value;
+
 			public bool IsHeld => count > 0;
 
 			public void Acquire () => count = ReferenceCounted ? count + 1 : 1;
