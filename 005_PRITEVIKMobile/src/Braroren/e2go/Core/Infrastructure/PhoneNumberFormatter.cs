@@ -355,7 +355,7 @@ namespace Braroren.e2go.Core.Infrastructure
 				{
 					// This combines the origin country's dialling prefix with the target country's
 					// calling code. For US to GB, that is "011" + "44" = "01144".
-					var oldPrefix = oldParams.IddPrefix + newParams.CountryCode;
+					var oldPrefix = Regex.Replace(oldParams.IddPrefix + newParams.CountryCode, "[^0-9]", string.Empty);
 					// Numbers that do not start with the international form for the target country
 					// are returned as digits only, without any other change.
 					if (!phoneNr.StartsWith(oldPrefix))
