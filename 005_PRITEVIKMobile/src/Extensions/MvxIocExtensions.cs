@@ -22,7 +22,7 @@ namespace PRITEVIK.Mobile.Extensions
             serviceTypeAndImplementationTypePair,
             IEnumerable<System.Type> typesRegistered)
         {
-            // The set is filled with implementation types but checked against service types below.
+            // The set is filled with the service types already yielded and checked against them below.
             var uniqueTypes = new HashSet<Type>();
             foreach (var pair in serviceTypeAndImplementationTypePair)
             {
@@ -54,7 +54,7 @@ namespace PRITEVIK.Mobile.Extensions
                 // è.MvvmCross.Core.IMvxLockableObject`2[[System.Type, mscorlib, Version=2.0.5.0, Culture=neutral
                 // .PublicKeyToken=969db8053d3322ac],[MvvmCross.Core.IMvxNavigationEntry, MvvmCross.Core
                 // .b3857a97]], MvvmCross.Core, ...
-                bool canResolveServiceType = (serviceType != null) ||
+                bool canResolveServiceType = (serviceType != null) &&
                     (serviceType != null &&
                     !string.IsNullOrWhiteSpace(serviceType.AssemblyQualifiedName));
 
@@ -62,7 +62,7 @@ namespace PRITEVIK.Mobile.Extensions
                 // one of the types registered by hand.
                 if (!uniqueTypes.Contains(serviceType) && !allTypesRegistered.Contains(serviceType) && canResolveServiceType)
                 {
-                    uniqueTypes.Add(pair.ImplementationType);
+                    uniqueTypes.Add(serviceType);
 
                     yield return new MvxTypeExtensions.ServiceTypeAndImplementationTypePair
                     {
