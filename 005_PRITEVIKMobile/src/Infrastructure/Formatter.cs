@@ -28,9 +28,9 @@ namespace PRITEVIK.Mobile.Infrastructure
 		public string Format(DateTime value, string format = null)
 		{
 			if (!format.IsEmpty()) return value.ToString(format, CurrentCulture);
-			// The default date format uses the thread culture, not CurrentCulture like the other
+			// The default date format uses CurrentCulture, like the other
 			// overloads.
-			return value.ToString("d");
+			return value.ToString("d", CurrentCulture);
 		}
 
 		public string Format(DateTime? value, string format = null)
