@@ -203,13 +203,16 @@ namespace PRITEVIK.Mobile.Plugins
 		private async Task StartNextQueuedItemAsync()
 		{
 			// Guards again because finishing requests and new enqueues can both call this.
-			if (_currentRequests.Count >= _maxConcurrentDownloads) return;
-			if (!_queuedRequests.Any()) return;
-
 			IFileDownloadRequest nextRequest;
-			_queuedRequests.TryDequeue(out nextRequest);
+			lock (_currentRequests)
+			{
+				if (_currentRequests.Count >= _maxConcurrentDownloads) return;
+				if (!_queuedRequests.Any()) return;
 
-			_currentRequests.TryAdd(nextRequest, true);
+				if (!_queuedRequests.TryDequeue(out nextRequest)) return;
+
+				_currentRequests.TryAdd(nextRequest, true);
+			}
 
 			// Awaiting here keeps the caller waiting until this download, including any network
 			// retries, has ended.
