@@ -157,15 +157,16 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 
 			// Runs after DelayForSearching milliseconds; with the default 300, typing within 300
 			// ms of the last key restarts the wait.
-			_timer = new Timer(async (object state) =>
+			Timer timer = null;
+			_timer = timer = new Timer(async (object state) =>
 			{
 				var textInTimer = state as string;
 				string[] suggestions = null;
 				try
 				{
-					// _timer is read when the callback runs, so these checks test the newest timer
-					// rather than the one that started this callback.
-					if (_timer.IsCancellationRequested)
+					// timer is the one that started this callback, so a newer search cancels it
+					// and stops these checks from passing.
+					if (timer?.IsCancellationRequested == true)
 					{
 						return;
 					}
@@ -175,7 +176,7 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 
 					if (!suggestions.IsNullOrEmpty())
 					{
-						if (_timer.IsCancellationRequested)
+						if (timer?.IsCancellationRequested == true)
 						{
 							return;
 						}
@@ -185,7 +186,7 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 						results.AddRange(suggestions.Take(NumberOfAutocompleteSuggestions).Select(c => new AutocompletSugestionViewModel { Text = c }));
 					}
 
-					if (_timer.IsCancellationRequested)
+					if (timer?.IsCancellationRequested == true)
 					{
 						return;
 					}
@@ -197,7 +198,7 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 					var otherResults =  resultsArray;
 					if (!otherResults.IsNullOrEmpty()) {
 
-						if (_timer.IsCancellationRequested)
+						if (timer?.IsCancellationRequested == true)
 						{
 							return;
 						}
@@ -212,7 +213,7 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 					this.Error("Exception occured when trying to get results", ex, "DoSearchCommand");
 				}
 
-				if (_timer.IsCancellationRequested)
+				if (timer?.IsCancellationRequested == true)
 				{
 					return;
 				}
@@ -222,14 +223,14 @@ namespace PRITEVIK.Mobile.ViewModels.Controls
 				// thread.
 				dispather.RequestMainThreadAction(() =>
 				{
-					if (_timer.IsCancellationRequested)
+					if (timer?.IsCancellationRequested == true)
 					{
 						return;
 					}
 
 					SugessionText = GetSugessionText(suggestions, textInTimer);
 
-					if (_timer.IsCancellationRequested)
+					if (timer?.IsCancellationRequested == true)
 					{
 						return;
 					}
