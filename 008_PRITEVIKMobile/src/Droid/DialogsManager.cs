@@ -143,11 +143,11 @@ namespace PRITEVIK.Mobile.Droid
                     var action = _callbacks[eventArgs.Which];
                     action?.Invoke();
                 }
-            }).Create();
+            });
 
             MainThreadDispatcher.RequestMainThreadAction(() =>
             {
-                alert.Show();
+                alert.Create().Show();
             });
         }
 
