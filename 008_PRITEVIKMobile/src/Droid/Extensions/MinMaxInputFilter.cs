@@ -30,9 +30,11 @@ namespace PRITEVIK.Mobile.Droid.Extensions
 			try
 			{
 				int input;
-				// The candidate text is the current value with the new characters inserted at the
-				// cursor; anything non-numeric or out of range is rejected.
-				if (int.TryParse(dest.ToString().Insert(dstart, source.ToString()), out input))
+				// The candidate text is the current value with the typed characters replacing the
+				// selected range, or the current value itself for a deletion; anything non-numeric
+				// or out of range is rejected.
+				var typed = source.ToString();
+				if (int.TryParse(typed.Length == 0 ? dest.ToString() : dest.ToString().Remove(dstart, dend - dstart).Insert(dstart, typed), out input))
 				{
 					if (IsInRange(_min, _max,input))
 						return null;
