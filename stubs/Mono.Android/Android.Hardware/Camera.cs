@@ -23,6 +23,13 @@ namespace Android.Hardware
 			return new Camera ();
 		}
 
+		public static Camera Open (int cameraId)
+		{
+			if (cameraId < 0 || cameraId >= NumberOfCameras)
+				throw new Java.Lang.RuntimeException ("Fail to connect to camera service");
+			return new Camera ();
+		}
+
 		public Parameters GetParameters () => new Parameters (this);
 
 		public void Release ()

@@ -15,7 +15,7 @@ namespace PRITEVIK.Mobile.Droid.Infrastructure
 		{
 			// Only one client can hold the camera; it is released before returning so others can
 			// open it.
-			using (var camera = Camera.Open())
+			using (var camera = Camera.Open() ?? Camera.Open(0))
 			{
 				var supportedResolutions = camera.GetParameters().SupportedPreviewSizes;
 
