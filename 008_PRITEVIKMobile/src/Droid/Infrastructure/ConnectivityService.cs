@@ -62,10 +62,11 @@ namespace PRITEVIK.Mobile.Droid.Infrastructure
 		/// <inheritdoc />
 		public virtual async Task<bool> TryFixingIdleNetworkOrIdleVpn(bool brarorenVpnCheck = false)
 		{
-			// The helper's result is not used; this method always reports success.
+			// The network is checked again after the reconnect attempt to report the outcome.
 			await Task.Run(() => ForceTriggerNetworkReconnectAsync(brarorenVpnCheck)).ConfigureAwait(false);
 			await Task.Delay(200).ConfigureAwait(false);
-			return true;
+			var netStatus = await NetworkCheckAsync(CancellationToken.None, brarorenVpnCheck).ConfigureAwait(false);
+			return netStatus.NetworkStatus != NetworkStatus.NotReachable && (!brarorenVpnCheck || netStatus.IsVpnConnected);
 		}
 
 		/// <inheritdoc />
