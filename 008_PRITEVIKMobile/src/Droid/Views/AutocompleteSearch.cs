@@ -355,6 +355,8 @@ namespace PRITEVIK.Mobile.Droid.Views
 
         protected override void OnDetachedFromWindow()
         {
+            _timer?.Cancel();
+
             // The layout listener must come off the root observer here, or it keeps calling into a
             // view whose popup is set to null below.
             RootView.ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
