@@ -23,7 +23,10 @@ namespace PRITEVIK.Mobile.Droid.Views
             _disposableControls = new Dictionary<int, IDisposable>();
         }
 
-        public BaseTabView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public BaseTabView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+            _disposableControls = new Dictionary<int, IDisposable>();
+        }
 
         protected virtual bool CanExitAppOnBackPress => false;
 
