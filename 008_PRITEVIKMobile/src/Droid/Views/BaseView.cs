@@ -29,7 +29,10 @@ namespace PRITEVIK.Mobile.Droid.Views
             _disposableControls = new Dictionary<int, IDisposable>();
         }
 
-        public BaseView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public BaseView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+            _disposableControls = new Dictionary<int, IDisposable>();
+        }
 
         protected virtual bool CanExitAppOnBackPress => false;
 
