@@ -111,9 +111,8 @@ namespace PRITEVIK.Mobile.Droid.Views
             // measurement.
             if (CellHeight > 0 && !_cellHeightIsComputed)
             {
-                // Passes the raw width spec as a pixel size, which keeps size bits and mode bits
-                // together.
-                SetMeasuredDimension(widthMeasureSpec, CellHeight + PaddingTop + PaddingBottom);
+                // The width is the size carried by the width spec, without its mode bits.
+                SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), CellHeight + PaddingTop + PaddingBottom);
                 _cellHeightIsComputed = true;
             }
         }
@@ -132,7 +131,7 @@ namespace PRITEVIK.Mobile.Droid.Views
                 }
             }
 
-            SetMeasuredDimension(widthMeasureSpec, _maxHeight);
+            SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), _maxHeight);
         }
 
         /// <summary>
@@ -148,7 +147,7 @@ namespace PRITEVIK.Mobile.Droid.Views
                 if (childView != null)
                 {
                     var wms = MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly);
-                    var hms = MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly);
+                    var hms = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
                     childView.Measure(wms, hms);
 
                     _maxHeight = childView.MeasuredHeight;
@@ -160,7 +159,7 @@ namespace PRITEVIK.Mobile.Droid.Views
                 if (childView != null)
                 {
                     var wms = MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly);
-                    var hms = MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly);
+                    var hms = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
                     childView.Measure(wms, hms);
 
                     _maxHeight = childView.MeasuredHeight;
