@@ -64,7 +64,7 @@ namespace PRITEVIK.Mobile.Zip
                 using (var zipStream = zipFile.GetInputStream(e))
                 {
                     // An entry with no stream is not written but still counts toward progress.
-                    if (zipStream != null)
+                    if (zipStream != null && !e.IsDirectory)
                         _fileStore.WriteFile(path, zipStream);
                     // Progress runs 1, 2, then 3 for the first entry. With 10 entries the last
                     // reports (int)(9/10f*98)+3 = 91. An empty archive stops at 2.
@@ -115,7 +115,7 @@ namespace PRITEVIK.Mobile.Zip
                     _fileStore.EnsureFolderExists(folder);
                 using (var zipStream = zipFile.GetInputStream(e))
                 {
-                    if (zipStream != null)
+                    if (zipStream != null && !e.IsDirectory)
                         await _fileStore.WriteFileAsync(path, zipStream).ConfigureAwait(false);
                     progress?.Invoke((int)Math.Truncate(i / (float)entries.Count * 98) + 3);
                 }
