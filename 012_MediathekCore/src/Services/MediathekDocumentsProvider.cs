@@ -309,13 +309,13 @@ namespace Mediathek.Core.Services
                     !newItems.Contains(model, new GenericComparer<DocumentItemViewModel>((a, b) => a.Id == b.Id))).ToList();
                 if (removedItems.Any())
                 {
-                    removedItems.ForEach(async (d) =>
+                    foreach (var d in removedItems)
                     {
                         await d.DownloadAsync(false, true);
                         OriginalItems.Remove(d);
 
                         this.Info("Document model removed: {0}:{1}".FormatWith(d.Id, d.Title));
-                    });
+                    }
                     
                     hasUpdates = true;
                 }
