@@ -353,9 +353,10 @@ namespace DocumentApp.Droid.Views
         // set when the document loads.
         var checkPageIndex = _lastPageAsCurrentFix ?? e.CurPage - 1;
 
-        // Arriving on the last page from another page only stores the fix and returns. The slider,
+        // In FacingCover mode, arriving on the last page from another page only stores the fix and returns. The slider,
         // label, thumbnails and icons are left untouched on that event.
-        if (e.OldPage != e.CurPage && e.CurPage == CurrentPDFViewCtrl.GetPageCount())
+        if (e.OldPage != e.CurPage && e.CurPage == CurrentPDFViewCtrl.GetPageCount()
+          && CurrentPDFViewCtrl.PagePresentationMode == PDFViewCtrl.PagePresentationModes.e_facing_cover)
         {
           _lastPageAsCurrentFix = CurrentPDFViewCtrl.GetPageCount();
           return;
