@@ -103,8 +103,8 @@ namespace DocumentApp.Droid.Views
 
         /// <summary>
         /// Opens the document, retrying recursively up to 20 attempts. Attempt n recurses with n+1,
-        /// and the call that sees 21 logs and gives up. The Task.Delay calls are not awaited, so
-        /// retries follow one another without pausing.
+        /// and the call that sees 21 logs and gives up. Each retry waits for the Task.Delay calls,
+        /// so it pauses, and the document is loaded, or given up, when the call returns.
         /// </summary>
         public void TryLoadPdf(string pdfdocumentFullPath, int counter = 1)
         {
@@ -121,14 +121,14 @@ namespace DocumentApp.Droid.Views
             catch (Exception ex)
             {
                 this.Error("Exception on loading pdf {0}, Message {1}".FormatWith(pdfdocumentFullPath, ex.Message), ex);
-                Task.Delay(100);
+                Task.Delay(100).Wait();
                 // Frees viewer caches and forces a collection before the next attempt, on the
                 // assumption that the failure was memory pressure.
                 CurrentPDFViewCtrl.PurgeMemory();
 
                 System.GC.Collect();
 
-                Task.Delay(100);
+                Task.Delay(100).Wait();
 
                 this.Error("Try reload PDF, counter: {0} ".FormatWith(counter));
                 TryLoadPdf(pdfdocumentFullPath, counter);
