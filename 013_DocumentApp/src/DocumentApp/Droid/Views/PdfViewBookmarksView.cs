@@ -187,10 +187,13 @@ namespace DocumentApp.Droid.Views
             }
 
             // IndexOf returns -1 when the shown page is not in the list. Moving forward then jumps
-            // to the first entry, and moving back indexes -2 and throws.
+            // to the first entry, and moving back does nothing.
             var currentPage = CurrentPDFViewCtrl.CurrentPage > 0 ? CurrentPDFViewCtrl.CurrentPage - 1 : 0;
 
             var indexInList = ViewModel.PageList.IndexOf((uint)currentPage) + direction;
+
+            if (indexInList < 0)
+                return;
 
             CurrentPDFViewCtrl.CurrentPage = (int)ViewModel.PageList[indexInList] + 1;
         }
