@@ -50,12 +50,12 @@ namespace Mediathek.Droid.Services
 
             int counter = 0;
 
-            Action<int> action = async i =>
+            Action<int> action = i =>
             {
                 var doc = items[i];
                 // The document id in invariant culture is used as the thumbnail name.
                 string name = doc.Id.ToString(CultureInfo.InvariantCulture);
-                var data = await GetDocumentThumbnailAsync(doc.Id).ConfigureAwait(false);
+                var data = GetDocumentThumbnailAsync(doc.Id).ConfigureAwait(false).GetAwaiter().GetResult();
 
                 // A missing or empty thumbnail is logged and skipped, so one bad document does not
                 // stop the others.
@@ -65,7 +65,7 @@ namespace Mediathek.Droid.Services
                 }
                 else
                 {
-                    await _thumbnailsSynchronizationService.CreateThumbnail(doc, name, data, 1f).ConfigureAwait(false);
+                    _thumbnailsSynchronizationService.CreateThumbnail(doc, name, data, 1f).ConfigureAwait(false).GetAwaiter().GetResult();
 
                 }
                 counter = Interlocked.Increment(ref counter);
