@@ -1104,6 +1104,7 @@ namespace pdftron.PDF
         public virtual void CloseDoc()
         {
             mPDFViewCtrl.CloseDoc();
+            mDoc = null;
             
         }
 
