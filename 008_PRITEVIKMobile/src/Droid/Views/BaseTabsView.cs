@@ -59,10 +59,13 @@ namespace PRITEVIK.Mobile.Droid.Views
         }
 
         /// <summary>
-        /// JNI constructor: the dictionaries and Badges set in the other constructor stay null
-        /// here.
+        /// JNI constructor: the tab ids set in the other constructor stay 0 here.
         /// </summary>
-        protected BaseTabsView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        protected BaseTabsView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+            _disposableControls = new Dictionary<int, IDisposable>();
+            Badges = new List<TextView>();
+        }
 
         protected virtual bool CanExitAppOnBackPress => false;
 
