@@ -76,8 +76,10 @@ namespace DocumentApp.Tests.Jobs
                 run.Do(d => d.Swipe("pdfView", -300, 0));
                 run.Do(d => d.Swipe("pdfView", -300, 0));
                 Assert.Equal(3, viewer.CurrentPage);
+                Assert.Equal("Page 3 Page from 3", PageLabel(run));
 
                 run.Do(d => d.Swipe("pdfView", 300, 0));
+                Assert.Equal("Page 2 Page from 3", PageLabel(run));
                 run.Do(d => d.Swipe("pdfView", 300, 0));
                 Assert.Equal(1, viewer.CurrentPage);
                 Assert.Equal("Page 1 Page from 3", PageLabel(run));
@@ -132,6 +134,7 @@ namespace DocumentApp.Tests.Jobs
                 var results = viewer.PdfSearchModel.Results;
                 Assert.Equal(new[] { 2 }, results.Select(r => r.Page).ToArray());
                 Assert.Equal(1, run.Device.Run(() => ((ListView)run.Device.FindView("searchResults")).Count));
+                Assert.Equal(new[] { "2" }, BrowseTests.Shown(run, "searchResults", "lblPage"));
 
                 run.Do(d => d.ClickItem("searchResults", 0));
                 Assert.Equal(2, viewer.CurrentPage);
