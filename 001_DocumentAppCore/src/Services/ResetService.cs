@@ -70,8 +70,9 @@ namespace DocumentApp.Core.Services
             }
 
             // Filter and search state and the cached items still point at the deleted documents,
-            // so they are reset after the tables are emptied; the next sync fills the cache anew.
-            _documentsProvider.OriginalItems = new ConcurrentList<DocumentItemViewModel>();
+            // so they are reset after the tables are emptied. The cache is dropped, as before the
+            // first load, so the first read after the next sync loads the synced documents.
+            _documentsProvider.OriginalItems = null;
             _documentsProvider.ResetFilter();
             _documentsProvider.ResetSearch();
             _documentsProvider.InitialFilterBrandId = null;
