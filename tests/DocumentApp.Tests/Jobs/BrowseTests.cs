@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 5 to 7: the top documents, the documents grid by type and the switch to the list and back.</summary>
+    /// <summary>The top documents, the documents grid by type and the switch to the list and back.</summary>
     public class BrowseTests
     {
         // The sample content by document type, the "New" group first (the one new document), as the grid and the list show it.

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 18 to 21: the document cart, sending it by mail, refine and send, mailing one document.</summary>
+    /// <summary>The document cart, sending it by mail, refine and send, mailing one document.</summary>
     public class CartTests
     {
         /// <summary>The selection screen as a person reaches it: first country, all documents, the cart button.</summary>

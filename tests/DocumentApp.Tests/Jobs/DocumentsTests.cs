@@ -18,7 +18,7 @@ using Xunit;
 namespace DocumentApp.Tests.Jobs
 {
     /// <summary>
-    /// Jobs 9 to 11: download a PDF (with progress, file, hash and text), a new version on the server, removing a
+    /// Download a PDF (with progress, file, hash and text), a new version on the server, removing a
     /// downloaded PDF, and the library search.
     /// </summary>
     public class DocumentsTests

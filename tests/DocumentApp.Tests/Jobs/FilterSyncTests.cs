@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 3, 4 and 8: filtering the documents, manual and background sync; and a first run while the server is down.</summary>
+    /// <summary>Filtering the documents, manual and background sync; and a first run while the server is down.</summary>
     public class FilterSyncTests
     {
         /// <summary>The ids of the documents the grid shows, over all type groups but "New".</summary>

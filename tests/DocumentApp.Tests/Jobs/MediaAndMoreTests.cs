@@ -15,7 +15,7 @@ using Xunit;
 namespace DocumentApp.Tests.Jobs
 {
     /// <summary>
-    /// Jobs 22 to 30: media documents (video, YouTube, Vimeo, web page, other apps), the web viewer of PDF links,
+    /// Media documents (video, YouTube, Vimeo, web page, other apps), the web viewer of PDF links,
     /// deep links, the impressum, change of country with reset, analytics.
     /// </summary>
     public class MediaAndMoreTests

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 12 to 17: reading a downloaded PDF, searching in it, bookmarks and folders, the overview, the slideshow.</summary>
+    /// <summary>Reading a downloaded PDF, searching in it, bookmarks and folders, the overview, the slideshow.</summary>
     public class PdfViewerTests
     {
         /// <summary>

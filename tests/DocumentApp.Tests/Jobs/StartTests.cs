@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DocumentApp.Tests.Jobs
 {
-    /// <summary>Jobs 1 and 2: the first run's country selection and initial sync, then a second start.</summary>
+    /// <summary>The first run's country selection and initial sync, then a second start.</summary>
     public class StartTests
     {
         [Fact]
