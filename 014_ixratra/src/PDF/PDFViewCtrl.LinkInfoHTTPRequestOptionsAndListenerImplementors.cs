@@ -6,7 +6,7 @@ namespace ixratra.PDF {
 	/// Nested types of the binding that the other parts use and none declares: the LinkInfo that
 	/// GetLinkAt returns, the HTTPRequestOptions that OpenUrlAsync takes, and the event args and
 	/// implementors behind the DocumentDownload, DocumentLoad, ErrorReport and PageChange events of
-	/// the .13 part.
+	/// PDFViewCtrl.ListenerEvents.cs.
 	/// </summary>
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 

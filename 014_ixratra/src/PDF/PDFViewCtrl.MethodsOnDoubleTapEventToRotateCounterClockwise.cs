@@ -3,15 +3,15 @@ using Android.Runtime;
 
 namespace ixratra.PDF {
 	/// <summary>
-	/// The chunk of the binding that sits between the .8 part (which ends at OnDoubleTap) and the .9
-	/// part (which starts at Select): the methods the wrapper and the .8 part call. Their cb_ and id_
+	/// The chunk of the binding that sits between PDFViewCtrl.MethodsGetVisiblePagesInTransitionToOnDoubleTap.cs
+	/// and PDFViewCtrl.MethodsSelectToSetClientBackgroundColor.cs: the methods the wrapper and the former call. Their cb_ and id_
 	/// fields are the ones declared in PDFViewCtrl.cs.
 	/// </summary>
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
 		/// <summary>
 		/// Java reaches an override of this through n_OnDoubleTapEvent_Landroid_view_MotionEvent_,
-		/// the connector in the .8 part.
+		/// the connector in PDFViewCtrl.MethodsGetVisiblePagesInTransitionToOnDoubleTap.cs.
 		/// </summary>
 		[Register ("onDoubleTapEvent", "(Landroid/view/MotionEvent;)Z", "GetOnDoubleTapEvent_Landroid_view_MotionEvent_Handler")]
 		protected virtual unsafe bool OnDoubleTapEvent (global::Android.Views.MotionEvent p0)

@@ -19,7 +19,7 @@ namespace ixratra.PDF
             /// <summary>
             /// The callback delegates are static and shared by every invoker; the method IDs are looked up per
             /// instance against class_ref, the class of the wrapped Java object. The second half of the
-            /// interface (OnLongPress to OnUp, in the .14 part) uses the fields declared here as well.
+            /// interface (OnLongPress to OnUp, in PDFViewCtrl.ToolManagerInvokerOnLongPressToOnUpAndUniversalDocManager.cs) uses the fields declared here as well.
             /// </summary>
             static Delegate cb_isCreatingAnnotation;
             IntPtr id_isCreatingAnnotation;
