@@ -1,4 +1,4 @@
-// Stands in for the Java side of the HListView library (the .jar the binding in 011_IT wraps): the classes
+// Stands in for the Java side of the HListView library (the .jar the binding in IT.Norlarix.Sandroid/ wraps): the classes
 // it.norlarix.sandroid.library.widget.AbsHListView and HListView, the horizontal list view, as far as the binding
 // reaches them. Their Java methods get managed bodies in the JNIEnv stand-in's table; the list is an adapter view
 // of the device, which makes its rows from the adapter (getView with the row to reuse), shows them, observes the

@@ -1,5 +1,5 @@
 // Stand-in for the app's content server: the JSON shapes it reads from the content folder and writes to the app.
-// They mirror the app's models (001_DocumentAppCore/src/Models) without the fields only the app fills in.
+// They mirror the app's models (DocumentApp.Core/Models) without the fields only the app fills in.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;

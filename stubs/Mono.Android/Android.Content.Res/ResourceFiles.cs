@@ -2,7 +2,7 @@
 //   1. the folders named in DeviceOptions.ResourceFolders (each holding layout/, values/, anim/ ... as in an
 //      Android project's Resources folder);
 //   2. resources embedded in the loaded assemblies whose logical name is "Resources/<folder>/<file>" (the app
-//      project embeds 013_DocumentApp/Resources/** that way), e.g. "Resources/layout/DocumentsGridView.xml".
+//      project embeds Mediathek.Droid/Resources/** that way), e.g. "Resources/layout/DocumentsGridView.xml".
 // A resource "layout/DocumentsGridView" is the file DocumentsGridView.xml (or .axml) in a folder "layout" or a
 // qualified one ("layout-land", "layout-sw600dp", "layout-large", "values-de" ...); file names match without
 // regard to case. Of the qualified folders that fit the device (orientation, smallest width, screen size,
