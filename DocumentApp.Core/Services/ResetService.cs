@@ -5,7 +5,6 @@ using PRITEVIK.Mobile.Attributes;
 using PRITEVIK.Mobile.Collections;
 using PRITEVIK.Mobile.IO;
 using System.Linq;
-using SVec = System.Collections.Generic.List<DocumentApp.Core.Models.BookmarkFolder>;
 using System.Threading.Tasks;
 using DocumentApp.Core.Helpers;
 using PRITEVIK.Mobile.Data.Contracts;

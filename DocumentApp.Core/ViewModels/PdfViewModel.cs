@@ -277,7 +277,7 @@ namespace DocumentApp.Core.ViewModels
 
         public async override Task Init()
         {
-            var res = await InitAsync();
+            await InitAsync();
             await base.Init();
         }
 

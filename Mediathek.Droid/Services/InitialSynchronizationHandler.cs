@@ -55,7 +55,7 @@ namespace Mediathek.Droid.Services
                 var doc = items[i];
                 // The document id in invariant culture is used as the thumbnail name.
                 string name = doc.Id.ToString(CultureInfo.InvariantCulture);
-                var data = GetDocumentThumbnailAsync(doc.Id).ConfigureAwait(false).GetAwaiter().GetResult();
+                var data = GetDocumentThumbnailAsync(doc.Id).GetAwaiter().GetResult();
 
                 // A missing or empty thumbnail is logged and skipped, so one bad document does not
                 // stop the others.
@@ -65,7 +65,7 @@ namespace Mediathek.Droid.Services
                 }
                 else
                 {
-                    _thumbnailsSynchronizationService.CreateThumbnail(doc, name, data, 1f).ConfigureAwait(false).GetAwaiter().GetResult();
+                    _thumbnailsSynchronizationService.CreateThumbnail(doc, name, data, 1f).GetAwaiter().GetResult();
 
                 }
                 counter = Interlocked.Increment(ref counter);

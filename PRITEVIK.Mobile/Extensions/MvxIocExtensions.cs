@@ -54,9 +54,8 @@ namespace PRITEVIK.Mobile.Extensions
                 // è.MvvmCross.Core.IMvxLockableObject`2[[System.Type, mscorlib, Version=2.0.5.0, Culture=neutral
                 // .PublicKeyToken=969db8053d3322ac],[MvvmCross.Core.IMvxNavigationEntry, MvvmCross.Core
                 // .b3857a97]], MvvmCross.Core, ...
-                bool canResolveServiceType = (serviceType != null) &&
-                    (serviceType != null &&
-                    !string.IsNullOrWhiteSpace(serviceType.AssemblyQualifiedName));
+                bool canResolveServiceType = serviceType != null &&
+                    !string.IsNullOrWhiteSpace(serviceType.AssemblyQualifiedName);
 
                 // A pair is yielded only when its chosen service type is not already in the set, nor
                 // one of the types registered by hand.

@@ -185,8 +185,7 @@ namespace PRITEVIK.Mobile.Plugins
 		/// </summary>
 		private async Task OnRequestFinishedAsync(IFileDownloadRequest request)
 		{
-			bool dummy; 
-			_currentRequests.TryRemove(request, out dummy);
+			_currentRequests.TryRemove(request, out _);
 
 			IFileDownloadRequest requestFound = null;
 			if (request.UniqueIdentifier != null)
