@@ -1,8 +1,6 @@
 using DocumentApp.Core.Contracts;
 using DocumentApp.Core.Repositories.Contracts;
-using DocumentApp.Core.ViewModels;
 using PRITEVIK.Mobile.Attributes;
-using PRITEVIK.Mobile.Collections;
 using PRITEVIK.Mobile.IO;
 using System.Linq;
 using System.Threading.Tasks;
