@@ -156,6 +156,9 @@ namespace DocumentApp.Droid.Controls
 
         public void ShowOutlineButton()
         {
+            if (!_isGroupVersion)
+                return;
+
             _showOutlineButton.Visibility = ViewStates.Visible;
             _separatorOutline.Visibility = ViewStates.Visible;
         }
@@ -328,11 +331,11 @@ namespace DocumentApp.Droid.Controls
             //Handle outline button visibility.
             if (Context is Image.IPdfDocumentOwner pdfBasedActivity)
             {
-                // The outline button shows only in page view, and only when the document has a
-                // table of contents. If the context does not own a PDF document, its visibility is
-                // left unchanged.
-                var showOulineeButton = _pdfShouldLeaveGridMode && PdfTools.DocHelper.HasTableOfContents(pdfBasedActivity.CurrentPdfDocument);
-                _showOutlineButton.Visibility = showOulineeButton ? ViewStates.Visible : ViewStates.Gone;
+                // The outline button and its separator show only in group versions, in page view,
+                // and only when the document has a table of contents. If the context does not own a
+                // PDF document, their visibility is left unchanged.
+                var showOulineeButton = _isGroupVersion && _pdfShouldLeaveGridMode && PdfTools.DocHelper.HasTableOfContents(pdfBasedActivity.CurrentPdfDocument);
+                _showOutlineButton.Visibility = _separatorOutline.Visibility = showOulineeButton ? ViewStates.Visible : ViewStates.Gone;
             }
 
             // Only one of the two mass-bookmarking buttons is restored, which keeps the rule from

@@ -28,7 +28,8 @@ namespace DocumentApp.Tests
 
         public string DataRoot { get; private set; }
 
-        public static AppRun Start(bool phone = false, bool launch = true, AppRun previous = null)
+        /// <summary>With a package name, the app runs as that package (the German edition's selects that edition).</summary>
+        public static AppRun Start(bool phone = false, bool launch = true, AppRun previous = null, string packageName = null)
         {
             NewProcess();
             var run = new AppRun();
@@ -40,7 +41,8 @@ namespace DocumentApp.Tests
             Plugin.Settings.CrossSettings.DataDirectory = Path.Combine(run.DataRoot, "shared_prefs");
             Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("ApiUrl", baseUrl + "api/");
 
-            var options = new DeviceOptions { DataRoot = run.DataRoot, FormFactor = phone ? DeviceFormFactor.Phone : DeviceFormFactor.Tablet };
+            var options = new DeviceOptions { DataRoot = run.DataRoot, FormFactor = phone ? DeviceFormFactor.Phone : DeviceFormFactor.Tablet,
+                                         PackageName = packageName ?? previous?.Device.PackageName };
             options.ResourceClasses.Add(typeof(Mediathek.Droid.Resource));
             run.Device = Device.Start(options);
             if (launch)

@@ -25,16 +25,21 @@ namespace DocumentApp.Tests.Jobs
         /// <summary>
         /// The first run, with the sample catalogue (3 pages; "basalt" stands on page 2), or the PDF given in its place on
         /// the server, put where a download puts it and
-        /// marked downloaded through the app's repository; then the app starts again, as after the download.
+        /// marked downloaded through the app's repository; then the app starts again, as after the download. The German
+        /// edition picks no country.
         /// </summary>
-        private static AppRun StartWithDownloadedCatalogue(bool phone = false, byte[] pdf = null)
+        private static AppRun StartWithDownloadedCatalogue(bool phone = false, byte[] pdf = null, string packageName = null)
         {
-            using (var first = AppRun.Start(phone))
+            using (var first = AppRun.Start(phone, false, packageName: packageName))
             {
                 var source = Path.Combine(first.ContentFolder, "pdfs", "catalogue.pdf");
                 if (pdf != null)
                     File.WriteAllBytes(source, pdf);
-                first.ChooseFirstCountry();
+                first.Launch();
+                if (packageName == null)
+                    first.ChooseFirstCountry();
+                else
+                    first.AwaitDocuments();
                 var target = Path.Combine(Mvx.Resolve<IDokuAppSpecialFolders>().PdfsSubfolder, "1.pdf");
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(source, target, true);
@@ -191,6 +196,7 @@ namespace DocumentApp.Tests.Jobs
                 Assert.Equal(3, viewer.CurrentPage);
 
                 run.Do(d => d.Tap("galleryMode"));
+                Assert.False(run.Device.Run(() => run.Device.FindView("separator_outline").IsShown));
                 run.Do(d => d.ClickItem("thumbnail_grid_items", 1));
                 Assert.Equal(2, viewer.CurrentPage);
                 Assert.True(run.Device.Run(() => viewer.IsShown));
@@ -202,6 +208,21 @@ namespace DocumentApp.Tests.Jobs
 
                 run.Do(d => d.Tap("pagePresentationMode"));
                 Assert.Equal("Pages 2|3 Page from 3", PageLabel(run));
+            }
+        }
+
+        [Fact]
+        public void GermanEdition_ShowsNoOutlineButton_NeitherOnOpening_NorAfterTheGrid()
+        {
+            using (var run = StartWithDownloadedCatalogue(pdf: PdfWithLinks(), packageName: "com.braroren.mediaviewerde"))
+            {
+                OpenCatalogue(run);
+                Assert.False(run.Device.Run(() => run.Device.FindView("show_outline").IsShown));
+
+                run.Do(d => d.Tap("galleryMode"));
+                run.Do(d => d.Tap("galleryMode"));
+                Assert.False(run.Device.Run(() => run.Device.FindView("show_outline").IsShown));
+                Assert.False(run.Device.Run(() => run.Device.FindView("separator_outline").IsShown));
             }
         }
 
