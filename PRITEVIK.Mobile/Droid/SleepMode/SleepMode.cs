@@ -21,7 +21,7 @@ namespace PRITEVIK.Mobile.Droid.SleepMode
             if (_wakeLock == null)
             {
                 // Created lazily once and reused, so every call works on the same lock.
-                _wakeLock = pm.NewWakeLock(Android.OS.WakeLockFlags.Partial, "MobileFrameworkWL");
+                _wakeLock = pm.NewWakeLock(Android.OS.WakeLockFlags.ScreenBright, "MobileFrameworkWL");
                 _wakeLock.SetReferenceCounted(false);
             }
 
