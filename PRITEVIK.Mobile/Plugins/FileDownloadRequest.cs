@@ -39,20 +39,14 @@ namespace PRITEVIK.Mobile.Plugins
 		public event EventHandler<FileDownloadedEventArgs> Retry;
 
 		/// <summary>
-		/// Reading this property raises Canceled whenever cancellation was requested, so each check
-		/// fires the event again.
+		/// Only reads whether cancellation was requested; DownloadAsync raises Canceled once, where
+		/// it stops for it.
 		/// </summary>
 		public bool IsCanceled
 		{
 			get
 			{
-				if (_cancelationTokenSource.IsCancellationRequested)
-				{
-					FireEvent(Canceled);
-					return true;
-				}
-
-				return false;
+				return _cancelationTokenSource.IsCancellationRequested;
 			}
 		}
 
@@ -75,7 +69,10 @@ namespace PRITEVIK.Mobile.Plugins
 		public async Task DownloadAsync()
 		{
 			if (IsCanceled)
+			{
+				FireEvent(Canceled);
 				return;
+			}
 
 			FireEvent(Started);
 
@@ -131,6 +128,8 @@ namespace PRITEVIK.Mobile.Plugins
 						Mvx.Trace("Exception occured downloading file: {0}. Exception: {1}".FormatWith(Url, e.StackTrace));
 						FireFailed(e);
 					}
+					else
+						FireEvent(Canceled);
 
 					handled = true;
 				}
